@@ -1,0 +1,15 @@
+namespace Config.Enums
+{
+    public enum WebBackupType
+    {
+        /// <summary>
+        /// None is zero, so an unset value reads as no device type; later members count up from it
+        /// in order.
+        /// </summary>
+        None = 0,
+        HandheldPatient,
+        TabletClinician,
+        TabletPatient,
+        TabletCaregiver
+    }
+}

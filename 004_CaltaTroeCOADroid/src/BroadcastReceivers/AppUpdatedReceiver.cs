@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content;
+
+namespace CaltaTro.eCOA.Droid.BroadcastReceivers
+{
+    [BroadcastReceiver]
+    [IntentFilter(new[] { Intent.ActionPackageReplaced })]
+    public class AppUpdatedReceiver : BroadcastReceiver
+    {
+        public override void OnReceive(Context context, Intent intent)
+        {
+            // Relaunches the app after the package is replaced, so alarms and state are set up
+            // again.
+            context.StartActivity(new Intent(context, typeof(SplashScreenActivity)));
+        }
+    }
+}
