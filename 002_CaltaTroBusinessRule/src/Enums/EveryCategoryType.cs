@@ -18,6 +18,8 @@ namespace CaltaTro.BusinessRule.Enums
         /// <summary>
         /// Defines a recurrence of day of the week (such as every Monday)
         /// </summary>
-        DayOfWeek = 2
+        DayOfWeek = 2,
+        DateOnly = Day,
+        Template = Time
     }
 }

@@ -39,6 +39,8 @@ namespace CaltaTro.BusinessRule.Enums
         /// false for them, as it does for every operator other than Equal and NotEqual.
         /// </summary>
         Was = 6,
-        WasNever = 7
+        WasNever = 7,
+        CurrentQuestionnaireStatus = Was,
+        NotCurrentQuestionnaireStatus = WasNever
     }
 }

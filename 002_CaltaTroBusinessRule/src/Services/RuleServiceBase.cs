@@ -436,7 +436,7 @@ namespace CaltaTro.BusinessRule.Services
                         // as its negation.
                         var isDiaryEntryCompleted = diaryEntries.Any();
                         
-                        itemResult = rule.Operator == OperatorType.Equals ? isDiaryEntryCompleted : !isDiaryEntryCompleted;
+                        itemResult = rule.Operator == OperatorType.Equal ? isDiaryEntryCompleted : !isDiaryEntryCompleted;
 
                         break;
                     case "Subject Information":
@@ -706,7 +706,7 @@ namespace CaltaTro.BusinessRule.Services
                         // and Saturday is 6.
                         var dayOfTheWeek = (int)session.ExecutionDateTime.DayOfWeek == rule.FromDurationValue;
                         // Equals requires that day; any other operator requires any other day.
-                        itemResult = rule.Operator == OperatorType.Equals ? dayOfTheWeek : !dayOfTheWeek;
+                        itemResult = rule.Operator == OperatorType.Equal ? dayOfTheWeek : !dayOfTheWeek;
                         break;
                 }
 
