@@ -140,6 +140,50 @@ namespace CaltaTro.eCOA.Droid {
 			
 			public const int windowtransparent = 2131165209;
 			
+			public const int BlackHorseColor = 2131165212;
+			
+			public const int CaltaTroWhite = 2131165213;
+			
+			public const int Red = 2131165214;
+			
+			public const int actionButton_LightButtonLabel = 2131165215;
+			
+			public const int borderDarkLight = 2131165216;
+			
+			public const int bright_blue = 2131165217;
+			
+			public const int charcoalgrey = 2131165218;
+			
+			public const int cyan = 2131165219;
+			
+			public const int cyan_blue = 2131165220;
+			
+			public const int drawing_chart_background = 2131165221;
+			
+			public const int eCOA_AccentBlue = 2131165222;
+			
+			public const int error = 2131165223;
+			
+			public const int freetext_textarea_input_text = 2131165224;
+			
+			public const int grey = 2131165225;
+			
+			public const int mdGreen = 2131165226;
+			
+			public const int mdPurple = 2131165227;
+			
+			public const int numericalpaddisabledbutton = 2131165228;
+			
+			public const int radio_button_choice_text = 2131165229;
+			
+			public const int siteBasedFontColor = 2131165230;
+			
+			public const int text_color_gray = 2131165231;
+			
+			public const int voice_blue = 2131165232;
+			
+			public const int white = 2131165233;
+			
 			static Color()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -317,6 +361,60 @@ namespace CaltaTro.eCOA.Droid {
 			public const int CaltaTro = 2130837550;
 			
 			public const int caltatro_eCOA = 2130837551;
+			
+			public const int Anorexiad_Assessment_Grid = 2130837554;
+			
+			public const int Anorexiad_Assessment_Grid_Content = 2130837555;
+			
+			public const int Anorexiad_Assessment_Grid_Headers = 2130837556;
+			
+			public const int BackgroundSelectedChoice = 2130837557;
+			
+			public const int LaunchIcon = 2130837558;
+			
+			public const int OutlineBorder = 2130837559;
+			
+			public const int SolidBorderQuestionBlue = 2130837560;
+			
+			public const int SolidBorderQuestionSite = 2130837561;
+			
+			public const int borderedbuttonpressed = 2130837562;
+			
+			public const int box_selector_background_selected = 2130837563;
+			
+			public const int box_selector_background_unselected = 2130837564;
+			
+			public const int box_selector_box_selected = 2130837565;
+			
+			public const int box_selector_box_unselected = 2130837566;
+			
+			public const int box_selector_list_selected = 2130837567;
+			
+			public const int box_selector_list_unselected = 2130837568;
+			
+			public const int buttonNumericPad = 2130837569;
+			
+			public const int button_selected_rtl = 2130837570;
+			
+			public const int checkbox_background = 2130837571;
+			
+			public const int iconbuttonpressed = 2130837572;
+			
+			public const int icongrey = 2130837573;
+			
+			public const int lex_purple = 2130837574;
+			
+			public const int nrsButtonActive = 2130837575;
+			
+			public const int nrsButtonStandard = 2130837576;
+			
+			public const int radiobuttongroup_selected = 2130837577;
+			
+			public const int radiobuttongroup_selector = 2130837578;
+			
+			public const int surveycontrolbackground = 2130837579;
+			
+			public const int surveycontrolbackgroundselected = 2130837580;
 			
 			static Drawable()
 			{
@@ -1341,6 +1439,326 @@ namespace CaltaTro.eCOA.Droid {
 			
 			public const int yestLabel = 2131361971;
 			
+			public const int AdaptestQuestionsListView = 2131362297;
+			
+			public const int AddSubjectHeader = 2131362298;
+			
+			public const int BtnLoginAdmin = 2131362299;
+			
+			public const int BtnResetDevice = 2131362300;
+			
+			public const int BtnUpdateConfiguration = 2131362301;
+			
+			public const int BtnViewScheduledOSAlarms = 2131362302;
+			
+			public const int ChangePatientStatusButton = 2131362303;
+			
+			public const int DateLabel = 2131362304;
+			
+			public const int DateLayout = 2131362305;
+			
+			public const int DateTextView = 2131362306;
+			
+			public const int FooterCenterButton = 2131362307;
+			
+			public const int HeaderLayout = 2131362308;
+			
+			public const int LL = 2131362309;
+			
+			public const int LogOutSubject_Button = 2131362310;
+			
+			public const int LowerLimitText = 2131362311;
+			
+			public const int ManageCaregiversButton = 2131362312;
+			
+			public const int MaxText = 2131362313;
+			
+			public const int ResetMobileAlarmsButton = 2131362314;
+			
+			public const int ScheduledOSAlarmsTitleText = 2131362315;
+			
+			public const int ScoreText = 2131362316;
+			
+			public const int ScrollLayout = 2131362317;
+			
+			public const int SiteList = 2131362318;
+			
+			public const int SpirobankSmartActionButton = 2131362319;
+			
+			public const int SpirobankSmartActionProgressBar = 2131362320;
+			
+			public const int SpirobankSmartActualProgressBar = 2131362321;
+			
+			public const int SpirobankSmartActualProgressBarContainer = 2131362322;
+			
+			public const int SpirobankSmartConnectScreen = 2131362323;
+			
+			public const int SpirobankSmartDeviceListView = 2131362324;
+			
+			public const int SpirobankSmartDeviceListViewContainer = 2131362325;
+			
+			public const int SpirobankSmartNoButton = 2131362326;
+			
+			public const int SpirobankSmartPredictedProgressBar = 2131362327;
+			
+			public const int SpirobankSmartPredictedProgressBarContainer = 2131362328;
+			
+			public const int SpirobankSmartResultsContainer = 2131362329;
+			
+			public const int SpirobankSmartResultsScreen = 2131362330;
+			
+			public const int SpirobankSmartResultsStatusText = 2131362331;
+			
+			public const int SpirobankSmartStatusText = 2131362332;
+			
+			public const int SpirobankSmartTargetValueText = 2131362333;
+			
+			public const int SpirobankSmartTestProgressBar = 2131362334;
+			
+			public const int SpirobankSmartTestScreen = 2131362335;
+			
+			public const int SpirobankSmartYesButton = 2131362336;
+			
+			public const int SpirobankSmartYourValueText = 2131362337;
+			
+			public const int SyncDataButton = 2131362338;
+			
+			public const int TxtAdminMenuHeader = 2131362339;
+			
+			public const int VerticalSliderContainer = 2131362340;
+			
+			public const int activateSubjectFormsButton = 2131362341;
+			
+			public const int activateVisitsListView = 2131362342;
+			
+			public const int addSubjectHeaderText = 2131362343;
+			
+			public const int adminMenuInnerLayout = 2131362344;
+			
+			public const int appEnvironmentLabelTxt = 2131362345;
+			
+			public const int appEnvironmentTxt = 2131362346;
+			
+			public const int assetTagLabelTxt = 2131362347;
+			
+			public const int assetTagTxt = 2131362348;
+			
+			public const int availableCareGiversListView = 2131362349;
+			
+			public const int backBtn = 2131362350;
+			
+			public const int backgroundBox = 2131362351;
+			
+			public const int badge = 2131362352;
+			
+			public const int badgeIcon = 2131362353;
+			
+			public const int badgeNotificationsButton = 2131362354;
+			
+			public const int box = 2131362355;
+			
+			public const int cancelGroup = 2131362356;
+			
+			public const int configModeNote = 2131362357;
+			
+			public const int confirmBtn = 2131362358;
+			
+			public const int dataSyncConfirmationText = 2131362359;
+			
+			public const int dataSyncNo = 2131362360;
+			
+			public const int dataSyncYes = 2131362361;
+			
+			public const int dirtyIndicator = 2131362362;
+			
+			public const int doctorIcon = 2131362363;
+			
+			public const int emailInput = 2131362364;
+			
+			public const int errorMessageText = 2131362365;
+			
+			public const int exitReportButton = 2131362366;
+			
+			public const int footerContainer = 2131362367;
+			
+			public const int headerBattery = 2131362368;
+			
+			public const int headerControl = 2131362369;
+			
+			public const int headerPhaseTxt = 2131362370;
+			
+			public const int headerSiteNumberTxt = 2131362371;
+			
+			public const int headerTopCenterTxt = 2131362372;
+			
+			public const int headerTopLeftTxt = 2131362373;
+			
+			public const int headerTopRightTxt = 2131362374;
+			
+			public const int headerWifi = 2131362375;
+			
+			public const int helpIcon = 2131362376;
+			
+			public const int home_assessments_label = 2131362377;
+			
+			public const int icon_button_container = 2131362378;
+			
+			public const int label = 2131362379;
+			
+			public const int largsebuttonright = 2131362380;
+			
+			public const int layout_bottom = 2131362381;
+			
+			public const int lineLeft = 2131362382;
+			
+			public const int lineRight = 2131362383;
+			
+			public const int loginButton = 2131362384;
+			
+			public const int loginButtonDisabled = 2131362385;
+			
+			public const int loginErrorText = 2131362386;
+			
+			public const int loginProtocolText = 2131362387;
+			
+			public const int logoutButton = 2131362388;
+			
+			public const int mainInnerLayout = 2131362389;
+			
+			public const int mobileAlarmIcon = 2131362390;
+			
+			public const int mobileAlarmLeft = 2131362391;
+			
+			public const int mobileAlarmRight = 2131362392;
+			
+			public const int mobileAlarmTitle = 2131362393;
+			
+			public const int participantIdLabelTxt = 2131362394;
+			
+			public const int participantIdTxt = 2131362395;
+			
+			public const int passwordInput = 2131362396;
+			
+			public const int patientIcon = 2131362397;
+			
+			public const int patientLeft = 2131362398;
+			
+			public const int patientNumber = 2131362399;
+			
+			public const int patientRight = 2131362400;
+			
+			public const int patientVisitIcon = 2131362401;
+			
+			public const int patientVisitLeft = 2131362402;
+			
+			public const int patientVisitMid = 2131362403;
+			
+			public const int patientVisitRight = 2131362404;
+			
+			public const int patientVisitSchedule = 2131362405;
+			
+			public const int patientVisitTitle = 2131362406;
+			
+			public const int pinInnerLayout = 2131362407;
+			
+			public const int progressBarHorizontal = 2131362408;
+			
+			public const int progressButtonCancel = 2131362409;
+			
+			public const int progressDialogMessage = 2131362410;
+			
+			public const int progressGroup = 2131362411;
+			
+			public const int returnIconButton = 2131362412;
+			
+			public const int securityQuestionLayout = 2131362413;
+			
+			public const int settingsHeader = 2131362414;
+			
+			public const int settingsIcon = 2131362415;
+			
+			public const int showReportButton = 2131362416;
+			
+			public const int simpleTitle = 2131362417;
+			
+			public const int siteIcon = 2131362418;
+			
+			public const int siteIdLabelTxt = 2131362419;
+			
+			public const int siteIdTxt = 2131362420;
+			
+			public const int siteName = 2131362421;
+			
+			public const int siteNameLabelTxt = 2131362422;
+			
+			public const int siteNameTxt = 2131362423;
+			
+			public const int siteSyncDataButton = 2131362424;
+			
+			public const int siteUserMenuButton = 2131362425;
+			
+			public const int siteUserToggleText = 2131362426;
+			
+			public const int siteloginDisclaimer = 2131362427;
+			
+			public const int sponsorLabelTxt = 2131362428;
+			
+			public const int sponsorTxt = 2131362429;
+			
+			public const int studyAPIBaseUrlLabelTxt = 2131362430;
+			
+			public const int studyAPIBaseUrlTxt = 2131362431;
+			
+			public const int studyDescriptionLabelTxt = 2131362432;
+			
+			public const int studyDescriptionTxt = 2131362433;
+			
+			public const int studyNameLabelTxt = 2131362434;
+			
+			public const int studyNameTxt = 2131362435;
+			
+			public const int studyNumberLabelTxt = 2131362436;
+			
+			public const int studyNumberTxt = 2131362437;
+			
+			public const int subjectSecurityNumericPad = 2131362438;
+			
+			public const int subjectSecurityPinPadHeaderText = 2131362439;
+			
+			public const int subjectSecurityQuestionHeaderText = 2131362440;
+			
+			public const int subjectToggleText = 2131362441;
+			
+			public const int subjectUserToggleSwitch = 2131362442;
+			
+			public const int summaryHeaderTxt = 2131362443;
+			
+			public const int switchProtocolButtonControl = 2131362444;
+			
+			public const int syncDataButton = 2131362445;
+			
+			public const int tableRowAnswers = 2131362446;
+			
+			public const int tableRowLabels = 2131362447;
+			
+			public const int tableRowVisitLabels = 2131362448;
+			
+			public const int textMB = 2131362449;
+			
+			public const int textViewQuestion = 2131362450;
+			
+			public const int textViewTranslation = 2131362451;
+			
+			public const int track_google_fit_button = 2131362452;
+			
+			public const int wifiIcon = 2131362453;
+			
+			public const int wifiIconBackground = 2131362454;
+			
+			public const int wifiName = 2131362455;
+			
+			public const int wifiSettingsPanel = 2131362456;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1637,6 +2055,84 @@ namespace CaltaTro.eCOA.Droid {
 			
 			// aapt resource value: 0x7f030058
 			public const int WifiConnect = 2130903128;
+			
+			public const int ApplicationSiteConfigurationView = 2130903129;
+			
+			public const int CompletedDiaryListItem = 2130903130;
+			
+			public const int Control_BadgeIcon = 2130903131;
+			
+			public const int DialogProgressBarLayout = 2130903132;
+			
+			public const int DialogProgressCancelBarLayout = 2130903133;
+			
+			public const int EnrollmentSummaryView = 2130903134;
+			
+			public const int Enrollment_Layout = 2130903135;
+			
+			public const int HeaderLayoutControl = 2130903136;
+			
+			public const int Layout_Subject_Login = 2130903137;
+			
+			public const int Layout_Subject_Menu = 2130903138;
+			
+			public const int MissedDiaryView = 2130903139;
+			
+			public const int MissedVisitView = 2130903140;
+			
+			public const int PatientSelectStatus_Layout = 2130903141;
+			
+			public const int ProvisionDevice_Layout = 2130903142;
+			
+			public const int QuestionnaireSummaryListItem = 2130903143;
+			
+			public const int QuestionnaireView = 2130903144;
+			
+			public const int ScreenReportMessagesView = 2130903145;
+			
+			public const int SettingsMenuView = 2130903146;
+			
+			public const int SiteUserLoginView = 2130903147;
+			
+			public const int SpirobankSmartLayout = 2130903148;
+			
+			public const int SubjectSecurityQuestionView = 2130903149;
+			
+			public const int VisitManagementActivity = 2130903150;
+			
+			public const int activity_add_edit_care_giver = 2130903151;
+			
+			public const int badgeiconcontrol = 2130903152;
+			
+			public const int controlEQ5D = 2130903153;
+			
+			public const int eCOALayout_Content_AddEditSubject = 2130903154;
+			
+			public const int footerlayoutcontrol = 2130903155;
+			
+			public const int item_site = 2130903156;
+			
+			public const int manage_subjects_page = 2130903157;
+			
+			public const int screen_activatesubjectforms = 2130903158;
+			
+			public const int screen_datasync_confirm = 2130903159;
+			
+			public const int screen_scheduledosalarms = 2130903160;
+			
+			public const int screen_selectcaregiver = 2130903161;
+			
+			public const int screen_selectuser = 2130903162;
+			
+			public const int screen_subjectcompletedquestionnaires = 2130903163;
+			
+			public const int simple_choice_item = 2130903164;
+			
+			public const int subject_eligibility = 2130903165;
+			
+			public const int subject_forgot_password = 2130903166;
+			
+			public const int subject_update_pin = 2130903167;
 			
 			static Layout()
 			{
@@ -2107,6 +2603,118 @@ namespace CaltaTro.eCOA.Droid {
 			public const int WindowTextSmall = 2131099685;
 			
 			public const int WrapContent = 2131099665;
+			
+			public const int AlarmDialogTheme = 2131099813;
+			
+			public const int ChoiceThemeQuestion = 2131099814;
+			
+			public const int CompletedDiaryHeaderLayoutStyle = 2131099815;
+			
+			public const int CompletedDiaryListItemTextStyle = 2131099816;
+			
+			public const int CompletedDiaryScrollLayoutStyle = 2131099817;
+			
+			public const int Entry_CenteredControlWrapper = 2131099818;
+			
+			public const int HTMLDiv = 2131099819;
+			
+			public const int HTMLInput = 2131099820;
+			
+			public const int MaterialDialogSheet = 2131099821;
+			
+			public const int NumericQuestionAnswer = 2131099822;
+			
+			public const int PanelLeftSide1 = 2131099823;
+			
+			public const int PanelSubTitle1 = 2131099824;
+			
+			public const int PanelSubTitle2 = 2131099825;
+			
+			public const int PanelTitle1 = 2131099826;
+			
+			public const int PickerNumbers = 2131099827;
+			
+			public const int PickerNumbersDeco = 2131099828;
+			
+			public const int QuestionaireLeftParentStyleActivation = 2131099829;
+			
+			public const int QuestionaireLeftParentStyleActive = 2131099830;
+			
+			public const int QuestionaireLeftParentStyleDefault = 2131099831;
+			
+			public const int QuestionaireLeftTextStyleActivation = 2131099832;
+			
+			public const int QuestionaireLeftTextStyleActive = 2131099833;
+			
+			public const int QuestionaireLeftTextStyleDefault = 2131099834;
+			
+			public const int QuestionaireRiteParentStyleActivation = 2131099835;
+			
+			public const int QuestionaireRiteParentStyleActive = 2131099836;
+			
+			public const int QuestionaireRiteParentStyleDefault = 2131099837;
+			
+			public const int QuestionaireRowOutterStyleActivation = 2131099838;
+			
+			public const int QuestionaireRowOutterStyleActive = 2131099839;
+			
+			public const int QuestionaireRowOutterStyleDefault = 2131099840;
+			
+			public const int Questionnaire_Answer_Layout = 2131099841;
+			
+			public const int Questionnaire_Answer_TextView = 2131099842;
+			
+			public const int RelativeLayoutHorizontalCenter = 2131099843;
+			
+			public const int SiteBased_MainEntry = 2131099844;
+			
+			public const int SiteBased_Title = 2131099845;
+			
+			public const int TitleThemeQuestionDeco = 2131099846;
+			
+			public const int TitleThemeQuestionSite = 2131099847;
+			
+			public const int VerticalLine = 2131099848;
+			
+			public const int VerticalMarker = 2131099849;
+			
+			public const int VerticalSliderCenterLine = 2131099850;
+			
+			public const int VerticalSliderLine = 2131099851;
+			
+			public const int VisualAnalogScaleWidth = 2131099852;
+			
+			public const int checkboxtable = 2131099853;
+			
+			public const int checkboxtablescroll = 2131099854;
+			
+			public const int cislistitemlefttext = 2131099855;
+			
+			public const int cislistitemlefttextcontainer = 2131099856;
+			
+			public const int cislistitemmain = 2131099857;
+			
+			public const int cislistitemrighttextcontainer = 2131099858;
+			
+			public const int eCOAEntry_Input = 2131099859;
+			
+			public const int eCoaContainer_Base = 2131099860;
+			
+			public const int editTextStyle = 2131099861;
+			
+			public const int radiobuttongroup = 2131099862;
+			
+			public const int radiobuttongroup_site = 2131099863;
+			
+			public const int voice_MultiSelectIcon = 2131099864;
+			
+			public const int voice_NRSControl = 2131099865;
+			
+			public const int voice_NRSControlWrapper = 2131099866;
+			
+			public const int voice_NRSText = 2131099867;
+			
+			public const int voice_SingleSelectIcon = 2131099868;
 			
 			static Style()
 			{
