@@ -1,7 +1,7 @@
 namespace CaltaTro.Config.Enums
 {
     /// <summary>
-    /// Visit states with fixed ids 1 to 9. Name is a display label with spaces, so it differs from
+    /// Visit states with fixed ids 1 to 10. Name is a display label with spaces, so it differs from
     /// the field name.
     /// </summary>
     public class PatientVisitStatusType : Enumeration<int>
@@ -22,10 +22,11 @@ namespace CaltaTro.Config.Enums
         public static readonly PatientVisitStatusType Denied = new PatientVisitStatusType(7, "Denied");
         public static readonly PatientVisitStatusType NotAvailable = new PatientVisitStatusType(8, "Not Available");
         /// <summary>
-        /// Projected has the highest id. Ids follow declaration order here, not the order a visit
+        /// Ids follow declaration order here, not the order a visit
         /// moves through.
         /// </summary>
         public static readonly PatientVisitStatusType Projected = new PatientVisitStatusType(9, "Projected");
+        public static readonly PatientVisitStatusType Retracted = new PatientVisitStatusType(10, "Retracted");
     }
 
 }

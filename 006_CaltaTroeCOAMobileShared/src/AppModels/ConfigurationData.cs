@@ -10,7 +10,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.AppModels
     public class ConfigurationData
     {
         public List<MobileAlarm> Alarms { get; set; } = new List<MobileAlarm>();
-        public List<BusinessRule> BusinessRules { get; set; } = new List<BusinessRule>();
+        public List<Models.BusinessRule> BusinessRules { get; set; } = new List<Models.BusinessRule>();
         public List<CareGiverType> CareGiverTypes { get; set; } = new List<CareGiverType>();
         public List<Country> Countries { get; set; } = new List<Country>();
         public List<Language> Languages { get; set; } = new List<Language>();

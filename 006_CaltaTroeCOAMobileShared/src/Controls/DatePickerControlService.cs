@@ -497,7 +497,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             }
         }
 
-        public override (string[] Values, int Index, bool EmptyIndicatorMoved) GetControlComponentState(PickerComponent component)
+        public override (string[] values, int index, bool emptyIndicatorMoved) GetControlComponentState(PickerComponent component)
     {
         string[] values = null;
         int index = -1;

@@ -109,7 +109,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
 
             (string[] AmPmValues, int AmPmIndex, bool AmPmEmptyIndicatorMoved) = (null, -1, false);
 
-            if (Configuration.TimeFormat == DateTimeTimeFormat.Hh24Mm)
+            if (Configuration.TimeFormat == Enums.TimeFormat.TwelveHour)
             {
                 (AmPmValues, AmPmIndex, AmPmEmptyIndicatorMoved) = TimePickerControlService.GetControlComponentState(PickerComponent.AmPm);
             }
@@ -144,26 +144,26 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             // from the new lists too, so a cleared slot cannot come back after a date change.
             if (Configuration.IsRequired)
             {
-                if (Configuration.TimeFormat == DateTimeTimeFormat.Hh24Mm && AmPmEmptyIndicatorMoved)
+                if (Configuration.TimeFormat == Enums.TimeFormat.TwelveHour && AmPmEmptyIndicatorMoved)
                 {
-                    newAmPmValues = newAmPmValues.Where(i => i != EmptyControlIndicator).ToArray();
+                    newAmPmValues = newAmPmValues.Where(i => i != emptyIndicator).ToArray();
                     newAmPmEmptyIndicatorMoved = true;
                 }
 
                 if (HourEmptyIndicatorMoved)
                 {
-                    newHourValues = newHourValues.Where(i => i != EmptyControlIndicator).ToArray();
+                    newHourValues = newHourValues.Where(i => i != emptyIndicator).ToArray();
                     newHourEmptyIndicatorMoved = true;
                 }
 
                 if (MinuteEmptyIndicatorMoved)
                 {
-                    newMinuteValues = newMinuteValues.Where(i => i != EmptyControlIndicator).ToArray();
+                    newMinuteValues = newMinuteValues.Where(i => i != emptyIndicator).ToArray();
                     newMinuteEmptyIndicatorMoved = true;
                 }
             }
 
-            if (Configuration.TimeFormat == DateTimeTimeFormat.Hh24Mm)
+            if (Configuration.TimeFormat == Enums.TimeFormat.TwelveHour)
             {
                 timePickerControlService.SetControlComponentState(PickerComponent.AmPm, newAmPmValues, 0, newAmPmEmptyIndicatorMoved);
                 // This reads the old AM/PM array at AmPmIndex, so AmPmIndex must be a valid index
@@ -179,7 +179,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             var currentValue = TimePickerControlService.GetSelectedTime();
             // A blank or partial time fails to parse, and then the old hour and minute are simply
             // copied over with no clamping.
-            bool isValidTime = Configuration.TimeFormat == DateTimeTimeFormat.Hh24Mm ? DateTime.TryParseExact(currentValue, "hh:mm tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime result) :  
+            bool isValidTime = Configuration.TimeFormat == Enums.TimeFormat.TwelveHour ? DateTime.TryParseExact(currentValue, "hh:mm tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime result) :  
                 DateTime.TryParseExact(currentValue, "HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out result);
 
             if ((!Configuration.IsRetrospective && currentSelectedDate.HasValue && (currentSelectedDate.Value == currentDate || currentSelectedDate.Value == Configuration.MaxDate)) && isValidTime)
@@ -191,7 +191,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
                 {
                     var hour = DateTimeHelper.GetLocalTimeByTimeZone(DateTime.Now).Hour;
 
-                    if (Configuration.TimeFormat == DateTimeTimeFormat.Hh24Mm)
+                    if (Configuration.TimeFormat == Enums.TimeFormat.TwelveHour)
                     {
                         // This converts the 24-hour clock to 12-hour values: 13 to 23 become 1 to
                         // 11 PM, 12 stays 12 PM, and 0 to 11 remain AM.

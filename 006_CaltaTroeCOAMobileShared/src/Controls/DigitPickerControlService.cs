@@ -50,11 +50,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             get
             {
                 string[] parts = GetSelectedNumber().Split('.');
-                if (parts.All(i => i == EmptyControlIndicator))
+                if (parts.All(i => i == emptyIndicator))
                 {
                     return Configuration.IsRequired ? PickerStatus.InValid : PickerStatus.NotSelected;
                 }
-                else if (parts.Any(i => i == EmptyControlIndicator))
+                else if (parts.Any(i => i == emptyIndicator))
                 {
                     return PickerStatus.InValid;
                 }
@@ -86,7 +86,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             {
                 return CharacteristicValues[CharacteristicIndex];
             }
-            return EmptyControlIndicator;
+            return emptyIndicator;
         }
 
         public DigitPickerControlService(NumericPickerConfiguration numericPickerConfiguration) : base(numericPickerConfiguration.IsRequired)
@@ -103,7 +103,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
         /// <summary>
         /// Sets the initial values for the component.
         /// </summary>
-        public void ResetMinValues(bool limitToMinimum)
+        public void ResetMinValues(bool limitToMinimum = true)
         {
 			// These tri-state flags skip rebuilding the list when the same limit is asked for
 			// twice in a row. Each reset clears the other flags, so switching from one mode to
@@ -125,7 +125,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
         /// <summary>
         /// Sets the initial values for the component.
         /// </summary>
-        public void ResetMaxValues(bool limitToMaximum)
+        public void ResetMaxValues(bool limitToMaximum = true)
         {
 			if (isLimitedToMax != null && limitToMaximum == isLimitedToMax)
 			{
@@ -166,7 +166,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
         /// <summary>
         /// Sets the initial values for the control to zero.
         /// </summary>
-        public void ForceToZero(bool limitToZero)
+        public void ForceToZero(bool limitToZero = true)
         {
 			if (isForcedToZero != null && limitToZero == isForcedToZero)
 			{
@@ -229,12 +229,12 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             CharacteristicIndex = Configuration.InitialValue - minValue;
             CharacteristicIndex = CharacteristicIndex > list.Count - 1 ? 0 : CharacteristicIndex;
 
-            list.Insert(CharacteristicIndex, EmptyControlIndicator);
+            list.Insert(CharacteristicIndex, emptyIndicator);
             
             CharacteristicValues = list.ToArray();
 
             // A kept value that is no longer in the range leaves the index on the empty entry.
-            if (!string.IsNullOrEmpty(currentValue) && currentValue != EmptyControlIndicator)
+            if (!string.IsNullOrEmpty(currentValue) && currentValue != emptyIndicator)
             {
                 int index = Array.IndexOf(CharacteristicValues, currentValue);
                 CharacteristicIndex = index >= 0 ? index : CharacteristicIndex;
@@ -255,7 +255,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             int selectedIndex = GetSelectedValueIndex(CharacteristicValues, valueString, CharacteristicIndex);
             if (selectedIndex > -1)
             {
-                CharacteristicValues = RemoveDefaultValueFromArray<string>(CharacteristicValues, selectedIndex);
+                CharacteristicValues = RemoveDefaultValueFromArray(CharacteristicValues, selectedIndex);
                 CharacteristicIndex = GetSelectedValueIndex(CharacteristicValues, valueString, CharacteristicIndex);
             }
         }

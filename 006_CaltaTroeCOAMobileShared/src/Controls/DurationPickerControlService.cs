@@ -112,7 +112,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
 
             if (Status == PickerStatus.InValid || Status == PickerStatus.NotSelected)
             {
-                selectedTime = EmptyControlIndicator;
+                selectedTime = emptyIndicator;
             }
             else
             {

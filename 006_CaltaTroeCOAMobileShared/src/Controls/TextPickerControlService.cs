@@ -57,7 +57,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             get
             {
                 // Nothing selected counts as an error only when the question is required.
-                return GetSelectedValue() == "-" ? (Configuration.IsRequired ? PickerStatus.Error : PickerStatus.Empty) : PickerStatus.Selected;
+                return GetSelectedValue() == "-" ? (Configuration.IsRequired ? PickerStatus.InValid : PickerStatus.NotSelected) : PickerStatus.Selected;
             }
         }
 
@@ -108,7 +108,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             }
         }
 
-        public override (string[] Values, int Index, bool EmptyIndicatorMoved) GetControlComponentState(PickerComponent component)
+        public override (string[] values, int index, bool emptyIndicatorMoved) GetControlComponentState(PickerComponent component)
         {
             return (TextValues, ValueIndex, false);
         }

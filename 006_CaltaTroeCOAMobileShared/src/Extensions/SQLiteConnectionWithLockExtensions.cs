@@ -252,7 +252,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Extensions
 
                     insertColumnsBuilder.Append("\"" + AuditSourceColumnName + "\"");
                     // "W" when any web backup type is on, otherwise "D".
-                    insertValuesList.Add(AppHelper.WebBackupType != WebBackupType.Disabled ? WebBackupAuditSource : DeviceAuditSource);
+                    insertValuesList.Add(AppHelper.WebBackupType != WebBackupType.None ? WebBackupAuditSource : DeviceAuditSource);
 
                     StringBuilder queryString = new StringBuilder();
                     queryString.Append($"INSERT INTO \"{underlyingType.Name}\" (");

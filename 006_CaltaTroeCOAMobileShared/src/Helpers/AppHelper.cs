@@ -18,10 +18,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.Helpers
     /// </summary>
     public static class AppHelper
     {
-        public static readonly Language DefaultLanguage = new Language
+        public static readonly Models.Language DefaultLanguage = new Models.Language
         {
-            Id = Languages.English.Id,
-            CultureName = Languages.English.CultureName
+            Id = CaltaTro.Config.Defaults.Languages.English.Id,
+            CultureName = CaltaTro.Config.Defaults.Languages.English.CultureName
         };
 
         /// <summary>

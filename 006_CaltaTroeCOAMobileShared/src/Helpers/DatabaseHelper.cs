@@ -214,7 +214,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Helpers
 			typeof(StudyCustom),
 			typeof(Visit),
 			typeof(VisitQuestionnaire),
-			typeof(BusinessRule),
+			typeof(Models.BusinessRule),
 			typeof(StudyFile),
 			typeof(StudyFileQuestion),
 			typeof(StudyFileChoice),

@@ -6,6 +6,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.Models
     /// The failed and warning results extend the base result with message lists; callers can check
     /// the type to tell them apart.
     /// </summary>
+    public interface IValidationResult { }
+
+    public interface ISuccessfulValidationResult : IValidationResult { }
+
     public interface IFailedValidationResult : IValidationResult
     {
         IEnumerable<string> ErrorMessages { get; }

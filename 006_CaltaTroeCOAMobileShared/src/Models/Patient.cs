@@ -15,7 +15,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Models
     /// null. None of them has CascadeRead, so recursive reads do not descend into them.
     /// </summary>
     [Table("Patient")]
-    public class Patient : DiaryTakerBase, IPatient
+    public class Patient : DiaryTakerBase, IPatient, IAuditRecord
     {
         /// <summary>
         /// Gets or sets the patient number.

@@ -6,10 +6,8 @@ using SQLite.Net.Attributes;
 using SQLiteNetExtensions.Attributes;
 using CaltaTro.BusinessRule.Interfaces;
 using CaltaTro.eCOA.Mobile.Shared.Controls.Base;
-using CaltaTro.eCOA.Mobile.Shared.Enums;
 using CaltaTro.eCOA.Mobile.Shared.Interfaces;
 using CaltaTro.eCOA.Mobile.Shared.Interfaces.Config;
-using CaltaTro.eCOA.Mobile.Shared.Resources.Localization;
 namespace CaltaTro.eCOA.Mobile.Shared.Models
 {
     /// <summary>
@@ -736,7 +734,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Models
             public IEnumerable<string> WarningMessages { get; private set; }
         }
 
-        public static IWarningValidationResult Warn(IEnumerable<string> warningMessages)
+        public static IWarningValidationResult Warn(params string[] warningMessages)
         {
             return new WarningValidationResult(warningMessages);
         }
@@ -755,7 +753,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Models
             public IEnumerable<string> ErrorMessages { get; private set; }
         }
 
-        public static IFailedValidationResult Fail(IEnumerable<string> errorMessages)
+        public static IFailedValidationResult Fail(params string[] errorMessages)
         {
             return new FailedValidationResult(errorMessages);
         }

@@ -121,7 +121,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
                 // backup turned off. Other devices never get UpdateInfo set.
                 if (checkForUpdates &&
                     !AppHelper.BringYourOwnDevice &&
-                    AppHelper.WebBackupType == WebBackupType.Disabled)
+                    AppHelper.WebBackupType == WebBackupType.None)
                 {
                     syncResult.UpdateInfo = updateInfo;
                     syncResult.Message += syncResult.UpdateInfo.Message;
@@ -160,9 +160,9 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
                 AppHelper.HasDirtyData = false;
 
-                if (AppHelper.WebBackupType == WebBackupType.Disabled)
+                if (AppHelper.WebBackupType == WebBackupType.None)
                 {
-                    _mobileAlarmService.UpdateAlarms(isWebSchedule: false);
+                    _mobileAlarmService.UpdateAlarms(false);
                 }
             }
 

@@ -130,7 +130,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
                             result.DeviceHasConfiguration = true;
                             // Setup by activation code always turns web backup off, even if an
                             // earlier web-backup setup enabled it.
-                            AppHelper.WebBackupType = global::Config.Enums.WebBackupType.Disabled;
+                            AppHelper.WebBackupType = global::Config.Enums.WebBackupType.None;
 
                             AppHelper.DeviceId = globalDeviceResult.Id.ToString();
                             AppHelper.AssetTag = globalDeviceResult.AssetTag;

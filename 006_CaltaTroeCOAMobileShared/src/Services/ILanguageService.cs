@@ -33,9 +33,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         /// <summary>
         /// By default a missing translation falls back to a default value; set the flag to false to
-        /// change that.
+        /// change that. withDayOfTheWeek puts the short day name first, explicitMonthStatus false
+        /// writes the month as a number and removeZeroBeforeDays drops the day's leading zero.
         /// </summary>
-        string GetTranslatedDateString(DateTimeOffset dateTime, bool includeTime = false, bool useDefaultValueForMissingTranslation = true);
+        string GetTranslatedDateString(DateTimeOffset dateTime, bool includeTime = false, bool useDefaultValueForMissingTranslation = true, bool withDayOfTheWeek = false, bool explicitMonthStatus = true, bool removeZeroBeforeDays = false);
 
         bool LoadGlobalizationResources(List<string> ResourceList);
 

@@ -285,7 +285,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
         }
 
         public string GetTranslatedDateString(DateTimeOffset dateTime, bool includeTime = false,
-            bool useDefaultValueForMissingTranslation = true)
+            bool useDefaultValueForMissingTranslation = true, bool withDayOfTheWeek = false, bool explicitMonthStatus = true, bool removeZeroBeforeDays = false)
         {
             var monthShortKey = $"keyMonthShort{dateTime.Month}";
             var translationValue = useDefaultValueForMissingTranslation ? 
@@ -293,7 +293,13 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
                     GetGlobalizationResource(monthShortKey);
 
 
-            var dateString = string.Format("{0}-{1}-{2}", dateTime.Day.ToString().PadLeft(2, '0'), translationValue, dateTime.Year);
+            var dateString = string.Format("{0}-{1}-{2}", removeZeroBeforeDays ? dateTime.Day.ToString() : dateTime.Day.ToString().PadLeft(2, '0'), explicitMonthStatus ? translationValue : dateTime.Month.ToString("00"), dateTime.Year);
+
+            // The short day name comes first, for example "Mon 05-Jan-2026".
+            if (withDayOfTheWeek)
+            {
+                dateString = GetGlobalizationResourceWithDefault($"keyDayShort{(int)dateTime.DayOfWeek}", CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedDayName(dateTime.DayOfWeek)) + " " + dateString;
+            }
 
             if (includeTime)
             {

@@ -28,14 +28,14 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         protected List<int> NonEditablePatientVisitStatusTypeIds => new List<int>
         {
-            PatientVisitStatusType.Skipped.Id,
-            PatientVisitStatusType.NotApplicable.Id,
+            PatientVisitStatusType.Partial.Id,
+            PatientVisitStatusType.Missed.Id,
             PatientVisitStatusType.Complete.Id
         };
 
         private List<int> NotCompletedPatientVisitStatusTypes => new List<int>
         {
-            PatientVisitStatusType.ExpectedOverdue.Id,
+            PatientVisitStatusType.NotStarted.Id,
             PatientVisitStatusType.Retracted.Id
         };
 
@@ -61,8 +61,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             var transaction = new TransactionObject(patientVisit);
             var editablePatientVisitStatusTypeIds = new List<int>
             {
-                PatientVisitStatusType.ExpectedOverdue.Id,
-                PatientVisitStatusType.NotDone.Id
+                PatientVisitStatusType.NotStarted.Id,
+                PatientVisitStatusType.InProgress.Id
             };
 
             // Status is only recalculated when a patient is passed. Otherwise the caller's status
@@ -119,9 +119,9 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
         /// </summary>
         private int GetSkippedVisitStatus(int patientVisitStatusTypeId)
         {
-            return patientVisitStatusTypeId == PatientVisitStatusType.NotDone.Id
-                ? PatientVisitStatusType.Skipped.Id
-                : PatientVisitStatusType.NotApplicable.Id;
+            return patientVisitStatusTypeId == PatientVisitStatusType.InProgress.Id
+                ? PatientVisitStatusType.Partial.Id
+                : PatientVisitStatusType.Missed.Id;
         }
 
         public PatientVisit GetLastActivatedPatientVisit(Guid patientId)
@@ -138,7 +138,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             var completedPatientVisitStatusTypes = new List<int>
             {
                 PatientVisitStatusType.Complete.Id,
-                PatientVisitStatusType.Skipped.Id
+                PatientVisitStatusType.Partial.Id
             };
 
             var patientVisits = db.GetAllWithChildren<PatientVisit>(pv => pv.PatientId == patientId && completedPatientVisitStatusTypes.Contains(pv.PatientVisitStatusTypeId)).ToList();
@@ -203,8 +203,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
         {
             var availablePatientVisitStatusTypeIds = new List<int>
             {
-                PatientVisitStatusType.ExpectedOverdue.Id,
-                PatientVisitStatusType.NotDone.Id,
+                PatientVisitStatusType.NotStarted.Id,
+                PatientVisitStatusType.InProgress.Id,
                 PatientVisitStatusType.Retracted.Id
             };
 
@@ -271,7 +271,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
                     Patient = patient,
                     VisitId = scheduledVisit.Id,
                     Visit = scheduledVisit,
-                    PatientVisitStatusTypeId = PatientVisitStatusType.ExpectedOverdue.Id,
+                    PatientVisitStatusTypeId = PatientVisitStatusType.NotStarted.Id,
                     Notes = scheduledVisit.Notes,
                     OutsideVisitWindow = false,
                     UnscheduledVisitOrder = null,
@@ -372,7 +372,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         private int CalculateCompletenessBasedPatientVisitStatus(Patient patient, PatientVisit patientVisit, int visitQuestionnaireCount, bool isVisitCloseout)
         {
-            var calculatedPatientVisitStatusType = PatientVisitStatusType.ExpectedOverdue.Id;
+            var calculatedPatientVisitStatusType = PatientVisitStatusType.NotStarted.Id;
             var diariesQuery = db.Table<DiaryEntry>().Where(d => d.PatientId == patient.Id && patientVisit.Visit.Id == d.VisitId);
             var questionnaireIdsInVisit = db.Table<VisitQuestionnaire>().Where(vq => vq.VisitId == patientVisit.VisitId)
                 .Select(pv => pv.QuestionnaireId).ToList();
@@ -410,22 +410,22 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             {
                 if (subsequentVisitsWithStatus || subsequentVisitsWithDateActivated || isVisitClosedByBusinessRule || isVisitCloseout)
                 {
-                    calculatedPatientVisitStatusType = PatientVisitStatusType.NotApplicable.Id;
+                    calculatedPatientVisitStatusType = PatientVisitStatusType.Missed.Id;
                 }
                 else
                 {
-                    calculatedPatientVisitStatusType = PatientVisitStatusType.ExpectedOverdue.Id;
+                    calculatedPatientVisitStatusType = PatientVisitStatusType.NotStarted.Id;
                 }
             }
             else if ((partialQuestionnairesCount + patientReviewCount) < visitQuestionnaireCount)
             {
                 if (subsequentVisitsWithStatus || subsequentVisitsWithDateActivated || isVisitClosedByBusinessRule || isVisitCloseout)
                 {
-                    calculatedPatientVisitStatusType = PatientVisitStatusType.Skipped.Id;
+                    calculatedPatientVisitStatusType = PatientVisitStatusType.Partial.Id;
                 }
                 else
                 {
-                    calculatedPatientVisitStatusType = PatientVisitStatusType.NotDone.Id;
+                    calculatedPatientVisitStatusType = PatientVisitStatusType.InProgress.Id;
                 }
             }
             else
@@ -435,11 +435,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
                 // and otherwise it is Complete.
                 if (closeOutReviewCount == visitQuestionnaireCount)
                 {
-                    calculatedPatientVisitStatusType = PatientVisitStatusType.NotApplicable.Id;
+                    calculatedPatientVisitStatusType = PatientVisitStatusType.Missed.Id;
                 }
                 else if (closeOutReviewCount > 0)
                 {
-                    calculatedPatientVisitStatusType = PatientVisitStatusType.Skipped.Id;
+                    calculatedPatientVisitStatusType = PatientVisitStatusType.Partial.Id;
                 }
                 else
                 {
@@ -472,7 +472,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         public IValidationResult ValidatePatientVisitActivation(Patient currentPatient, PatientVisit selectedPatientVisit)
         {
-            var validationResult = ValidationResult.Success();
+            IValidationResult validationResult = ValidationResult.Success();
             // Only earlier visits that are still listed as available are considered.
             var avaialblePatientVisits = GetAvailablePatientVisits(currentPatient).Where(x => x.Visit.VisitOrder < selectedPatientVisit.Visit.VisitOrder);
             // A visit that is already activated is always refused, whatever its window.
@@ -485,7 +485,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             {
                 // The window is checked only when an earlier visit is still expected/overdue or
                 // not done. Otherwise activation succeeds even outside the window.
-                if (avaialblePatientVisits.Any(pv => pv.PatientVisitStatusTypeId == PatientVisitStatusType.ExpectedOverdue.Id || pv.PatientVisitStatusTypeId == PatientVisitStatusType.NotDone.Id))
+                if (avaialblePatientVisits.Any(pv => pv.PatientVisitStatusTypeId == PatientVisitStatusType.NotStarted.Id || pv.PatientVisitStatusTypeId == PatientVisitStatusType.InProgress.Id))
                 {
                     var hardSoftNone = selectedPatientVisit.Visit.VisitStop_HSN;
 
@@ -586,7 +586,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
                 {
                     // An earlier Not Applicable visit ends the walk; visits before it were already
                     // closed.
-                    if (pv.PatientVisitStatusTypeId == PatientVisitStatusType.NotApplicable.Id)
+                    if (pv.PatientVisitStatusTypeId == PatientVisitStatusType.Missed.Id)
                     {
                         break;
                     }
@@ -600,14 +600,14 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
                     // Open earlier visits are closed the same way as in GetSkippedVisitStatus.
                     // Other statuses are still rewritten unchanged.
-                    if (pv.PatientVisitStatusTypeId == PatientVisitStatusType.ExpectedOverdue.Id)
+                    if (pv.PatientVisitStatusTypeId == PatientVisitStatusType.NotStarted.Id)
                     {
-                        pv.PatientVisitStatusTypeId = PatientVisitStatusType.NotApplicable.Id;
+                        pv.PatientVisitStatusTypeId = PatientVisitStatusType.Missed.Id;
                         pv.IsDirty = true;
                     }
-                    else if (pv.PatientVisitStatusTypeId == PatientVisitStatusType.NotDone.Id)
+                    else if (pv.PatientVisitStatusTypeId == PatientVisitStatusType.InProgress.Id)
                     {
-                        pv.PatientVisitStatusTypeId = PatientVisitStatusType.Skipped.Id;
+                        pv.PatientVisitStatusTypeId = PatientVisitStatusType.Partial.Id;
                         pv.IsDirty = true;
                     }
 

@@ -1102,9 +1102,9 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
         {
             var qtDictionary = new Dictionary<int, QuestionnaireType>();
 
-            var questionnaireTypes = db.Table<QuestionnaireType>().ToList();
+            var questionnaireTypes = QuestionnaireType.GetAll<QuestionnaireType>().ToList();
 
-            foreach (var qt in db.Table<QuestionnaireType>().ToList())
+            foreach (var qt in QuestionnaireType.GetAll<QuestionnaireType>().ToList())
             {
                 qtDictionary.Add(qt.Id, qt);
             }

@@ -4,7 +4,6 @@ using System.Linq;
 using CaltaTro.BusinessRule.Interfaces;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Services.Base;
-using CaltaTro.eCOA.Mobile.Shared.Services.Internal;
 
 namespace CaltaTro.eCOA.Mobile.Shared.Services
 {

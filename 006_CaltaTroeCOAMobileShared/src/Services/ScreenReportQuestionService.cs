@@ -6,7 +6,6 @@ using SQLiteNetExtensions.Extensions;
 using CaltaTro.BusinessRule.Interfaces;
 using CaltaTro.Config.Enums;
 using CaltaTro.eCOA.Mobile.Shared.Models;
-using CaltaTro.eCOA.Mobile.Shared.Services.Internal;
 
 namespace CaltaTro.eCOA.Mobile.Shared.Services
 {

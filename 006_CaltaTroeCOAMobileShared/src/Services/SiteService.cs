@@ -12,7 +12,6 @@ using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Network;
 using CaltaTro.eCOA.Mobile.Shared.Services.Base;
-using CaltaTro.Utilities;
 
 namespace CaltaTro.eCOA.Mobile.Shared.Services
 {

@@ -250,8 +250,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
         public bool CanActivateVisit(PatientVisit visit)
         {
-            // Only visits in the Inactive status can be activated.
-            return visit.PatientVisitStatusTypeId == (int)PatientVisitStatusType.Inactive;
+            // Only visits in the Inactive (not started) status can be activated.
+            return visit.PatientVisitStatusTypeId == (int)PatientVisitStatusTypeEnum.NotStarted;
         }
     }
 }

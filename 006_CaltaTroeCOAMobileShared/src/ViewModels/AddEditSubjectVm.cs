@@ -592,11 +592,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             (
                 minValue: MinSubjectNumberValue,
                 maxValue: subNumMax,
-                intervalValue: null,
-                numberDecimalDigits: SubjectNumberMantissaDigits,
-                editEnabled: true,
-                freeTextValue: freeTextAnswer,
-                label: string.Empty,
+                initialValue: null,
+                mantissaDigits: SubjectNumberMantissaDigits,
+                isRequired: true,
+                currentSelectedNumber: freeTextAnswer,
+                suffix: string.Empty,
                 null,
                 true
             );

@@ -131,7 +131,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         void SaveVisit()
         {
             var unscheduledVisit = _patientVisitService.GetUnscheduledVisit();
-            var visitStatusType = _patientVisitService.GetVisitStatusType(PatientVisitStatusTypes.Complete);
+            var visitStatusType = _patientVisitService.GetVisitStatusType(PatientVisitStatusType.Complete.Id);
             var visit = new PatientVisit
                             {
                                 Id = Guid.NewGuid(),

@@ -6,6 +6,7 @@ using CaltaTro.eCOA.Mobile.Shared.Commands;
 using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Services;
+using Enumerations = CaltaTro.eCOA.Mobile.Shared.AppModels.Enumerations;
 using CaltaTro.eCOA.Mobile.Shared.Utilities;
 
 namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
@@ -236,7 +237,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                             }
                             catch (TaskCanceledException taskCanceledException)
                             {
-                                loggingService.SendLogEvent(taskCanceledException, $"{nameof(ResetDeviceCommand)}", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
+                                loggingService.SendErrorLog(taskCanceledException, $"{nameof(ResetDeviceCommand)}", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
                             }
 
                             Navigate<AdminMenuVm, EnrollmentVm>();

@@ -6,6 +6,7 @@ using CaltaTro.eCOA.Mobile.Shared.AppModels;
 using CaltaTro.eCOA.Mobile.Shared.Commands;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Services;
+using Enumerations = CaltaTro.eCOA.Mobile.Shared.AppModels.Enumerations;
 
 namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 {
@@ -128,7 +129,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             }
             catch (TaskCanceledException taskCanceledException)
             {
-                loggingService.SendLogEvent(taskCanceledException, $"{nameof(GetSites)}", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
+                loggingService.SendErrorLog(taskCanceledException, $"{nameof(GetSites)}", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
             }
 
             if (string.IsNullOrWhiteSpace(result.Error))

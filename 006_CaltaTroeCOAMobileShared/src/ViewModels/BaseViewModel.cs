@@ -20,6 +20,7 @@ using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Resx;
 using CaltaTro.eCOA.Mobile.Shared.Services;
 using CaltaTro.eCOA.Mobile.Shared.Utilities;
+using IDialogService = CaltaTro.eCOA.Mobile.Shared.Interfaces.IDialogService;
 
 namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 {

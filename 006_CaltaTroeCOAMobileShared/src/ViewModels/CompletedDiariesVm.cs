@@ -60,7 +60,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
         public string CompletedDiariesTitle
         {
-            get { return LanguageService.GetGlobalizationResource("CompletedDiariesTitle", LanguageResources.CompletedDiariesTitle); }
+            get { return LanguageService.GetGlobalizationResourceWithDefault("CompletedDiariesTitle", LanguageResources.CompletedDiariesTitle); }
         }
         public string CompletedDiaryName { get; set; }
 

@@ -2,6 +2,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using System.Collections.Generic;
 using CaltaTro.eCOA.Mobile.Shared.AppModels;
+using CaltaTro.eCOA.Mobile.Shared.AppModels.DataSync;
 using CaltaTro.eCOA.Mobile.Shared.Commands;
 using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Resx;
@@ -31,17 +32,17 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
         public string DataSyncConfirmationTitleText
         {
-            get { return LanguageService.GetGlobalizationResource("SyncDataQuestion", LanguageResources.SyncDataQuestion); }
+            get { return LanguageService.GetGlobalizationResourceWithDefault("SyncDataQuestion", LanguageResources.SyncDataQuestion); }
         }
 
         public string DataSyncYesText
         {
-            get { return LanguageService.GetGlobalizationResource("SyncDataNow", LanguageResources.SyncDataNow); }
+            get { return LanguageService.GetGlobalizationResourceWithDefault("SyncDataNow", LanguageResources.SyncDataNow); }
         }
 
         public string DataSyncNoText
         {
-            get { return LanguageService.GetGlobalizationResource("SyncDataLater", LanguageResources.SyncDataLater); }
+            get { return LanguageService.GetGlobalizationResourceWithDefault("SyncDataLater", LanguageResources.SyncDataLater); }
         }
 
         private RelayCommand<bool> dataSyncConfirmationCommand;
@@ -92,7 +93,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             // The backing field is set directly, so no change notice is raised; this relies on the
             // view reading the text after LoadState. A current patient picks the assign message,
             // none picks the unassign message, and the number fills the format placeholder.
-            _DataSyncConfirmationText = string.Format(LanguageService.GetGlobalizationResource(CurrentPatient != null ? "DataSyncConfirmationAssign" : "DataSyncConfirmationUnAssign", 
+            _DataSyncConfirmationText = string.Format(LanguageService.GetGlobalizationResourceWithDefault(CurrentPatient != null ? "DataSyncConfirmationAssign" : "DataSyncConfirmationUnAssign", 
                 CurrentPatient != null ? LanguageResources.DataSyncConfirmationAssign : LanguageResources.DataSyncConfirmationUnAssign),modifiedPatientNumber);
         }
     }

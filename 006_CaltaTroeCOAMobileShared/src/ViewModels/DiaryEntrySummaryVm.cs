@@ -53,17 +53,17 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
         public string DiaryEntrySummaryPageTitle
         {
-            get { return LanguageService.GetGlobalizationResource("DiaryEntrySummaryTitle", LanguageResources.DiaryEntrySummaryTitle); }
+            get { return LanguageService.GetGlobalizationResourceWithDefault("DiaryEntrySummaryTitle", LanguageResources.DiaryEntrySummaryTitle); }
         }
 
         public string SummaryHeaderText
         {
-            get { return LanguageService.GetGlobalizationResource("DiaryEntrySummaryHeaderText", LanguageResources.DiaryEntrySummaryHeaderText); }
+            get { return LanguageService.GetGlobalizationResourceWithDefault("DiaryEntrySummaryHeaderText", LanguageResources.DiaryEntrySummaryHeaderText); }
         }
 
         public string UpdateButtonText
         {
-            get { return LanguageService.GetGlobalizationResource("DiaryUpdateButtonText", LanguageResources.DiaryUpdateButtonText); }
+            get { return LanguageService.GetGlobalizationResourceWithDefault("DiaryUpdateButtonText", LanguageResources.DiaryUpdateButtonText); }
         }
 
         public void LoadDiaryEntrySummary()
@@ -84,7 +84,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             {
                 // An empty fallback means a question with no resource for its key adds only a
                 // space and line breaks.
-                string summaryText = LanguageService.GetGlobalizationResource(question.SummaryDisplayTextKey, "");
+                string summaryText = LanguageService.GetGlobalizationResourceWithDefault(question.SummaryDisplayTextKey, "");
                 List<Answer> questionAnswers = answers.Where(a => a.QuestionId == question.Id).ToList();
                 // The return value is not used, so the answer text does not reach the summary;
                 // only the label is appended.

@@ -37,7 +37,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("EnrollmentSummary", LanguageResources.EnrollmentSummary);
+                return languageService.GetGlobalizationResourceWithDefault("EnrollmentSummary", LanguageResources.EnrollmentSummary);
             }
         }        
 
@@ -45,7 +45,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("AssetTag", LanguageResources.AssetTag);
+                return languageService.GetGlobalizationResourceWithDefault("AssetTag", LanguageResources.AssetTag);
             }
         }
 
@@ -67,7 +67,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("AppEnvironment", LanguageResources.AppEnvironment);
+                return languageService.GetGlobalizationResourceWithDefault("AppEnvironment", LanguageResources.AppEnvironment);
             }
         }
         private string appEnvironment;
@@ -88,7 +88,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("StudyAPIBaseURL", LanguageResources.StudyAPIBaseURL);
+                return languageService.GetGlobalizationResourceWithDefault("StudyAPIBaseURL", LanguageResources.StudyAPIBaseURL);
             }
         }
         private string studyAPIBaseURL;
@@ -109,7 +109,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("SiteID", LanguageResources.SiteID);
+                return languageService.GetGlobalizationResourceWithDefault("SiteID", LanguageResources.SiteID);
             }
         }
 
@@ -134,7 +134,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("Sponsor", LanguageResources.Sponsor);
+                return languageService.GetGlobalizationResourceWithDefault("Sponsor", LanguageResources.Sponsor);
             }
         }
 
@@ -156,7 +156,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("StudyName", LanguageResources.StudyName);
+                return languageService.GetGlobalizationResourceWithDefault("StudyName", LanguageResources.StudyName);
             }
         }
 
@@ -178,7 +178,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("StudyNumber", LanguageResources.StudyNumber);
+                return languageService.GetGlobalizationResourceWithDefault("StudyNumber", LanguageResources.StudyNumber);
             }
         }
         private string studyNumber;
@@ -200,7 +200,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("StudyDescription", LanguageResources.StudyDescription);
+                return languageService.GetGlobalizationResourceWithDefault("StudyDescription", LanguageResources.StudyDescription);
             }
         }
         private string studyDescription;
@@ -223,7 +223,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             {
                 // A colon is added after the label here only, unlike the other labels in this
                 // class.
-                return languageService.GetGlobalizationResource("SiteName", LanguageResources.SiteName) + ":";
+                return languageService.GetGlobalizationResourceWithDefault("SiteName", LanguageResources.SiteName) + ":";
             }
         }
         private string siteName;
@@ -244,7 +244,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("ParticipantID", LanguageResources.ParticipantID);
+                return languageService.GetGlobalizationResourceWithDefault("ParticipantID", LanguageResources.ParticipantID);
             }
         }
 
@@ -266,7 +266,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             get
             {
-                return languageService.GetGlobalizationResource("ConfirmEnrollment", LanguageResources.ConfirmEnrollment);
+                return languageService.GetGlobalizationResourceWithDefault("ConfirmEnrollment", LanguageResources.ConfirmEnrollment);
             }
         }
 

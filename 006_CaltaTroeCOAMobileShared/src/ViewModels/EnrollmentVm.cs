@@ -7,7 +7,6 @@ using CaltaTro.eCOA.Mobile.Shared.AppModels.DataSync;
 using CaltaTro.eCOA.Mobile.Shared.AppModels.Enumerations;
 using CaltaTro.eCOA.Mobile.Shared.Commands;
 using CaltaTro.eCOA.Mobile.Shared.Helpers;
-using CaltaTro.eCOA.Mobile.Shared.Localization;
 using CaltaTro.eCOA.Mobile.Shared.Resx;
 using CaltaTro.eCOA.Mobile.Shared.Services;
 using CaltaTro.eCOA.Mobile.Shared.Utilities;

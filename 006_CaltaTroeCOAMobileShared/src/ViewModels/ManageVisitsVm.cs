@@ -144,7 +144,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 {
                     // Only study coordinators or YP role holders see the button, and only when the
                     // service reports an unscheduled visit to create.
-                    return CurrentUser.StudyUserRoles.Any(usr => (usr.StudyRole.Id == Defaults.StudyRoles.StudyCoordinator.Id || usr.StudyRole.Id == Defaults.StudyRoles.YP.Id))
+                    return CurrentUser.StudyUserRoles.Any(usr => (usr.StudyRole.Id == CaltaTro.Config.Defaults.StudyRoles.StudyCoordinator.Id || usr.StudyRole.Id == CaltaTro.Config.Defaults.StudyRoles.YP.Id))
                         && _patientVisitService.GetUnscheduledVisit() != null;
                 }
             }
@@ -394,7 +394,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 }
                 catch (TaskCanceledException taskCanceledException)
                 {
-                    loggingService.SendLogEvent(taskCanceledException, nameof(CloseVisitCommand), this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
+                    loggingService.SendErrorLog(taskCanceledException, nameof(CloseVisitCommand), this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
                 }
             }));
 

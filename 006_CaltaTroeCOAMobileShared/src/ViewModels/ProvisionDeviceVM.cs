@@ -8,7 +8,6 @@ using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Services;
 using System.Collections.ObjectModel;
-using CaltaTro.Config.ConfigClasses;
 
 namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 {
@@ -146,7 +145,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         #region Navigation Commands
 
         private RelayCommand backCommand;
-        public override RelayCommand BackCommand => backCommand
+        public RelayCommand BackCommand => backCommand
             ?? (backCommand = new SingleClickCommand(() =>
             {
                 Navigate<ProvisionDeviceVm, SiteUserMenuVm>(null, null);
@@ -173,7 +172,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
             // Clears scheduled alarms after the full reschedule above, then sets up the global
             // alarms, so that step runs on an empty schedule.
-            _mobileAlarmService.ClearScheduledAlarms();
+            _mobileAlarmService.ClearScheduledAlarms(true);
             // Setup all of the alarms for a newly provisioned device
             _mobileAlarmService.SetupGlobalAlarms();
 
@@ -213,7 +212,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
             // Copied into a new collection so the bound list is replaced as a whole and raises a
             // change for the Patients property.
-            Patients = new ObservableCollection<Patient>(_patientService.GetAllActivePatients());
+            Patients = new ObservableCollection<Patient>(_patientService.GetAllActivePatients(null));
 
             //always clear selected patient
             IsPatientSelected = false;

@@ -117,7 +117,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         #region Navigation Commands
 
         private RelayCommand backCommand;
-        public override RelayCommand BackCommand => backCommand
+        public RelayCommand BackCommand => backCommand
             ?? (backCommand = new SingleClickCommand(() =>
             {
                 Navigate<QuestionnaireSummaryVm, RaterMenuVm>(null, null);

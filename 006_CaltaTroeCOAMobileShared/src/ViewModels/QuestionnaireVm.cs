@@ -1,6 +1,5 @@
 using Config.Enums;
 using GalaSoft.MvvmLight.Command;
-using GalaSoft.MvvmLight.Extras;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -567,7 +566,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             var pageNavs = _questionService.GetPageNavigations(CurrentPage.Id);
             foreach (var navigation in pageNavs.OrderBy(p => p.Priority))
             {
-                int? questionnaireKey = null;
+                Guid? questionnaireKey = null;
                 if (CurrentPatientVisit != null)
                 {
                     questionnaireKey = CurrentPatientVisit.Visit.Id;
@@ -647,13 +646,13 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                     {
                         try
                         {
-                            bool confirmation = await DialogService.ShowMessage(_languageService.GetGlobalizationResource("ExitWithoutSavingQuestion"), _languageService.GetGlobalizationResource("Warning"), _languageService.GetGlobalizationResource("Confirm"), CancelText);
+                            bool confirmation = await DialogService.ShowMessage(_languageService.GetGlobalizationResource("ExitWithoutSavingQuestion"), _languageService.GetGlobalizationResource("Warning"), _languageService.GetGlobalizationResource("Confirm"), CancelText, null);
                             if (confirmation)
                                 NavigateExitWithoutSave();
                         }
                         catch (TaskCanceledException taskCanceledException)
                         {
-                            _loggingService.SendLogEvent(taskCanceledException, "QuestionnaireBackClick", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
+                            _loggingService.SendErrorLog(taskCanceledException, "QuestionnaireBackClick", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
                         }
                     }
                     else
@@ -702,7 +701,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                     catch (LoggedEcoaException ex)
                     {
                         // A cancelled validation dialog ends up here, and the page is not changed.
-                        _loggingService.SendLogEvent(ex, "QuestionnaireNextClick", this, $"{ex.Message} | {ex.InnerException}");
+                        _loggingService.SendErrorLog(ex, "QuestionnaireNextClick", this, $"{ex.Message} | {ex.InnerException}");
                     }
                 }));
             }
@@ -818,7 +817,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 }
                 catch (TaskCanceledException taskCanceledException)
                 {
-                    _loggingService.SendLogEvent(taskCanceledException, "ShowPageValidations", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
+                    _loggingService.SendErrorLog(taskCanceledException, "ShowPageValidations", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
                     // Rethrown as LoggedEcoaException so the Next command stops without changing
                     // page.
                     throw new LoggedEcoaException("Task canceled while showing page validation dialog", taskCanceledException);
@@ -853,7 +852,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
                         // Sync is attempted only after a successful save, when web backup is not
                         // disabled and this is not a screen report.
-                        if (saveSuccess && AppHelper.WebBackupType != WebBackupType.Disabled && !AppHelper.IsScreenReport)
+                        if (saveSuccess && AppHelper.WebBackupType != WebBackupType.None && !AppHelper.IsScreenReport)
                             await this.SyncData<QuestionnaireVm>(false, true);
 
                         // The next screen is chosen only after saving and syncing, since the
@@ -864,7 +863,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                     catch (TaskCanceledException taskCanceledException)
                     {
                         // A cancelled dialog is logged and no navigation follows.
-                        _loggingService.SendLogEvent(taskCanceledException, "QuestionnaireSaveClick", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
+                        _loggingService.SendErrorLog(taskCanceledException, "QuestionnaireSaveClick", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
                     }
                 }));
             }

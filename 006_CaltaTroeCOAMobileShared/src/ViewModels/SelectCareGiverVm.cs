@@ -7,6 +7,7 @@ using CaltaTro.eCOA.Mobile.Shared.Commands;
 using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Services;
+using Enumerations = CaltaTro.eCOA.Mobile.Shared.AppModels.Enumerations;
 using CaltaTro.eCOA.Mobile.Shared.Utilities;
 
 namespace CaltaTro.eCOA.Mobile.Shared.ViewModels

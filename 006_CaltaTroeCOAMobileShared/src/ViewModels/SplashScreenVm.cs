@@ -77,13 +77,13 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 			{
 				Navigate<SplashScreenVm, EnrollmentVm>();
 			}
-			else if (AppHelper.WebBackupType == WebBackupType.SubjectSupportRedirect && 
+			else if (AppHelper.WebBackupType == WebBackupType.TabletPatient && 
 				webBackupParams?.VisitId != null)
 			{
                 SetUpWebBackupTabletData(webBackupParams.VisitId.Value, webBackupParams.PatientId);
 				Navigate<SplashScreenVm, SubjectLoginVm>();
 			}
-			else if (AppHelper.WebBackupType == WebBackupType.CareGiverSupportRedirect &&
+			else if (AppHelper.WebBackupType == WebBackupType.TabletCaregiver &&
 					 webBackupParams?.CaregiverId != null &&
 					 webBackupParams?.VisitId != null)
             {

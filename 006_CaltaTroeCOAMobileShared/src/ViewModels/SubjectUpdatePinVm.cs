@@ -315,7 +315,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             }
             catch (TaskCanceledException taskCanceledException)
             {
-                loggingService.SendLogEvent(taskCanceledException, nameof(SavePinAsync), this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
+                loggingService.SendErrorLog(taskCanceledException, nameof(SavePinAsync), this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
             }
         }
 

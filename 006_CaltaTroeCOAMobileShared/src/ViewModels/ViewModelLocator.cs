@@ -28,7 +28,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         {
             // Set before any registration so that ServiceLocator lookups made while registering or
             // resolving go to the same container.
-            ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
+            ServiceLocator.SetLocatorProvider(() => SimpleIocServiceLocator.Default);
 
             // One connection is opened here and captured by the factory below. Every service that
             // takes it as a dependency shares this single instance.

@@ -10,6 +10,13 @@ namespace Config.Enums
         HandheldPatient,
         TabletClinician,
         TabletPatient,
-        TabletCaregiver
+        TabletCaregiver,
+        ByPatient,
+        WebService,
+        Database,
+        SecureCloudStudy,
+        SecureCloudStudyAndSite,
+        Enabled_Downloaded_Then_Disabled,
+        Enabled_DownloadedEachLogin_Then_Disabled
     }
 }

@@ -6,7 +6,7 @@ namespace Com.Spirometry.Spirobanksmart.MirPredictedValues
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.spirometry.spirobanksmart.mirPredictedValues']/class[@name='GLI_African_Descendent']"
 	[global::Android.Runtime.Register ("com/spirometry/spirobanksmart/mirPredictedValues/GLI_African_Descendent", DoNotGenerateAcw=true)]
-	public class GLI_African_Descendent : global::Java.Lang.Object, global::Com.Spirometry.Spirobanksmartsdk.IPredicted {
+	public class GLI_African_Descendent : global::Java.Lang.Object, global::Com.Spirometry.Spirobanksmart.MirPredictedValues.IPredicted {
 
 		/// <summary>
 		/// Managed peer of the Java class GLI_African_Descendent, which implements IPredicted.

@@ -1,0 +1,6 @@
+namespace CaltaTro.eCOA.Mobile.Shared.Interfaces.Config
+{
+    public interface IVisit : IConfigurationModel
+    {
+    }
+}

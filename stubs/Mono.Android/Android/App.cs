@@ -1,0 +1,281 @@
+// Stand-in for the Android host: android.app (Application, Activity, dialogs, notifications, alarms).
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Theme { get; set; }
+        public bool MainLauncher { get; set; }
+        public ScreenOrientation ScreenOrientation { get; set; }
+    }
+
+    public class Application : ContextWrapper
+    {
+        static Application current;
+
+        protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { current = this; }
+
+        /// <summary>The running application.</summary>
+        public static Context Context => current;
+
+        public virtual void OnCreate() { }
+    }
+
+    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+
+    public class Activity : ContextThemeWrapper
+    {
+        public Activity() : base(Android.App.Application.Context, 0) { Window = new Window(this); }
+
+        public Application Application => (Application)Android.App.Application.Context;
+        public Window Window { get; }
+        public bool IsFinishing { get; private set; }
+        public View CurrentFocus => Window.CurrentFocus;
+        public LayoutInflater LayoutInflater => LayoutInflater.From(this);
+
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStart() { }
+        protected virtual void OnRestart() { }
+        protected virtual void OnResume() { }
+        protected virtual void OnPause() { }
+        protected virtual void OnDestroy() { }
+        protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
+        public virtual bool OnKeyDown([GeneratedEnum] Keycode keyCode, KeyEvent e) => false;
+        public virtual void OnUserInteraction() { }
+        public virtual void OnWindowFocusChanged(bool hasFocus) { }
+        public virtual void OnBackPressed() => Finish();
+
+        public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutInflater.Inflate(layoutResID, null, false));
+        public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);
+
+        public virtual void Finish() => IsFinishing = true;
+        public void RunOnUiThread(Action action) => action();
+        public virtual void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
+    }
+
+    public class ActivityManager : Java.Lang.Object
+    {
+        public static void GetMyMemoryState(RunningAppProcessInfo outState) { outState.Importance = Importance.Foreground; }
+
+        public class RunningAppProcessInfo : Java.Lang.Object
+        {
+            public RunningAppProcessInfo() { }
+            public Importance Importance { get; set; }
+        }
+    }
+
+    public enum Importance { Foreground = 100, Background = 400 }
+
+    public enum AlarmType { RtcWakeup = 0 }
+
+    /// <summary>Records the alarms the app sets.</summary>
+    public class AlarmManager : Java.Lang.Object
+    {
+        public const long IntervalDay = 86400000L;
+
+        public virtual void SetAlarmClock(AlarmClockInfo info, PendingIntent operation) { }
+        public virtual void SetRepeating(AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation) { }
+        public virtual void Cancel(PendingIntent operation) { }
+
+        public class AlarmClockInfo : Java.Lang.Object
+        {
+            public AlarmClockInfo(long triggerTime, PendingIntent showIntent) { TriggerTime = triggerTime; ShowIntent = showIntent; }
+            public long TriggerTime { get; }
+            public PendingIntent ShowIntent { get; }
+        }
+    }
+
+    [Flags]
+    public enum PendingIntentFlags { UpdateCurrent = 0x08000000, NoCreate = 0x20000000 }
+
+    public sealed class PendingIntent : Java.Lang.Object
+    {
+        PendingIntent(Context context, int requestCode, Intent intent) { Context = context; RequestCode = requestCode; Intent = intent; }
+
+        public Context Context { get; }
+        public int RequestCode { get; }
+        public Intent Intent { get; }
+
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
+            => flags.HasFlag(PendingIntentFlags.NoCreate) ? null : new PendingIntent(context, requestCode, intent);
+
+        public void Cancel() { }
+    }
+
+    public class KeyguardManager : Java.Lang.Object
+    {
+        public virtual bool InKeyguardRestrictedInputMode() => false;
+    }
+
+    public class Dialog : Java.Lang.Object, IDialogInterface
+    {
+        public Dialog(Context context) { Context = context; Window = new Window(context); }
+
+        public Context Context { get; }
+        public Window Window { get; }
+        public bool IsShowing { get; private set; }
+        public event EventHandler ShowEvent;
+        public event EventHandler DismissEvent;
+        IDialogInterfaceOnShowListener showListener;
+        bool canceledOnTouchOutside = true;
+
+        public void SetContentView(View view) => Window.SetContentView(view);
+        public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);
+        public void SetCanceledOnTouchOutside(bool cancel) => canceledOnTouchOutside = cancel;
+        public void SetOnShowListener(IDialogInterfaceOnShowListener listener) => showListener = listener;
+
+        public virtual void Show()
+        {
+            IsShowing = true;
+            ShowEvent?.Invoke(this, EventArgs.Empty);
+            showListener?.OnShow(this);
+        }
+
+        public virtual void Dismiss()
+        {
+            if (!IsShowing) return;
+            IsShowing = false;
+            OnDismissed();
+        }
+
+        internal virtual void OnDismissed() => DismissEvent?.Invoke(this, EventArgs.Empty);
+    }
+
+    public class AlertDialog : Dialog
+    {
+        readonly Dictionary<int, Android.Widget.Button> buttons = new Dictionary<int, Android.Widget.Button>();
+        IDialogInterfaceOnDismissListener dismissListener;
+
+        protected AlertDialog(Context context) : base(context) { }
+
+        public View View { get; private set; }
+        public View CustomTitle { get; private set; }
+        public string Title { get; private set; }
+        public string Message { get; private set; }
+        public int IconId { get; private set; }
+        public bool Cancelable { get; private set; } = true;
+
+        public void SetView(View view) => View = view;
+
+        /// <summary>The dialog's button for a DialogButtonType value; pressing it raises the handler and dismisses.</summary>
+        public Android.Widget.Button GetButton(int whichButton)
+        {
+            if (!buttons.TryGetValue(whichButton, out var button))
+                buttons[whichButton] = button = new Android.Widget.Button(Context) { Visibility = ViewStates.Gone };
+            return button;
+        }
+
+        internal override void OnDismissed()
+        {
+            base.OnDismissed();
+            dismissListener?.OnDismiss(this);
+        }
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly AlertDialog dialog;
+
+            public Builder(Context context, int themeResId) { dialog = new AlertDialog(new ContextThemeWrapper(context, themeResId)); }
+
+            public Builder SetTitle(string title) { dialog.Title = title; return this; }
+            public Builder SetMessage(string message) { dialog.Message = message; return this; }
+            public Builder SetIcon(int iconId) { dialog.IconId = iconId; return this; }
+            public Builder SetCancelable(bool cancelable) { dialog.Cancelable = cancelable; return this; }
+            public Builder SetCustomTitle(View customTitleView) { dialog.CustomTitle = customTitleView; return this; }
+            public Builder SetView(View view) { dialog.View = view; return this; }
+            public Builder SetOnDismissListener(IDialogInterfaceOnDismissListener listener) { dialog.dismissListener = listener; return this; }
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(DialogButtonType.Positive, text, handler);
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(DialogButtonType.Negative, text, handler);
+
+            Builder SetButton(DialogButtonType which, string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                var button = new Android.Widget.Button(dialog.Context) { Text = text };
+                button.Click += (sender, e) =>
+                {
+                    handler?.Invoke(dialog, new DialogClickEventArgs((int)which));
+                    dialog.Dismiss();
+                };
+                dialog.buttons[(int)which] = button;
+                return this;
+            }
+
+            public AlertDialog Create() => dialog;
+        }
+    }
+
+    [Flags]
+    public enum NotificationDefaults { Sound = 1, Vibrate = 2 }
+
+    public enum NotificationImportance { High = 4 }
+
+    public class Notification : Java.Lang.Object
+    {
+        public string Title { get; private set; }
+        public string Text { get; private set; }
+        public string ChannelId { get; private set; }
+        public int SmallIcon { get; private set; }
+        public bool AutoCancel { get; private set; }
+        public NotificationDefaults Defaults { get; private set; }
+        public Android.Net.Uri Sound { get; private set; }
+        public PendingIntent ContentIntent { get; private set; }
+
+        public class Builder : Java.Lang.Object
+        {
+            readonly Notification notification = new Notification();
+
+            public Builder(Context context) { }
+
+            public Builder SetContentTitle(string title) { notification.Title = title; return this; }
+            public Builder SetContentText(string text) { notification.Text = text; return this; }
+            public Builder SetChannelId(string channelId) { notification.ChannelId = channelId; return this; }
+            public Builder SetSmallIcon(int icon) { notification.SmallIcon = icon; return this; }
+            public Builder SetAutoCancel(bool autoCancel) { notification.AutoCancel = autoCancel; return this; }
+            public Builder SetDefaults(NotificationDefaults defaults) { notification.Defaults = defaults; return this; }
+            public Builder SetSound(Android.Net.Uri sound) { notification.Sound = sound; return this; }
+            public Builder SetContentIntent(PendingIntent intent) { notification.ContentIntent = intent; return this; }
+            public Notification Build() => notification;
+        }
+    }
+
+    public class NotificationChannel : Java.Lang.Object
+    {
+        public NotificationChannel(string id, string name, NotificationImportance importance) { Id = id; Name = name; Importance = importance; }
+        public string Id { get; }
+        public string Name { get; }
+        public NotificationImportance Importance { get; }
+    }
+
+    /// <summary>Keeps the posted notifications by id.</summary>
+    public class NotificationManager : Java.Lang.Object
+    {
+        public IDictionary<int, Notification> Posted { get; } = new Dictionary<int, Notification>();
+        public IDictionary<string, NotificationChannel> Channels { get; } = new Dictionary<string, NotificationChannel>();
+
+        public void CreateNotificationChannel(NotificationChannel channel) => Channels[channel.Id] = channel;
+        public void Notify(int id, Notification notification) => Posted[id] = notification;
+        public void Cancel(int id) => Posted.Remove(id);
+    }
+}
+
+namespace Android
+{
+    public static class Manifest
+    {
+        public static class Permission
+        {
+            public const string Camera = "android.permission.CAMERA";
+        }
+    }
+}

@@ -1,0 +1,319 @@
+// Stand-in for the Android host: android.view. Views keep their state in plain properties and
+// raise their events when the host acts on them (PerformClick, focus, touch).
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Views
+{
+    public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+
+    public enum TextAlignment { Inherit = 0, Gravity = 1, TextStart = 2, TextEnd = 3, Center = 4, ViewStart = 5, ViewEnd = 6 }
+
+    [Flags]
+    public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, CenterVertical = 16, CenterHorizontal = 1, Center = 17, Top = 48, Bottom = 80 }
+
+    public enum DescendantFocusability { BeforeDescendants = 0x20000, AfterDescendants = 0x40000, BlockDescendants = 0x60000 }
+
+    [Flags]
+    public enum SystemUiFlags { Visible = 0, LowProfile = 1, HideNavigation = 2, Fullscreen = 4, Immersive = 2048 }
+
+    [Flags]
+    public enum StatusBarVisibility { Visible = 0 }
+
+    public enum Keycode { Home = 3, Back = 4 }
+
+    public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
+
+    [Flags]
+    public enum WindowManagerFlags { NotFocusable = 8, NotTouchable = 16 }
+
+    public enum WindowManagerTypes { ApplicationPanel = 1000 }
+
+    public class KeyEvent : Java.Lang.Object
+    {
+        public KeyEvent(int action, Keycode code) { Action = action; KeyCode = code; }
+        public int Action { get; }
+        public Keycode KeyCode { get; }
+    }
+
+    public class MotionEvent : Java.Lang.Object
+    {
+        readonly float x, y;
+        public MotionEvent(MotionEventActions action, float x, float y) { Action = action; this.x = x; this.y = y; }
+        public MotionEventActions Action { get; }
+        public float GetX() => x;
+        public float GetY() => y;
+    }
+
+    public interface IBinder : IJavaObject { }
+
+    sealed class WindowToken : Java.Lang.Object, IBinder { }
+
+    public class ContextThemeWrapper : ContextWrapper
+    {
+        public ContextThemeWrapper(Context @base, int themeResId) : base(@base) { ThemeResId = themeResId; }
+        public int ThemeResId { get; }
+    }
+
+    public class View : Java.Lang.Object
+    {
+        static int lastGeneratedId = 0x00FFFFFF;
+        IBinder windowToken;
+
+        public View(Context context) { Context = context; }
+        public View(Context context, IAttributeSet attrs) : this(context) { }
+        public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context) { }
+
+        public Context Context { get; }
+        public Resources Resources => Context?.Resources;
+        public int Id { get; set; } = -1;
+        public ViewStates Visibility { get; set; }
+        public virtual bool Enabled { get; set; } = true;
+        public bool Clickable { get; set; }
+        public bool LongClickable { get; set; }
+        public bool Selected { get; set; }
+        public float Alpha { get; set; } = 1f;
+        public Drawable Background { get; set; }
+        public string ContentDescription { get; set; }
+        public TextAlignment TextAlignment { get; set; }
+        public StatusBarVisibility SystemUiVisibility { get; set; }
+        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
+        public ViewGroup Parent { get; internal set; }
+        public int PaddingLeft { get; private set; }
+        public int PaddingTop { get; private set; }
+        public int PaddingRight { get; private set; }
+        public int PaddingBottom { get; private set; }
+        public int MinimumWidth { get; private set; }
+        public int MinimumHeight { get; private set; }
+        public int Width { get; protected set; }
+        public int Height { get; protected set; }
+        public int MeasuredWidth { get; private set; }
+        public int MeasuredHeight { get; private set; }
+        public int BackgroundColor { get; private set; }
+        public int BackgroundResource { get; private set; }
+        internal bool IsFocused { get; private set; }
+        float x, y;
+
+        /// <summary>Shown when it and all its parents are visible and it sits in a window.</summary>
+        public bool IsShown
+        {
+            get
+            {
+                for (View v = this; v != null; v = v.Parent)
+                    if (v.Visibility != ViewStates.Visible) return false;
+                return true;
+            }
+        }
+
+        public IBinder WindowToken => windowToken ??= new WindowToken();
+
+        public event EventHandler Click;
+        public event EventHandler<FocusChangeEventArgs> FocusChange;
+        public event EventHandler<TouchEventArgs> Touch;
+
+        public static int GenerateViewId() => Interlocked.Increment(ref lastGeneratedId);
+
+        public bool PerformClick()
+        {
+            if (!Enabled) return false;
+            Click?.Invoke(this, EventArgs.Empty);
+            return Click != null;
+        }
+
+        public bool RequestFocus()
+        {
+            if (IsFocused) return true;
+            IsFocused = true;
+            FocusChange?.Invoke(this, new FocusChangeEventArgs(true));
+            return true;
+        }
+
+        public virtual View FindViewById(int id) => id == Id ? this : null;
+        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+
+        public void SetBackgroundColor(Color color) { BackgroundColor = color.ToArgb(); }
+        public void SetBackgroundResource(int resid) { BackgroundResource = resid; }
+        public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
+        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
+        public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
+        public float GetX() => x;
+        public void SetX(float value) => x = value;
+        public void SetY(float value) => y = value;
+        public void GetHitRect(Rect outRect) { outRect.Left = (int)x; outRect.Top = (int)y; outRect.Right = (int)x + Width; outRect.Bottom = (int)y + Height; }
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec) { MeasuredWidth = Math.Max(Width, MinimumWidth); MeasuredHeight = Math.Max(Height, MinimumHeight); }
+        public void PostInvalidate() { }
+
+        protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
+        protected virtual void OnDetachedFromWindow() { }
+        protected virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
+
+        public class FocusChangeEventArgs : EventArgs
+        {
+            public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
+            public bool HasFocus { get; }
+        }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e) { Handled = handled; Event = e; }
+            public bool Handled { get; set; }
+            public MotionEvent Event { get; }
+        }
+    }
+
+    public class ViewGroup : View
+    {
+        readonly List<View> children = new List<View>();
+
+        public ViewGroup(Context context) : base(context) { }
+        public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+        public DescendantFocusability DescendantFocusability { get; set; }
+        public int ChildCount => children.Count;
+
+        public virtual void AddView(View child) => AddView(child, -1);
+        public virtual void AddView(View child, LayoutParams @params) { child.LayoutParameters = @params; AddView(child); }
+
+        public virtual void AddView(View child, int index)
+        {
+            if (child.Parent != null) throw new InvalidOperationException("The specified child already has a parent.");
+            child.Parent = this;
+            if (index < 0 || index > children.Count) children.Add(child); else children.Insert(index, child);
+        }
+
+        public virtual void RemoveView(View view)
+        {
+            if (children.Remove(view)) view.Parent = null;
+        }
+
+        public virtual void RemoveAllViews()
+        {
+            foreach (var child in children) child.Parent = null;
+            children.Clear();
+        }
+
+        public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
+
+        public override View FindViewById(int id)
+        {
+            if (id == Id) return this;
+            foreach (var child in children)
+            {
+                var found = child.FindViewById(id);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        public class LayoutParams : Java.Lang.Object
+        {
+            public const int MatchParent = -1;
+            public const int WrapContent = -2;
+
+            public LayoutParams(int width, int height) { Width = width; Height = height; }
+            public int Width { get; set; }
+            public int Height { get; set; }
+        }
+
+        public class MarginLayoutParams : LayoutParams
+        {
+            public MarginLayoutParams(int width, int height) : base(width, height) { }
+            public int LeftMargin { get; set; }
+            public int TopMargin { get; set; }
+            public int RightMargin { get; set; }
+            public int BottomMargin { get; set; }
+            public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
+        }
+    }
+
+    public sealed class ViewTreeObserver : Java.Lang.Object
+    {
+        public event EventHandler GlobalLayout;
+    }
+
+    public class Window : Java.Lang.Object
+    {
+        readonly Android.Widget.FrameLayout decorView;
+
+        internal Window(Context context) { decorView = new Android.Widget.FrameLayout(context); }
+
+        public View DecorView => decorView;
+        public WindowManagerFlags Flags { get; private set; }
+        public WindowManagerTypes Type { get; private set; }
+        public View CurrentFocus => Find(decorView, v => v.IsFocused);
+
+        static View Find(View view, Predicate<View> match)
+        {
+            if (match(view)) return view;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    var found = Find(group.GetChildAt(i), match);
+                    if (found != null) return found;
+                }
+            return null;
+        }
+
+        internal void SetContentView(View view)
+        {
+            decorView.RemoveAllViews();
+            if (view != null) decorView.AddView(view);
+        }
+
+        public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
+        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
+        public void SetType(WindowManagerTypes type) => Type = type;
+    }
+
+    /// <summary>Builds views from layout resources. The stand-in has no layout files of its own: the host
+    /// sets Inflater to the function that builds a layout.</summary>
+    public class LayoutInflater : Java.Lang.Object
+    {
+        /// <summary>Builds the views of a layout for a context, under an optional parent.</summary>
+        public static Func<Context, int, ViewGroup, View> Inflater { get; set; }
+
+        readonly Context context;
+        LayoutInflater(Context context) { this.context = context; }
+
+        internal static LayoutInflater From(Context context) => new LayoutInflater(context);
+
+        public virtual View Inflate(int resource, ViewGroup root, bool attachToRoot)
+        {
+            var inflater = Inflater ?? throw new NotSupportedException("No layout inflater is set on the Android stand-in (LayoutInflater.Inflater); layout 0x" + resource.ToString("x"));
+            var view = inflater(context, resource, root);
+            if (root != null && attachToRoot) { root.AddView(view); return root; }
+            return view;
+        }
+    }
+
+    public class GestureDetector : Java.Lang.Object
+    {
+        public class SimpleOnGestureListener : Java.Lang.Object
+        {
+            public virtual bool OnDown(MotionEvent e) => false;
+            public virtual bool OnDoubleTap(MotionEvent e) => false;
+        }
+    }
+}
+
+namespace Android.Views.InputMethods
+{
+    [Flags]
+    public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+
+    public class InputMethodManager : Java.Lang.Object
+    {
+        public bool HideSoftInputFromWindow(Android.Views.IBinder windowToken, HideSoftInputFlags flags) => true;
+    }
+}
