@@ -11,13 +11,11 @@ using GalaSoft.MvvmLight.Helpers;
 using CaltaTro.eCOA.Droid.Controls;
 using CaltaTro.eCOA.Droid.Extensions;
 using CaltaTro.eCOA.Droid.Helpers;
-using CaltaTro.eCOA.Mobile.Shared.Enumerations;
 using CaltaTro.eCOA.Mobile.Shared.Exceptions;
 using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.ViewModels;
 using Orientation = Android.Widget.Orientation;
 using TableLayout = Android.Widget.TableLayout;
-using CaltaTro.eCOA.Droid.Controls.eCoaNavigationBarControls;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.Config.Enums;
 

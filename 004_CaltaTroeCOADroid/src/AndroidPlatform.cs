@@ -25,8 +25,8 @@ using GalaSoft.MvvmLight.Views;
 using Org.Apache.Http.Conn.Util;
 using Path = System.IO.Path;
 using Point = Android.Graphics.Point;
-using Rect = CaltaTro.Mason.RenderEngine.Element.OutputElements.Rect;
 using Timer = System.Timers.Timer;
+using IDialogService = CaltaTro.eCOA.Mobile.Shared.Interfaces.IDialogService;
 using SQLite.Net;
 using SQLite.Net.Interop;
 using SQLite.Net.Platform.XamarinAndroid;
@@ -42,7 +42,6 @@ using CaltaTro.eCOA.Droid.Classes;
 using CaltaTro.eCOA.Droid.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Interfaces;
 using CaltaTro.eCOA.Mobile.Shared.Services;
-using CaltaTro.Mason.RenderEngine.Element.OutputElements;
 
 namespace CaltaTro.eCOA.Droid
 {
@@ -393,13 +392,24 @@ namespace CaltaTro.eCOA.Droid
                     name = name.Replace(UnknownSsidValue, NoNetworkNameAvailableValue);
 
                     connInfo.Name = name;
-                    connInfo.ConnType = ConnInfo.ConnectionType.Wifi;
+                    connInfo.ConnType = ConnInfo.ConnectionType.WIFI;
 
                     var numberOfLevels = 4; //Out of 4 bars
                     connInfo.Strength = Android.Net.Wifi.WifiManager.CalculateSignalLevel(wifiManager.ConnectionInfo.Rssi, numberOfLevels);
                 }
             }
             return connInfo;
+        }
+
+        public async Task DisconnectWifiAdapter()
+        {
+            var wifiManager = (Android.Net.Wifi.WifiManager)Application.Context.GetSystemService(Context.WifiService);
+            wifiManager.SetWifiEnabled(false);
+            wifiManager.SetWifiEnabled(true);
+            while (!IsConnectedToNetwork())
+            {
+                await Task.Delay(500);
+            }
         }
 
         public void SetBluetooth(bool enable)
@@ -744,6 +754,17 @@ namespace CaltaTro.eCOA.Droid
             alertDialog = CreateAlertDialog(builder);
             alertDialog.Show();
             return await tcs.Task;
+        }
+
+        public async Task ShowScreenReportAlert(string message, string title, string okText, Func<Task> afterHideCallback)
+        {
+            await AlertAsync(new AlertConfig()
+            {
+                Message = message,
+                Title = title,
+                OkText = okText,
+                OnAction = afterHideCallback
+            }, CancellationToken.None);
         }
         #endregion
 

@@ -1759,6 +1759,18 @@ namespace CaltaTro.eCOA.Droid {
 			
 			public const int wifiSettingsPanel = 2131362456;
 			
+			public const int ActivateSiteInterviewForms = 2131362457;
+			
+			public const int FullScreenVideoView = 2131362458;
+			
+			public const int MarkAsReviewedButton = 2131362459;
+			
+			public const int MobileAlarmTimePickerContainer = 2131362460;
+			
+			public const int ReviewSubjectButton = 2131362461;
+			
+			public const int SelectedCareGiverText = 2131362462;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -1,14 +1,20 @@
-// Stands in for SQLite.Net-PCL's SQLiteConnectionWithLock (namespaces SQLite.Net,
-// SQLite.Net.Attributes, SQLite.Net.Interop). The work is done by sqlite-net-pcl: callers put
-// "global using SQLite;" so table attributes and CreateFlags bind to sqlite-net's own types.
+// Stands in for SQLite.Net-PCL's SQLiteConnectionWithLock and SQLiteConnectionString (namespaces
+// SQLite.Net, SQLite.Net.Attributes, SQLite.Net.Interop). The work is done by sqlite-net-pcl:
+// callers put "global using SQLite;" so table attributes and CreateFlags bind to sqlite-net's own types.
 using System;
 using System.Collections;
+using SQLite.Net.Interop;
 
 namespace SQLite.Net
 {
     public class SQLiteConnectionWithLock : SQLite.SQLiteConnectionWithLock
     {
-        public SQLiteConnectionWithLock(SQLiteConnectionString connectionString) : base(connectionString)
+        public SQLiteConnectionWithLock(SQLite.SQLiteConnectionString connectionString) : base(connectionString)
+        {
+        }
+
+        /// <summary>The platform is sqlite-net's own, so it is not used.</summary>
+        public SQLiteConnectionWithLock(ISQLitePlatform sqlitePlatform, SQLiteConnectionString connectionString) : base(connectionString)
         {
         }
 
@@ -30,9 +36,18 @@ namespace SQLite.Net
             return count;
         }
     }
+
+    public class SQLiteConnectionString : SQLite.SQLiteConnectionString
+    {
+        /// <summary>A blob serializer and a contract resolver are not supported; callers pass null.</summary>
+        public SQLiteConnectionString(string databasePath, bool storeDateTimeAsTicks, object serializer, object resolver, Interop.SQLiteOpenFlags openFlags)
+            : base(databasePath, (SQLite.SQLiteOpenFlags)openFlags, storeDateTimeAsTicks)
+        {
+        }
+    }
 }
 
-// The attribute and interop namespaces are imported by the callers; their types come from SQLite.
+// The attribute namespace is imported by the callers; its types come from SQLite.
 namespace SQLite.Net.Attributes
 {
     public static class Namespace { }
@@ -40,5 +55,16 @@ namespace SQLite.Net.Attributes
 
 namespace SQLite.Net.Interop
 {
-    public static class Namespace { }
+    /// <summary>The values are SQLite's own open flags, as sqlite-net's SQLiteOpenFlags has them.</summary>
+    [Flags]
+    public enum SQLiteOpenFlags
+    {
+        ReadWrite = 2,
+        Create = 4,
+        FullMutex = 0x10000
+    }
+
+    public interface ISQLitePlatform
+    {
+    }
 }

@@ -55,7 +55,7 @@ namespace CaltaTro.eCOA.Droid.BroadcastReceivers
                     {
                         // The keyboard is hidden first so it does not stay over the sync screen.
                         PlatformUtility.Platform.HideKeyboard();
-                        await currentVm.SyncData(false, true);
+                        await (System.Threading.Tasks.Task)currentVm.GetType().GetMethod(nameof(currentVm.SyncData)).MakeGenericMethod(currentVm.GetType()).Invoke(currentVm, new object[] { false, true });
                     });
                 }
             }

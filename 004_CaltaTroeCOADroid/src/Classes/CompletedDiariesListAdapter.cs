@@ -12,7 +12,6 @@ using CaltaTro.eCOA.Droid.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Services;
-using static CaltaTro.eCOA.Mobile.Shared.Constants.ApplicationSettings;
 using Android.Views.InputMethods;
 using Android.Graphics;
 using Android.Support.V4.App;
@@ -91,7 +90,7 @@ namespace CaltaTro.eCOA.Droid.Classes
 			var languageService = SimpleIoc.Default.GetInstance<ILanguageService>();
 
 			dateTextView.Text = languageService
-				.GetTranslatedDateString(diaryEntry.DiaryDate, showDayOfWeek: false);
+				.GetTranslatedDateString(diaryEntry.DiaryDate, withDayOfTheWeek: false);
 			dateLabel.Text = diaryEntry.DiaryDateSummaryTitleText;
 
 			scrollLayout.RemoveAllViews();

@@ -7,7 +7,6 @@ using System.Linq;
 using CaltaTro.eCOA.Droid.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.Mason.SDK;
-using static CaltaTro.eCOA.Mobile.Shared.Constants.ApplicationSettings;
 
 namespace CaltaTro.eCOA.Droid.Classes
 {

@@ -7,7 +7,6 @@ using CaltaTro.eCOA.Droid.Helpers;
 using CaltaTro.eCOA.Droid.Extensions;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Helpers;
-using static CaltaTro.eCOA.Mobile.Shared.Constants.ApplicationSettings;
 using Android.Util;
 using Android.App;
 

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using CaltaTro.eCOA.Droid.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Models;
-using CaltaTro.eCOA.Mobile.Shared.ViewModels.Patient;
 
 namespace CaltaTro.eCOA.Droid.Classes
 {

@@ -109,7 +109,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 			Initialize(null);
 			foreach(var attribute in attributes.Keys)
 			{
-				this.SetAttributeValueByName(attribute, attributes[attribute]);
+				CustomAttributeHelper.SetAttributeValueByName(this, attribute, attributes[attribute]);
 			}
 		}
 
@@ -146,9 +146,9 @@ namespace CaltaTro.eCOA.Droid.Controls
 
 		private void SetContainer(bool moveIcon)
 		{
-			// Padding of 25 is used only for site-based buttons when the web backup type is Web;
+			// Padding of 25 is used only for site-based buttons when the web backup type is WebService;
 			// otherwise it is 6.
-			var paddingSpace = isSiteBased == "true" && AppHelper.WebBackupType == global::Config.Enums.WebBackupType.Web ? 25 : 6;
+			var paddingSpace = isSiteBased == "true" && AppHelper.WebBackupType == global::Config.Enums.WebBackupType.WebService ? 25 : 6;
 			this.IconButtonContainer.SetPadding(paddingSpace, paddingSpace, paddingSpace, paddingSpace);
 
 			if(moveIcon)

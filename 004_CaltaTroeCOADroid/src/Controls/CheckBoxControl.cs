@@ -4,8 +4,6 @@ using Android.Widget;
 using Java.Interop;
 using CaltaTro.Config.Enums;
 using CaltaTro.eCOA.Mobile.Shared.Controls.Base;
-using CaltaTro.eCOA.Mobile.Shared.Controls.Service;
-using CaltaTro.eCOA.Mobile.Shared.Enums;
 using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Droid.Extensions;
 using CaltaTro.eCOA.Droid.Helpers;

@@ -41,7 +41,7 @@ namespace CaltaTro.eCOA.Droid.Controls
             // that id. Ids for omitted pickers stay 0.
             switch (service.Configuration.DateFormat)
             {
-                case DateFormat.DayMonthYear:
+                case DateFormat.DDMMMMYYYY:
                     dayPickerId = View.GenerateViewId();
                     innerWrapper.AddView(DayPicker());
                     monthPickerId = View.GenerateViewId();
@@ -49,17 +49,17 @@ namespace CaltaTro.eCOA.Droid.Controls
                     yearPickerId = View.GenerateViewId();
                     innerWrapper.AddView(YearPicker());
                     break;
-                case DateFormat.MonthYear:
+                case DateFormat.MMMMYYYY:
                     monthPickerId = View.GenerateViewId();
                     innerWrapper.AddView(MonthPicker());
                     yearPickerId = View.GenerateViewId();
                     innerWrapper.AddView(YearPicker());
                     break;
-                case DateFormat.Month:
+                case DateFormat.MMMM:
                     monthPickerId = View.GenerateViewId();
                     innerWrapper.AddView(MonthPicker());
                     break;
-                case DateFormat.Year:
+                case DateFormat.YYYY:
                     yearPickerId = View.GenerateViewId();
                     innerWrapper.AddView(YearPicker());
                     break;
@@ -91,7 +91,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 
             // Day values are refreshed after every change in day-month-year mode, since the valid
             // days depend on month and year.
-            if (service.Configuration.DateFormat == DateFormat.DayMonthYear)
+            if (service.Configuration.DateFormat == DateFormat.DDMMMMYYYY)
             {
                 SetNumberPickerValues(FindViewById<InfinitePicker>(dayPickerId), service.DayValues, service.DayIndex);
                 FindViewById<InfinitePicker>(dayPickerId).UpdateModels(service.DayValues);

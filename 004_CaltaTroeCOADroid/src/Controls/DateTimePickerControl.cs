@@ -70,7 +70,7 @@ namespace CaltaTro.eCOA.Droid.Controls
             timePickersWrapper.AddView(MinutePicker());
 
             // In 24-hour format ampmPickerId stays zero, so no view is ever found under it.
-            if(service.Configuration.TimeFormat == TimeFormat.Twelve)
+            if(service.Configuration.TimeFormat == TimeFormat.TwelveHour)
             {
                 timePickersWrapper.AddView(GetTextSeparator(" ", null, null, null, GravityFlags.CenterVertical));
                 ampmPickerId = Android.Views.View.GenerateViewId();
@@ -175,7 +175,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 
             // Hour, minute and AM/PM wheels are always refreshed, whatever changed, since a date
             // change may also shift the allowed time range.
-            if (service.Configuration.TimeFormat == TimeFormat.Twelve)
+            if (service.Configuration.TimeFormat == TimeFormat.TwelveHour)
             {
                 SetNumberPickerValues(FindViewById<InfinitePicker>(ampmPickerId), service.TimePickerControlService.AmPmValues, service.TimePickerControlService.AmPmIndex);
                 FindViewById<InfinitePicker>(ampmPickerId).UpdateModels(service.TimePickerControlService.AmPmValues);

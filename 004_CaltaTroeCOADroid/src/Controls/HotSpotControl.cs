@@ -162,7 +162,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 
             // In this mode only one region may be chosen: every other overlay is hidden and every
             // other answer is cleared, while the tapped one keeps its toggled state.
-            if (HotSpotType == HotSpotType.MultipleHotspot)
+            if (HotSpotType == HotSpotType.SingleSelect)
             {
                 HotSpotImages.Keys.ToList().ForEach(k => { HotSpotImages[k].Visibility = k == choiceId ? imageView.Visibility : ViewStates.Invisible; });
                 foreach (var choice in Control.CheckBoxes.Keys.ToList())

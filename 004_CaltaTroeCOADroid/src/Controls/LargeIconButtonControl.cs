@@ -117,13 +117,13 @@ namespace CaltaTro.eCOA.Droid.Controls
 
         /// <summary>
         /// Larger padding, 25 instead of 6, only for site-based buttons when the app's web backup
-        /// type is Central.
+        /// type is WebService.
         /// </summary>
         private int GetPadding()
         {
             int buttonPadding = 6;
 
-            if (isSiteBased == "true" && Mobile.Shared.Helpers.AppHelper.WebBackupType == global::Config.Enums.WebBackupType.Central)
+            if (isSiteBased == "true" && Mobile.Shared.Helpers.AppHelper.WebBackupType == global::Config.Enums.WebBackupType.WebService)
                 buttonPadding = 25;
 
             return buttonPadding;

@@ -56,7 +56,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 		{
 			foreach(var attribute in attributes.Keys)
 			{
-				this.SetAttributeValueByName(attribute, attributes[attribute]);
+				CustomAttributeHelper.SetAttributeValueByName(this, attribute, attributes[attribute]);
 			}
 
 			Initialize(null);

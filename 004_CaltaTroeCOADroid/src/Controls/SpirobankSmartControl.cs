@@ -20,6 +20,8 @@ using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.Interfaces;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using Com.Spirometry.Spirobanksmartsdk;
+using Device = Com.Spirometry.Spirobanksmartsdk.Device;
+using Patient = Com.Spirometry.Spirobanksmartsdk.Patient;
 
 namespace CaltaTro.eCOA.Droid.Controls
 {
@@ -73,7 +75,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 
         private void SetBindings()
         {
-            Binding statusTextBinding = this.SetBinding(() => Control.StatusText, () => StatusText.TextFormatted, BindingMode.OneWay);
+            var statusTextBinding = this.SetBinding(() => Control.StatusText, () => StatusText.TextFormatted, BindingMode.OneWay);
             statusTextBinding.ConvertSourceToTarget(text =>
             {
                 return text == null ? (ICharSequence)new Java.Lang.String("") : Html.FromHtml(text, FromHtmlOptions.ModeLegacy);

@@ -49,7 +49,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 
             // In 24 hour format ampmPickerId stays 0 and no AM/PM wheel exists, so the AM/PM
             // refresh in OnValueChange is guarded by the same format check.
-            if (service.Configuration.TimeFormat == TimeFormat.H12)
+            if (service.Configuration.TimeFormat == TimeFormat.TwelveHour)
             {
                 linearLayout.AddView(GetTextSeparator(" ", null, null, null, Android.Views.GravityFlags.CenterVertical));
                 ampmPickerId = Views.View.GenerateViewId();
@@ -81,7 +81,7 @@ namespace CaltaTro.eCOA.Droid.Controls
             // After the service applies the change, every wheel is reloaded with the service's
             // current lists and indices, because moving one wheel can change the values the others
             // offer.
-            if (service.Configuration.TimeFormat == TimeFormat.H12)
+            if (service.Configuration.TimeFormat == TimeFormat.TwelveHour)
             {
                 SetNumberPickerValues(FindViewById<InfinitePicker>(ampmPickerId), service.AmPmValues, service.AmPmIndex);
                 FindViewById<InfinitePicker>(ampmPickerId).UpdateModels(service.AmPmValues);

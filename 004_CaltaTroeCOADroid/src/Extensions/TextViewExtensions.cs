@@ -11,9 +11,9 @@ namespace CaltaTro.eCOA.Droid.Extensions
     {
         /// <summary>
         /// Sets either formatted or plain text on the view, then applies the size in
-        /// device-independent pixels so it scales with screen density.
+        /// device-independent pixels so it scales with screen density, and bold if asked.
         /// </summary>
-        public static void SetTextViewProperties(this TextView textView, string text, float textSize, bool html)
+        public static void SetTextViewProperties(this TextView textView, string text, float textSize, bool html = false, bool bold = false)
         {
             if (html)
             {
@@ -33,6 +33,10 @@ namespace CaltaTro.eCOA.Droid.Extensions
             }
 
             textView.SetTextSize(ComplexUnitType.Dip, textSize);
+            if (bold)
+            {
+                textView.SetTypeface(textView.Typeface, Android.Graphics.TypefaceStyle.Bold);
+            }
         }
 
         /// <summary>

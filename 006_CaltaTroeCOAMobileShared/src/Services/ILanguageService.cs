@@ -21,6 +21,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         string GetGlobalizationResource(string resourceName, Guid languageId, int iteration = 0);
 
+        string GetGlobalizationResource(string resourceName, AppModels.Enumerations.ResourceType resourceType);
+
         /// <summary>
         /// The default value is returned when the resource cannot be found.
         /// </summary>

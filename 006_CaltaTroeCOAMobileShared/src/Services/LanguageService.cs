@@ -150,6 +150,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             return GetGlobalizationResource(resourceName, languageId, iteration);
         }
 
+        public string GetGlobalizationResource(string resourceName, AppModels.Enumerations.ResourceType resourceType)
+        {
+            return GetGlobalizationResource(resourceName);
+        }
+
         public string GetGlobalizationResource(string resourceName, Guid languageId, int iteration = 0)
         {
             var stringValue = GetTranslationFromLoadedResources(resourceName, languageId)

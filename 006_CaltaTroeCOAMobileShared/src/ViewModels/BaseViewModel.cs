@@ -527,7 +527,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         public void Navigate<U, R>(Action initializationCallback, object argument = null, Dictionary<string, object> state = null) where U : BaseViewModel where R : BaseViewModel
         {
             Navigate<U, R>(argument, state);
-            initializationCallback();
+            initializationCallback?.Invoke();
         }
 
         public Action UnloadView { get; set; }

@@ -196,6 +196,14 @@ namespace Android.Runtime
     {
         /// <summary>Raised for an exception thrown on the main thread that nothing caught.</summary>
         public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
+
+        /// <summary>Reports an exception the app left uncaught on the main thread; the stand-in's process goes on.</summary>
+        internal static void Raise(Exception exception)
+        {
+            try { UnhandledExceptionRaiser?.Invoke(null, new RaiseThrowableEventArgs(exception)); }
+            catch (Exception e) { Console.Error.WriteLine("E/AndroidRuntime: in UnhandledExceptionRaiser: " + e.Message); }
+            Console.Error.WriteLine("E/AndroidRuntime: FATAL EXCEPTION: main\n" + exception);
+        }
     }
 
     public static class ResourceIdManager

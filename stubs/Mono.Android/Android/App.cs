@@ -1,6 +1,8 @@
 // Stand-in for the Android host: android.app (Application, Activity, dialogs, notifications, alarms).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -27,6 +29,8 @@ namespace Android.App
 
         protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { current = this; }
 
+        public override Context ApplicationContext => this;
+
         /// <summary>The running application.</summary>
         public static Context Context => current;
 
@@ -40,18 +44,29 @@ namespace Android.App
         public Activity() : base(Android.App.Application.Context, 0) { Window = new Window(this); }
 
         public Application Application => (Application)Android.App.Application.Context;
+        public Intent Intent { get; set; }
         public Window Window { get; }
         public bool IsFinishing { get; private set; }
         public View CurrentFocus => Window.CurrentFocus;
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
+
+        internal Activity ResultTo { get; set; }
+        internal int RequestCode { get; set; } = -1;
+        internal Result ResultCode { get; private set; } = Result.Canceled;
+        internal Intent ResultData { get; private set; }
+        internal List<Action> PendingResults { get; } = new List<Action>();
+        internal bool IsResumed { get; private set; }
+        bool stopped, destroyed;
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
         protected virtual void OnRestart() { }
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
+        protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
         protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
         public virtual bool OnKeyDown([GeneratedEnum] Keycode keyCode, KeyEvent e) => false;
         public virtual void OnUserInteraction() { }
         public virtual void OnWindowFocusChanged(bool hasFocus) { }
@@ -60,14 +75,62 @@ namespace Android.App
         public virtual void SetContentView(int layoutResID) => Window.SetContentView(LayoutInflater.Inflate(layoutResID, null, false));
         public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);
 
-        public virtual void Finish() => IsFinishing = true;
-        public void RunOnUiThread(Action action) => action();
-        public virtual void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
+        public virtual void Finish()
+        {
+            if (IsFinishing) return;
+            IsFinishing = true;
+            ActivityThread.Finish(this);
+        }
+
+        public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
+        public void RunOnUiThread(Action action) => ActivityThread.Looper.RunOnUiThread(action);
+        public override void StartActivity(Intent intent) => ActivityThread.StartActivity(this, intent, -1);
+        public virtual void StartActivityForResult(Intent intent, int requestCode) => ActivityThread.StartActivity(this, intent, requestCode);
+
+        internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        internal void PerformStart() { stopped = false; OnStart(); }
+        internal void PerformRestart() { OnRestart(); PerformStart(); }
+        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
+        internal void PerformRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) => OnRequestPermissionsResult(requestCode, permissions, grantResults);
+
+        internal void PerformResume()
+        {
+            var results = PendingResults.ToArray();
+            PendingResults.Clear();
+            foreach (var result in results) result();
+            OnResume();
+            IsResumed = true;
+            OnWindowFocusChanged(true);
+        }
+
+        internal void PerformPause()
+        {
+            if (!IsResumed) return;
+            IsResumed = false;
+            OnPause();
+        }
+
+        internal void PerformStop()
+        {
+            if (stopped) return;
+            stopped = true;
+            OnStop();
+        }
+
+        internal void PerformDestroy()
+        {
+            if (destroyed) return;
+            destroyed = true;
+            OnDestroy();
+            Window.DecorView.DispatchDetachedFromWindow();
+            Dialog.Showing.RemoveAll(d => ActivityThread.ActivityOf(d.Context) == this);
+        }
     }
 
     public class ActivityManager : Java.Lang.Object
     {
-        public static void GetMyMemoryState(RunningAppProcessInfo outState) { outState.Importance = Importance.Foreground; }
+        /// <summary>The app is in the foreground while it has an activity on the phone's screen.</summary>
+        public static void GetMyMemoryState(RunningAppProcessInfo outState) { outState.Importance = ActivityThread.Stack.Count > 0 ? Importance.Foreground : Importance.Background; }
 
         public class RunningAppProcessInfo : Java.Lang.Object
         {
@@ -80,14 +143,73 @@ namespace Android.App
 
     public enum AlarmType { RtcWakeup = 0 }
 
-    /// <summary>Records the alarms the app sets.</summary>
+    /// <summary>The phone's alarms, on a clock the host can move forward: a due alarm sends its
+    /// operation's broadcast; a repeating one is set again one interval on.</summary>
     public class AlarmManager : Java.Lang.Object
     {
         public const long IntervalDay = 86400000L;
 
-        public virtual void SetAlarmClock(AlarmClockInfo info, PendingIntent operation) { }
-        public virtual void SetRepeating(AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation) { }
-        public virtual void Cancel(PendingIntent operation) { }
+        internal sealed class Alarm { public long At, Interval; public PendingIntent Operation; }
+
+        internal static readonly List<Alarm> Alarms = new List<Alarm>();
+        static long offset;
+
+        /// <summary>The phone's clock in milliseconds since the epoch: real time plus what the host moved it on.</summary>
+        internal static long Now => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + Interlocked.Read(ref offset);
+
+        public virtual void SetAlarmClock(AlarmClockInfo info, PendingIntent operation) => Set(info.TriggerTime, 0, operation);
+        public virtual void SetRepeating(AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation) => Set(triggerAtMillis, intervalMillis, operation);
+
+        public virtual void Cancel(PendingIntent operation)
+        {
+            lock (Alarms) Alarms.RemoveAll(a => a.Operation == operation);
+        }
+
+        void Set(long at, long interval, PendingIntent operation)
+        {
+            lock (Alarms)
+            {
+                Alarms.RemoveAll(a => a.Operation == operation);
+                Alarms.Add(new Alarm { At = at, Interval = interval, Operation = operation });
+            }
+        }
+
+        /// <summary>Moves the clock on and returns the alarms that fell due, each already delivered.</summary>
+        internal static List<Alarm> Advance(long millis)
+        {
+            Interlocked.Add(ref offset, millis);
+            var fired = new List<Alarm>();
+            while (Next() is Alarm alarm) { fired.Add(alarm); Fire(alarm); }
+            return fired;
+        }
+
+        /// <summary>Delivers the alarms that are due now; true if any was.</summary>
+        internal static bool FireDue()
+        {
+            bool any = false;
+            while (Next() is Alarm alarm) { any = true; Fire(alarm); }
+            return any;
+        }
+
+        static Alarm Next()
+        {
+            lock (Alarms)
+            {
+                var due = Alarms.Where(a => a.At <= Now).OrderBy(a => a.At).FirstOrDefault();
+                if (due == null) return null;
+                if (due.Interval > 0)
+                    Alarms[Alarms.IndexOf(due)] = new Alarm { At = due.At + ((Now - due.At) / due.Interval + 1) * due.Interval, Interval = due.Interval, Operation = due.Operation };
+                else
+                    Alarms.Remove(due);
+                return due;
+            }
+        }
+
+        static void Fire(Alarm alarm)
+        {
+            try { ActivityThread.Deliver(alarm.Operation.Intent); }
+            catch (Exception e) { AndroidEnvironment.Raise(e); }
+        }
 
         public class AlarmClockInfo : Java.Lang.Object
         {
@@ -100,18 +222,38 @@ namespace Android.App
     [Flags]
     public enum PendingIntentFlags { UpdateCurrent = 0x08000000, NoCreate = 0x20000000 }
 
+    /// <summary>A broadcast the phone sends later for the app. One exists per receiver, action and
+    /// request code: asking again returns it (with UpdateCurrent, with the new extras).</summary>
     public sealed class PendingIntent : Java.Lang.Object
     {
+        internal static readonly List<PendingIntent> Registry = new List<PendingIntent>();
+
         PendingIntent(Context context, int requestCode, Intent intent) { Context = context; RequestCode = requestCode; Intent = intent; }
 
         public Context Context { get; }
         public int RequestCode { get; }
-        public Intent Intent { get; }
+        public Intent Intent { get; private set; }
 
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
-            => flags.HasFlag(PendingIntentFlags.NoCreate) ? null : new PendingIntent(context, requestCode, intent);
+        {
+            lock (Registry)
+            {
+                var existing = Registry.FirstOrDefault(p => p.RequestCode == requestCode && p.Intent.Component == intent.Component && p.Intent.Action == intent.Action);
+                if (existing != null && flags.HasFlag(PendingIntentFlags.UpdateCurrent)) existing.Intent = new Intent(intent);
+                if (existing != null || flags.HasFlag(PendingIntentFlags.NoCreate)) return existing;
+                var created = new PendingIntent(context, requestCode, new Intent(intent));
+                Registry.Add(created);
+                return created;
+            }
+        }
 
-        public void Cancel() { }
+        public void Cancel()
+        {
+            lock (Registry) Registry.Remove(this);
+        }
+
+        /// <summary>Sends the broadcast now (the user opened a notification).</summary>
+        internal void Send() => ActivityThread.SendBroadcast(new Intent(Intent));
     }
 
     public class KeyguardManager : Java.Lang.Object
@@ -119,8 +261,11 @@ namespace Android.App
         public virtual bool InKeyguardRestrictedInputMode() => false;
     }
 
+    /// <summary>A dialog window; the showing ones are kept, newest last, for the host to show and press.</summary>
     public class Dialog : Java.Lang.Object, IDialogInterface
     {
+        internal static readonly List<Dialog> Showing = new List<Dialog>();
+
         public Dialog(Context context) { Context = context; Window = new Window(context); }
 
         public Context Context { get; }
@@ -136,9 +281,12 @@ namespace Android.App
         public void SetCanceledOnTouchOutside(bool cancel) => canceledOnTouchOutside = cancel;
         public void SetOnShowListener(IDialogInterfaceOnShowListener listener) => showListener = listener;
 
+        internal virtual bool IsCancelable => true;
+
         public virtual void Show()
         {
             IsShowing = true;
+            if (!Showing.Contains(this)) Showing.Add(this);
             ShowEvent?.Invoke(this, EventArgs.Empty);
             showListener?.OnShow(this);
         }
@@ -147,6 +295,7 @@ namespace Android.App
         {
             if (!IsShowing) return;
             IsShowing = false;
+            Showing.Remove(this);
             OnDismissed();
         }
 
@@ -168,6 +317,9 @@ namespace Android.App
         public bool Cancelable { get; private set; } = true;
 
         public void SetView(View view) => View = view;
+
+        internal override bool IsCancelable => Cancelable;
+        internal IEnumerable<Android.Widget.Button> Buttons => buttons.OrderBy(b => -b.Key).Select(b => b.Value);
 
         /// <summary>The dialog's button for a DialogButtonType value; pressing it raises the handler and dismisses.</summary>
         public Android.Widget.Button GetButton(int whichButton)

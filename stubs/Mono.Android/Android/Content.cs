@@ -45,6 +45,8 @@ namespace Android.Content
 
         public Context BaseContext => baseContext;
 
+        internal void AttachBaseContext(Context @base) => baseContext = @base;
+
         Context Base => baseContext ?? throw new InvalidOperationException(GetType().Name + " has no base context yet.");
 
         public override Context ApplicationContext => Base.ApplicationContext;
@@ -71,6 +73,7 @@ namespace Android.Content
         public const string ActionPackageReplaced = "android.intent.action.PACKAGE_REPLACED";
         public const string ActionView = "android.intent.action.VIEW";
 
+        public Intent() { }
         public Intent(string action) { Action = action; }
         public Intent(Context packageContext, Type type) { Component = type; }
         public Intent(Intent o)
@@ -91,6 +94,7 @@ namespace Android.Content
 
         public Intent PutExtra(string name, string value) { Put(name, value); return this; }
         public Intent PutExtra(string name, int value) { Put(name, value); return this; }
+        public Intent PutExtra(string name, bool value) { Put(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { Put(name, value); return this; }
         public string GetStringExtra(string name) => Get(name)?.ToString();
         public string GetCharSequenceExtra(string name) => Get(name)?.ToString();
@@ -175,10 +179,12 @@ namespace Android.Content.PM
 
     public class ResolveInfo : Java.Lang.Object { }
 
-    /// <summary>The stand-in device's packages: the app itself, no others.</summary>
+    /// <summary>The stand-in device's packages: the app itself (its version from its manifest), no others.</summary>
     public class PackageManager : Java.Lang.Object
     {
-        public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => new PackageInfo { PackageName = packageName, VersionName = "1.0" };
+        internal string VersionName { get; set; } = "1.0";
+
+        public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => new PackageInfo { PackageName = packageName, VersionName = VersionName };
         public virtual Intent GetLaunchIntentForPackage(string packageName) => null;
         public virtual IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) => new List<ResolveInfo>();
     }
@@ -190,11 +196,14 @@ namespace Android.Content.Res
 
     public class Configuration : Java.Lang.Object { }
 
+    /// <summary>The app's resources (AppResources: its Resource class and resource files).</summary>
     public class Resources : Java.Lang.Object
     {
+        internal static AppResources Table { get; set; }
+
         public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics();
-        public virtual Android.Graphics.Color GetColor(int id) => Android.Graphics.Color.Black;
-        public virtual string GetString(int id) => throw new InvalidOperationException("No string resource 0x" + id.ToString("x"));
-        public virtual int GetIdentifier(string name, string defType, string defPackage) => 0;
+        public virtual Android.Graphics.Color GetColor(int id) => Table.Color(id);
+        public virtual string GetString(int id) => Table.String(id);
+        public virtual int GetIdentifier(string name, string defType, string defPackage) => Table.Id(defType, name);
     }
 }

@@ -43,9 +43,12 @@ namespace Android.Support.V4.App
         /// <summary>The permissions the user has granted on the stand-in device (all that were asked for).</summary>
         internal static readonly HashSet<string> Granted = new HashSet<string>();
 
+        /// <summary>The user grants them all; the activity hears so, as on a device, after the call returns.</summary>
         public static void RequestPermissions(Activity activity, string[] permissions, int requestCode)
         {
             foreach (var permission in permissions) Granted.Add(permission);
+            var results = Array.ConvertAll(permissions, p => Permission.Granted);
+            ActivityThread.Looper.Post(_ => activity.PerformRequestPermissionsResult(requestCode, permissions, results), null);
         }
 
         public static bool ShouldShowRequestPermissionRationale(Activity activity, string permission) => false;

@@ -61,6 +61,8 @@ namespace Android.Views
     {
         public ContextThemeWrapper(Context @base, int themeResId) : base(@base) { ThemeResId = themeResId; }
         public int ThemeResId { get; }
+
+        public override Java.Lang.Object GetSystemService(string name) => name == LayoutInflaterService ? LayoutInflater.From(this) : base.GetSystemService(name);
     }
 
     public class View : Java.Lang.Object
@@ -119,6 +121,7 @@ namespace Android.Views
         public event EventHandler Click;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
         public event EventHandler<TouchEventArgs> Touch;
+        public event EventHandler<ScrollChangeEventArgs> ScrollChange;
 
         public static int GenerateViewId() => Interlocked.Increment(ref lastGeneratedId);
 
@@ -128,6 +131,42 @@ namespace Android.Views
             Click?.Invoke(this, EventArgs.Empty);
             return Click != null;
         }
+
+        internal bool HasClickHandler => Click != null;
+
+        /// <summary>A finger taps the view: its touch handlers see it first (handled unless they say not),
+        /// then it is a click.</summary>
+        internal virtual bool Tap()
+        {
+            if (!Enabled) return false;
+            if (Touch != null)
+            {
+                var down = new TouchEventArgs(true, new MotionEvent(MotionEventActions.Down, x, y));
+                Touch(this, down);
+                var up = new TouchEventArgs(true, new MotionEvent(MotionEventActions.Up, x, y));
+                Touch(this, up);
+                if (down.Handled || up.Handled) return true;
+            }
+            return PerformClick();
+        }
+
+        internal virtual void DispatchDetachedFromWindow() => OnDetachedFromWindow();
+
+        /// <summary>The window's plain layout pass: a shown view takes the width it is given and the height
+        /// its content needs (a line for a leaf view), then hears OnLayout.</summary>
+        internal int Layout(int left, int top, int width)
+        {
+            if (Visibility == ViewStates.Gone) return 0;
+            Width = width;
+            Height = Math.Max(MinimumHeight, LayoutContent(left, top, width));
+            OnLayout(true, left, top, left + Width, top + Height);
+            return Height;
+        }
+
+        internal virtual int LayoutContent(int left, int top, int width) => 48;
+
+        /// <summary>Tells the view and those inside it that a layout pass has ended.</summary>
+        internal virtual void DispatchGlobalLayout() => ViewTreeObserver.RaiseGlobalLayout(this);
 
         public bool RequestFocus()
         {
@@ -140,8 +179,8 @@ namespace Android.Views
         public virtual View FindViewById(int id) => id == Id ? this : null;
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
-        public void SetBackgroundColor(Color color) { BackgroundColor = color.ToArgb(); }
-        public void SetBackgroundResource(int resid) { BackgroundResource = resid; }
+        public void SetBackgroundColor(Color color) { BackgroundColor = color.ToArgb(); Background = new Drawable(); }
+        public void SetBackgroundResource(int resid) { BackgroundResource = resid; Background = resid == 0 ? null : new Drawable(); }
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
         public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
@@ -160,6 +199,25 @@ namespace Android.Views
         {
             public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
             public bool HasFocus { get; }
+        }
+
+        /// <summary>Scrolls the view's content so that (x, y) is at its top left.</summary>
+        internal void OnScrollTo(int x, int y)
+        {
+            var e = new ScrollChangeEventArgs(x, y, scrollX, scrollY);
+            scrollX = x; scrollY = y;
+            if (e.OldScrollX != x || e.OldScrollY != y) ScrollChange?.Invoke(this, e);
+        }
+
+        int scrollX, scrollY;
+
+        public class ScrollChangeEventArgs : EventArgs
+        {
+            public ScrollChangeEventArgs(int scrollX, int scrollY, int oldScrollX, int oldScrollY) { ScrollX = scrollX; ScrollY = scrollY; OldScrollX = oldScrollX; OldScrollY = oldScrollY; }
+            public int ScrollX { get; }
+            public int ScrollY { get; }
+            public int OldScrollX { get; }
+            public int OldScrollY { get; }
         }
 
         public class TouchEventArgs : EventArgs
@@ -188,6 +246,7 @@ namespace Android.Views
         {
             if (child.Parent != null) throw new InvalidOperationException("The specified child already has a parent.");
             child.Parent = this;
+            child.LayoutParameters ??= GenerateDefaultLayoutParams();
             if (index < 0 || index > children.Count) children.Add(child); else children.Insert(index, child);
         }
 
@@ -203,6 +262,36 @@ namespace Android.Views
         }
 
         public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
+
+        /// <summary>Children one below another; a horizontal LinearLayout puts them side by side, sharing its width.</summary>
+        internal override int LayoutContent(int left, int top, int width)
+        {
+            var shown = children.FindAll(c => c.Visibility != ViewStates.Gone);
+            if (this is Android.Widget.LinearLayout row && row.Orientation == Android.Widget.Orientation.Horizontal && shown.Count > 0)
+            {
+                int height = 0, share = width / shown.Count;
+                for (int i = 0; i < shown.Count; i++) height = Math.Max(height, shown[i].Layout(left + i * share, top, share));
+                return height;
+            }
+            int y = top;
+            foreach (var child in shown) y += child.Layout(left, y, width);
+            return y - top;
+        }
+
+        internal override void DispatchGlobalLayout()
+        {
+            base.DispatchGlobalLayout();
+            foreach (var child in children.ToArray()) child.DispatchGlobalLayout();
+        }
+
+        /// <summary>The layout parameters a child added without any gets, of this layout's own kind.</summary>
+        internal virtual LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+
+        internal override void DispatchDetachedFromWindow()
+        {
+            foreach (var child in children.ToArray()) child.DispatchDetachedFromWindow();
+            base.DispatchDetachedFromWindow();
+        }
 
         public override View FindViewById(int id)
         {
@@ -239,6 +328,8 @@ namespace Android.Views
     public sealed class ViewTreeObserver : Java.Lang.Object
     {
         public event EventHandler GlobalLayout;
+
+        internal void RaiseGlobalLayout(View view) => GlobalLayout?.Invoke(view, EventArgs.Empty);
     }
 
     public class Window : Java.Lang.Object
@@ -276,25 +367,15 @@ namespace Android.Views
         public void SetType(WindowManagerTypes type) => Type = type;
     }
 
-    /// <summary>Builds views from layout resources. The stand-in has no layout files of its own: the host
-    /// sets Inflater to the function that builds a layout.</summary>
+    /// <summary>Builds views from the app's layout files (LayoutXml).</summary>
     public class LayoutInflater : Java.Lang.Object
     {
-        /// <summary>Builds the views of a layout for a context, under an optional parent.</summary>
-        public static Func<Context, int, ViewGroup, View> Inflater { get; set; }
-
         readonly Context context;
         LayoutInflater(Context context) { this.context = context; }
 
         internal static LayoutInflater From(Context context) => new LayoutInflater(context);
 
-        public virtual View Inflate(int resource, ViewGroup root, bool attachToRoot)
-        {
-            var inflater = Inflater ?? throw new NotSupportedException("No layout inflater is set on the Android stand-in (LayoutInflater.Inflater); layout 0x" + resource.ToString("x"));
-            var view = inflater(context, resource, root);
-            if (root != null && attachToRoot) { root.AddView(view); return root; }
-            return view;
-        }
+        public virtual View Inflate(int resource, ViewGroup root, bool attachToRoot) => LayoutXml.Inflate(context, resource, root, attachToRoot);
     }
 
     public class GestureDetector : Java.Lang.Object

@@ -21,6 +21,8 @@ namespace Android.Widget
         public FrameLayout(Context context) : base(context) { }
         public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
+        internal override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
+
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
@@ -38,6 +40,9 @@ namespace Android.Widget
         public Orientation Orientation { get; set; }
         public float WeightSum { get; set; }
         public GravityFlags Gravity { get; private set; }
+
+        internal override ViewGroup.LayoutParams GenerateDefaultLayoutParams()
+            => new LayoutParams(Orientation == Orientation.Vertical ? ViewGroup.LayoutParams.MatchParent : ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
         public void SetGravity(GravityFlags gravity) => Gravity = gravity;
         public void SetHorizontalGravity(GravityFlags horizontalGravity) => Gravity = (Gravity & ~GravityFlags.Center) | horizontalGravity;
@@ -61,6 +66,8 @@ namespace Android.Widget
         public GravityFlags Gravity { get; private set; }
         public void SetGravity(GravityFlags gravity) => Gravity = gravity;
 
+        internal override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
@@ -83,6 +90,7 @@ namespace Android.Widget
     public class ScrollView : FrameLayout
     {
         public ScrollView(Context context) : base(context) { }
+        public void ScrollTo(int x, int y) => OnScrollTo(x, y);
     }
 
     public class TextView : View
@@ -154,6 +162,13 @@ namespace Android.Widget
         public CompoundButton(Context context) : base(context) { }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+        internal override bool Tap()
+        {
+            if (!Enabled) return false;
+            Checked = !Checked;
+            return base.Tap();
+        }
 
         public bool Checked
         {
@@ -261,7 +276,9 @@ namespace Android.Widget
         public abstract Java.Lang.Object GetItem(int position);
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
-        public virtual void NotifyDataSetChanged() { }
+        internal event EventHandler Changed;
+
+        public virtual void NotifyDataSetChanged() => Changed?.Invoke(this, EventArgs.Empty);
     }
 
     public abstract class AdapterView : ViewGroup
@@ -270,6 +287,13 @@ namespace Android.Widget
         protected AdapterView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
+
+        /// <summary>The user picks the row at a position.</summary>
+        internal bool PerformItemClick(int position, long id)
+        {
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, GetChildAt(position), position, id));
+            return ItemClick != null;
+        }
 
         public class ItemClickEventArgs : EventArgs
         {
@@ -281,12 +305,37 @@ namespace Android.Widget
         }
     }
 
+    /// <summary>A list whose rows, one per adapter item, are built through the adapter's GetView when the
+    /// adapter is set and each time it reports its data changed.</summary>
     public class ListView : AdapterView
     {
+        IListAdapter adapter;
+
         public ListView(Context context) : base(context) { }
         public ListView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public IListAdapter Adapter { get; set; }
+        public IListAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                if (adapter is BaseAdapter old) old.Changed -= Rebuild;
+                adapter = value;
+                if (adapter is BaseAdapter current) current.Changed += Rebuild;
+                Rebuild(this, EventArgs.Empty);
+            }
+        }
+
+        void Rebuild(object sender, EventArgs e)
+        {
+            RemoveAllViews();
+            for (int i = 0; adapter != null && i < adapter.Count; i++)
+            {
+                var row = adapter.GetView(i, null, this);
+                row.Parent?.RemoveView(row);
+                AddView(row);
+            }
+        }
     }
 
     public class MediaController : FrameLayout

@@ -1,12 +1,9 @@
 using Android.Content;
 using Android.Views;
 using CaltaTro.Config.Enums;
-using CaltaTro.Config.Enums.Base;
 using CaltaTro.eCOA.Mobile.Shared.Controls;
 using CaltaTro.eCOA.Mobile.Shared.Controls.Base;
-using CaltaTro.eCOA.Mobile.Shared.Controls.Service;
 using CaltaTro.eCOA.Mobile.Shared.Models;
-using CaltaTro.eCOA.Mobile.Shared.Controls.HotSpotSingleSelect.Services;
 using CaltaTro.eCOA.Mobile.Shared.AppModels.Enumerations;
 using CaltaTro.eCOA.Droid.Controls;
 using CaltaTro.eCOA.Droid.Controllers;
@@ -96,7 +93,7 @@ namespace CaltaTro.eCOA.Droid.Controls.Base
             }
             if (inputFieldTypeId == InputFieldType.HotSpotMultipleSelect.Id)
             {
-                return new HotSpotControl(context, control, HotSpotType.MultipleSelect);
+                return new HotSpotControl(context, control, HotSpotType.MultiSelect);
             }
             if (inputFieldTypeId == InputFieldType.Spirobank.Id)
             {

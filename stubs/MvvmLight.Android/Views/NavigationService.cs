@@ -1,0 +1,65 @@
+// Stands in for MVVM Light's GalaSoft.MvvmLight.Views.NavigationService (Android platform part):
+// page keys configured to activity types, started with an Intent from the current activity.
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Content;
+
+namespace GalaSoft.MvvmLight.Views
+{
+    public class NavigationService : INavigationService
+    {
+        /// <summary>The key of an activity that was not navigated to, such as the launcher.</summary>
+        public const string RootPageKey = "-- ROOT --";
+
+        const string ParameterKeyName = "ParameterKey";
+
+        readonly Dictionary<string, Type> pagesByKey = new Dictionary<string, Type>();
+        readonly Dictionary<string, object> parametersByKey = new Dictionary<string, object>();
+
+        public string CurrentPageKey => ActivityBase.CurrentActivity?.ActivityKey ?? RootPageKey;
+
+        /// <summary>A key configured again is paired with the new activity type.</summary>
+        public void Configure(string key, Type activityType)
+        {
+            pagesByKey[key] = activityType;
+        }
+
+        /// <summary>The parameter NavigateTo passed to the activity this intent started, or null.</summary>
+        public object GetAndRemoveParameter(Intent intent)
+        {
+            var key = intent?.GetStringExtra(ParameterKeyName);
+            return key != null && parametersByKey.Remove(key, out var parameter) ? parameter : null;
+        }
+
+        public void GoBack()
+        {
+            ActivityBase.GoBack();
+        }
+
+        public void NavigateTo(string pageKey)
+        {
+            NavigateTo(pageKey, null);
+        }
+
+        public void NavigateTo(string pageKey, object parameter)
+        {
+            if (!pagesByKey.TryGetValue(pageKey, out var activityType))
+            {
+                throw new ArgumentException("No such page: " + pageKey + ". Did you forget to call NavigationService.Configure?", nameof(pageKey));
+            }
+
+            var context = (Context)ActivityBase.CurrentActivity ?? Application.Context;
+            var intent = new Intent(context, activityType);
+            if (parameter != null)
+            {
+                var parameterKey = Guid.NewGuid().ToString();
+                parametersByKey[parameterKey] = parameter;
+                intent.PutExtra(ParameterKeyName, parameterKey);
+            }
+
+            ActivityBase.PendingPageKeys[activityType] = pageKey;
+            context.StartActivity(intent);
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using CaltaTro.eCOA.Mobile.Shared.AppModels.DataSync;
+using CaltaTro.eCOA.Mobile.Shared.Helpers;
+using CaltaTro.eCOA.Mobile.Shared.Models;
+using CaltaTro.eCOA.Mobile.Shared.Services;
+using CaltaTro.Tests.Shared;
+using Microsoft.AspNetCore.Builder;
+using Xunit;
+
+namespace CaltaTro.Tests.Server
+{
+    /// <summary>
+    /// The jobs of issue 7 through the app's own services against the stand-in server, started
+    /// for each test on a free loopback port with a fresh state from its seed.
+    /// </summary>
+    public class ServerTests : SharedTestBase, IDisposable
+    {
+        const string Code = "TAB-0001";
+        const string UserName = "siteuser@example.org";
+        const string Password = "Site1234!";
+
+        readonly WebApplication server = CaltaTro.Server.Program.Start(0);
+        readonly DeviceService devices;
+        readonly DataSyncService sync;
+
+        public ServerTests()
+        {
+            var url = CaltaTro.Server.Program.BaseUrl(server);
+            AppHelper.DeviceManagementBaseURL = url + "/WebAPI/api";
+            AppHelper.FileStorageBaseURL = url + "/FileStorage";
+            devices = new DeviceService(Db);
+            sync = new DataSyncService(Db, Language, Fake.Of<IMobileAlarmService>(), new HttpClientService());
+        }
+
+        [Fact]
+        public async Task J1_SeededActivationCodeRegistersTheDeviceAndAWrongCodeFails()
+        {
+            var wrong = await devices.InitialDeviceConfiguration("TAB-9999");
+            Assert.True(wrong.IsConnectedToInternet);
+            Assert.False(wrong.ActivationCodeSucceeded);
+
+            var result = await devices.InitialDeviceConfiguration(Code);
+
+            Assert.True(result.Success);
+            Assert.Equal(Code, result.Device.AssetTag);
+            Assert.Equal(result.Device.Id.ToString(), AppHelper.DeviceId);
+            Assert.StartsWith(CaltaTro.Server.Program.BaseUrl(server), AppHelper.StudyAPIBaseURL);
+            Assert.True(AppHelper.SiteBased);
+        }
+
+        [Fact]
+        public async Task J2_InitialSyncFillsTheDeviceRowWithItsSiteAndTheSiteUser()
+        {
+            var (device, site) = await InitialSync();
+
+            Assert.Equal(site.Id, devices.GetDevice(device.Id).SiteId);
+            Assert.Equal("101", Db.Get<Site>(site.Id).SiteNumber);
+            var user = new UserService(Db).GetUserByUserName(UserName);
+            Assert.Equal(site.Id, user.StudyUserRoles.Single().SiteId);
+            Assert.Contains(user.SystemActions, a => a.Name == "CanCreatePatient");
+            Assert.Equal("1.0", AppHelper.ConfigurationVersion);
+            Assert.Equal(2, Db.Table<StudyFile>().ToList().Count(f => f.Downloaded));
+        }
+
+        [Fact]
+        public async Task J4_SiteUserLogsInWithTheSeededPasswordAfterTheInitialSync()
+        {
+            var (_, site) = await InitialSync();
+            var users = new UserService(Db);
+
+            Assert.Equal(UserService.InvalidLoginKey, users.Login(UserName, "wrong", site.Id).LoginErrorKey);
+            Assert.True(users.Login(UserName, Password, site.Id).Success);
+        }
+
+        [Fact]
+        public async Task J30_IncrementalSyncUploadsAChangedRowAndItComesBackClean()
+        {
+            var (device, site) = await InitialSync();
+            var patient = new Patient { Id = Guid.NewGuid(), PatientNumber = "S-101-001", SiteId = site.Id, PatientStatusTypeId = 1, EnrolledDate = DateTimeOffset.Now };
+            Patients.CreatePatient(patient, new System.Collections.Generic.List<PatientAttribute>());
+
+            var result = await sync.SyncData(devices.GetDevice(device.Id), false);
+
+            Assert.True(result.Success, result.Message);
+            var stored = Patients.GetPatientById(patient.Id);
+            Assert.False(stored.IsDirty);
+            Assert.True(stored.SyncVersion > 0);
+            Assert.Equal(0, Db.ExecuteScalar<int>("select count(*) from PatientAudit"));
+        }
+
+        async Task<(Device, Site)> InitialSync()
+        {
+            var device = (await devices.InitialDeviceConfiguration(Code)).Device;
+            var site = (await new SiteService(Db).PopulateSites()).Sites.Single();
+            devices.AssociateDeviceToSite(device, site.Id);
+            AppHelper.ApplicationInitialized = true;
+
+            DataSyncResult result = await sync.SyncData(device, true);
+
+            Assert.True(result.Success, result.Message);
+            return (device, site);
+        }
+
+        public new void Dispose()
+        {
+            server.DisposeAsync().AsTask().Wait();
+            base.Dispose();
+        }
+    }
+}
