@@ -30,8 +30,8 @@ namespace CaltaTro.Server
 
         public StudyState(string seedFolder)
         {
-            study = JsonNode.Parse(File.ReadAllText(Path.Combine(seedFolder, "study.json"))).AsObject();
-            config = JsonNode.Parse(File.ReadAllText(Path.Combine(seedFolder, "config.json"))).AsObject();
+            study = Load(seedFolder, "study");
+            config = Load(seedFolder, "config");
             foreach (var table in study["Tables"].AsObject())
             {
                 foreach (var row in table.Value.AsArray())
@@ -40,6 +40,53 @@ namespace CaltaTro.Server
                 }
             }
             version = tables.Values.SelectMany(t => t.Values).Select(SyncVersion).DefaultIfEmpty(0).Max();
+        }
+
+        /// <summary>
+        /// Reads NAME.json, then merges each NAME.*.json beside it in name order: lists are
+        /// appended, objects merged key by key, and other values replaced. StudyCustoms rows
+        /// replace the row with the same Key.
+        /// </summary>
+        static JsonObject Load(string seedFolder, string name)
+        {
+            var seed = JsonNode.Parse(File.ReadAllText(Path.Combine(seedFolder, name + ".json"))).AsObject();
+            foreach (var file in Directory.GetFiles(seedFolder, name + ".*.json").OrderBy(f => f, StringComparer.Ordinal))
+            {
+                Merge(seed, JsonNode.Parse(File.ReadAllText(file)).AsObject());
+            }
+            return seed;
+        }
+
+        static void Merge(JsonObject target, JsonObject extra)
+        {
+            foreach (var (key, value) in extra.ToList())
+            {
+                extra.Remove(key);
+                if (target[key] is JsonObject o && value is JsonObject e)
+                {
+                    Merge(o, e);
+                }
+                else if (target[key] is JsonArray a && value is JsonArray items)
+                {
+                    foreach (var item in items.ToList())
+                    {
+                        items.Remove(item);
+                        var same = key == "StudyCustoms" ? a.FirstOrDefault(c => (string)c["Key"] == (string)item["Key"]) : null;
+                        if (same != null)
+                        {
+                            a[a.IndexOf(same)] = item;
+                        }
+                        else
+                        {
+                            a.Add(item);
+                        }
+                    }
+                }
+                else
+                {
+                    target[key] = value;
+                }
+            }
         }
 
         public string StudyId => (string)config["StudyCustoms"].AsArray().First(c => (string)c["Key"] == "StudyID")["Value"];
