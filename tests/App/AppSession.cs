@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using AndroidHost;
+using GalaSoft.MvvmLight.Ioc;
+using Microsoft.AspNetCore.Builder;
+using Xunit;
+
+namespace CaltaTro.Tests.App
+{
+    /// <summary>
+    /// The stand-in server on a free loopback port and the app on a phone with a fresh data
+    /// folder, pointed at the server through the app's export hooks as the README's start does.
+    /// Tests that use it belong to the "Shared" collection (the app registers in SimpleIoc.Default).
+    /// </summary>
+    public sealed class AppSession : IDisposable
+    {
+        public const string SiteUser = "siteuser@example.org", SitePassword = "Site1234!";
+
+        public readonly WebApplication Server = CaltaTro.Server.Program.Start(0);
+        public readonly string Data = Path.Combine(Path.GetTempPath(), "caltatro-phone-" + Guid.NewGuid().ToString("N"));
+        public Phone Phone { get; private set; }
+
+        public AppSession()
+        {
+            SimpleIoc.Default.Reset();
+            Start();
+        }
+
+        public string Url => CaltaTro.Server.Program.BaseUrl(Server);
+
+        /// <summary>Starts the app (again) on the same data folder.</summary>
+        public void Start()
+        {
+            Phone?.Dispose();
+            SimpleIoc.Default.Reset();
+            Phone = Phone.Start(Data, new Dictionary<string, string>
+            {
+                ["SetInventoryAPIForE2E"] = Url + "/WebAPI/api",
+                ["SetFileStorageUrlForE2E"] = Url + "/FileStorage",
+            });
+        }
+
+        /// <summary>Runs host commands in turn and returns the screen after them.</summary>
+        public string Do(params string[] commands)
+        {
+            foreach (var command in commands)
+            {
+                var output = Phone.Run(command);
+                Assert.DoesNotContain("the app failed", output);
+            }
+            return Phone.Run("screen");
+        }
+
+        /// <summary>Registers the device with an activation code, assigns the first site, confirms
+        /// and lets the initial sync finish: the app then shows the site-user login.</summary>
+        public string Enroll(string code = "TAB-0001") =>
+            Do("type AssetTagInput " + code, "tap RegisterButton", "pick SiteList 0", "tap AssignSiteButton", "tap confirmBtn", "press Ok");
+
+        public string SiteUserLogin(string user = SiteUser, string password = SitePassword) =>
+            Do("type emailInput " + user, "type passwordInput " + password, "tap loginButton");
+
+        public void Dispose()
+        {
+            Phone?.Dispose();
+            Server.DisposeAsync().AsTask().Wait();
+            SimpleIoc.Default.Reset();
+            try { Directory.Delete(Data, true); } catch (IOException) { }
+        }
+    }
+}
