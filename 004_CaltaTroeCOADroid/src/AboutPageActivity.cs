@@ -64,6 +64,8 @@ namespace CaltaTro.eCOA.Droid
             _bindings.Add(this.SetBinding(() => Vm.FreeSpace, () => FreeSpace.Text, BindingMode.OneWay));
 
             SetVisibilityBinding(() => Vm.BackButtonVisible, () => FooterControl.FooterLeftButton.Visibility);
+            // The admin menu (behind its PIN) opens from the page header.
+            AboutPageHeader.Click += (sender, e) => Vm.NavigateToAdminMenu();
             FooterControl.FooterLeftButton.SetCommand("Click", Vm.BackCommand);
         }
 

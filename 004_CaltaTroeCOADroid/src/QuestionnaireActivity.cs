@@ -258,7 +258,8 @@ namespace CaltaTro.eCOA.Droid
 
         protected override void OnDestroy()
         {
-            Vm.QuestionRuleRun -= Vm_QuestionRuleRun;
+            // The view model is unregistered when the app navigates away.
+            if (Vm != null) Vm.QuestionRuleRun -= Vm_QuestionRuleRun;
             QuestionScrollView.ViewTreeObserver.GlobalLayout -= QuestionScrollView_GlobalLayout;
             QuestionScrollView.ScrollChange -= QuestionScrollView_ScrollChange;
             base.OnDestroy();

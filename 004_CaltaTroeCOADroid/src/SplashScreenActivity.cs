@@ -1,10 +1,12 @@
 using System.Diagnostics.CodeAnalysis;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Newtonsoft.Json;
 using CaltaTro.Config.Dtos;
 using CaltaTro.eCOA.Mobile.Shared.AppModels;
+using CaltaTro.eCOA.Mobile.Shared.Helpers;
 using CaltaTro.eCOA.Mobile.Shared.ViewModels;
 
 namespace CaltaTro.eCOA.Droid
@@ -28,7 +30,14 @@ namespace CaltaTro.eCOA.Droid
 
             // The launcher app may pass the asset tag, the multi-protocol flag and, for a web
             // backup session, its parameters as JSON; without extras a normal start is made.
+            // IsScreenReport puts the device into screen-report mode, which it keeps.
+            if (Intent?.GetBooleanExtra("IsScreenReport", false) == true)
+            {
+                AppHelper.IsScreenReport = true;
+            }
             var webBackupParams = Intent?.GetStringExtra("WebBackupParams");
+            // The start may show dialogs (the web-backup sync), which need this screen resumed first.
+            await Task.Yield();
             await Vm.Initialize(new SplashScreenParams(
                 Intent?.GetStringExtra("AssetTag"),
                 Intent?.GetBooleanExtra("IsMultiProtocol", false) ?? false,

@@ -37,10 +37,12 @@ namespace AndroidHost
 
         /// <summary>Starts the app on a phone whose storage is dataDir, kept between starts. The app's own
         /// folder (its Personal folder) is dataDir/files. Each export (NAME, VALUE) is called on the first
-        /// activity right after it starts.</summary>
-        public static Phone Start(string dataDir, IEnumerable<KeyValuePair<string, string>> exports = null)
+        /// activity right after it starts. Each extra (NAME, VALUE) goes on the launch intent, as another
+        /// app that starts this one puts it there: "true" or "false" as a boolean, anything else as text.</summary>
+        public static Phone Start(string dataDir, IEnumerable<KeyValuePair<string, string>> exports = null, IEnumerable<KeyValuePair<string, string>> extras = null)
         {
             var phone = new Phone();
+            Spirobank.Spirometer.Register();
             var files = Directory.CreateDirectory(Path.Combine(dataDir, "files")).FullName;
             Environment.SetEnvironmentVariable(DocumentsVariable, files);
             Looper.Thread = Thread.CurrentThread;
@@ -50,10 +52,29 @@ namespace AndroidHost
             var types = app.GetTypes();
             var applicationType = types.Single(t => typeof(Application).IsAssignableFrom(t) && t.IsDefined(typeof(ApplicationAttribute)));
             var launcher = types.Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            // A start after another in this process begins as a new process does: the app's one-time set-up
+            // (App.Locator, and the services ViewModelLocator's static constructor registers) runs again.
+            var locator = app.GetType("CaltaTro.eCOA.Droid.App").GetProperty("Locator");
+            var again = locator.GetValue(null) != null;
+            if (again)
+                locator.SetValue(null, null);
             phone.Act(() =>
             {
                 var application = ActivityThread.Bind(applicationType, dataDir, Path.Combine(AppContext.BaseDirectory, "app", "Resources"));
-                ActivityThread.Launch(new Intent(application, launcher) { Action = "android.intent.action.MAIN" });
+                if (again)
+                {
+                    // Reflection runs a static constructor only once, so it is called from a small emitted
+                    // method, once the application's OnCreate has assigned the platform it needs.
+                    var rerun = new System.Reflection.Emit.DynamicMethod("Rerun", null, System.Type.EmptyTypes, locator.PropertyType, true);
+                    var il = rerun.GetILGenerator();
+                    il.Emit(System.Reflection.Emit.OpCodes.Call, locator.PropertyType.TypeInitializer);
+                    il.Emit(System.Reflection.Emit.OpCodes.Ret);
+                    rerun.Invoke(null, null);
+                }
+                var intent = new Intent(application, launcher) { Action = "android.intent.action.MAIN" };
+                foreach (var extra in extras ?? Enumerable.Empty<KeyValuePair<string, string>>())
+                    if (bool.TryParse(extra.Value, out bool flag)) intent.PutExtra(extra.Key, flag); else intent.PutExtra(extra.Key, extra.Value);
+                ActivityThread.Launch(intent);
                 foreach (var export in exports ?? Enumerable.Empty<KeyValuePair<string, string>>())
                     Console.Error.WriteLine("export " + export.Key + ": " + phone.Export(export.Key + " " + export.Value));
             });
@@ -71,6 +92,8 @@ namespace AndroidHost
         public void Settle()
         {
             Looper.Pump(QuietMs, SettleMs);
+            Act(ActivityThread.LayoutWindows);
+            // Views that the layout's listeners added get their size from a second pass, as on a phone.
             Act(ActivityThread.LayoutWindows);
             if (Looper.RunPending()) Looper.Pump(QuietMs, SettleMs);
         }
@@ -98,8 +121,10 @@ namespace AndroidHost
                 case "press": output = Act(() => Press(rest)); break;
                 case "wait": output = Act(() => Wait(rest)); break;
                 case "export": output = Act(() => Export(rest)); break;
+                case "broadcast": output = Act(() => ActivityThread.Deliver(new Intent(rest))); break;
+                case "battery": output = int.TryParse(rest, out int level) ? Act(() => ActivityThread.BatteryLevel = level) : "battery PERCENT"; break;
                 case "quit": Quit = true; return "";
-                default: return "unknown command: " + parts[0] + " (screen, tap ID, type ID TEXT, pick ID N, back, press BUTTON, wait MINUTES, export NAME ARGS, quit)\n";
+                default: return "unknown command: " + parts[0] + " (screen, tap ID, type ID TEXT, pick ID N, back, press BUTTON, wait MINUTES, export NAME ARGS, broadcast ACTION, battery PERCENT, quit)\n";
             }
             Settle();
             return output.Length == 0 || output.EndsWith("\n") ? output : output + "\n";
@@ -145,14 +170,20 @@ namespace AndroidHost
                     foreach (var child in Tree(group.GetChildAt(i))) yield return child;
         }
 
-        static string IdName(View view) => view.Id == -1 ? null : Resources.Table.NameOf(view.Id);
+        /// <summary>The view's id name; a view made in code without one goes by its content description.</summary>
+        static string IdName(View view) => (view.Id == -1 ? null : Resources.Table.NameOf(view.Id)) ?? view.ContentDescription;
 
         static string Text(TextView view) => Glyphs.Replace(view.Text ?? "", "").Trim().Replace("\n", "\\n");
 
-        /// <summary>A view by its id name, else the nearest clickable view around a text.</summary>
-        static View Find(string name)
+        /// <summary>A view by its id name, else the nearest clickable view around a text. NAME/PART/…: each
+        /// PART is a child position (hidden children count) or a name or text inside the view before it,
+        /// e.g. QuestionnairePage/2/1 for the third question's control.</summary>
+        static View Find(string name) => name.Split('/').Aggregate((View)null, (within, part) =>
+            within is ViewGroup group && int.TryParse(part, out int i) && i >= 0 && i < group.ChildCount ? group.GetChildAt(i) : Find(part, within == null ? Roots().SelectMany(Tree) : Tree(within).Skip(1)));
+
+        static View Find(string name, IEnumerable<View> views)
         {
-            var shown = Roots().SelectMany(Tree).ToList();
+            var shown = views.ToList();
             var view = shown.FirstOrDefault(v => IdName(v) == name) ?? shown.FirstOrDefault(v => string.Equals(IdName(v), name, StringComparison.OrdinalIgnoreCase));
             if (view != null) return view;
             view = shown.OfType<TextView>().FirstOrDefault(v => string.Equals(Text(v), name, StringComparison.OrdinalIgnoreCase));
@@ -161,14 +192,29 @@ namespace AndroidHost
             return view ?? throw new PhoneException("no view " + name + " on the screen");
         }
 
+        /// <summary>The first view of a type at or after a view on the screen: the field or picker a label names.</summary>
+        static T After<T>(View view) where T : View => Roots().SelectMany(Tree).SkipWhile(v => v != view).OfType<T>().FirstOrDefault();
+
         static void Interact() => ActivityThread.Top?.OnUserInteraction();
 
         string Tap(string name)
         {
             var view = Find(name);
-            if (!view.Enabled) return name + " is disabled";
+            // A touch on a view that takes none falls through to the nearest one around it that does,
+            // landing where the view sits in it (by its margins).
+            var target = view;
+            float atX = 0, atY = 0;
+            while (!target.HasClickHandler && !target.HasTouchHandler && !(target is CompoundButton) && target.Parent != null)
+            {
+                var margins = target.LayoutParameters as ViewGroup.MarginLayoutParams;
+                atX += target.GetX() + (margins?.LeftMargin ?? 0);
+                atY += margins?.TopMargin ?? 0;
+                target = target.Parent;
+            }
+            if (!target.HasClickHandler && !target.HasTouchHandler) target = view;
+            if (!target.Enabled) return name + " is disabled";
             Interact();
-            view.Tap();
+            if (target == view) view.Tap(); else target.TapAt(atX, atY);
             return "";
         }
 
@@ -176,7 +222,7 @@ namespace AndroidHost
         {
             var parts = rest.Split(' ', 2);
             var view = Find(parts[0]);
-            var field = view as EditText ?? Tree(view).OfType<EditText>().FirstOrDefault() ?? view as TextView ?? throw new PhoneException(parts[0] + " takes no text");
+            var field = view as EditText ?? Tree(view).OfType<EditText>().FirstOrDefault() ?? (IdName(view) == null ? After<EditText>(view) : null) ?? view as TextView ?? throw new PhoneException(parts[0] + " takes no text");
             if (!field.Enabled) return parts[0] + " is disabled";
             Interact();
             view.Tap();
@@ -188,8 +234,10 @@ namespace AndroidHost
         string Pick(string rest)
         {
             var parts = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            if (parts.Length != 2 || !int.TryParse(parts[1], out int n)) throw new PhoneException("pick ID N");
-            var view = Find(parts[0]);
+            var view = parts.Length == 2 ? Find(parts[0]) : null;
+            // pick ID "TEXT": the picker's position that shows TEXT.
+            int n = view is NumberPicker shown && parts[1].StartsWith('"') ? Array.IndexOf(shown.DisplayedValues ?? new string[0], parts[1].Trim('"')) + shown.MinValue : -1;
+            if (view == null || n < 0 && !int.TryParse(parts[1], out n)) throw new PhoneException("pick ID N");
             Interact();
             switch (view)
             {
@@ -199,7 +247,11 @@ namespace AndroidHost
                     break;
                 case NumberPicker picker: picker.Value = n; break;
                 case ViewGroup group when n >= 0 && n < group.ChildCount: group.GetChildAt(n).Tap(); break;
-                default: throw new PhoneException(parts[0] + " has no position " + n);
+                default: // a label: the first picker after it on the screen
+                    var next = After<NumberPicker>(view);
+                    if (next == null) throw new PhoneException(parts[0] + " has no position " + n);
+                    next.Value = n;
+                    break;
             }
             return "";
         }
@@ -321,7 +373,7 @@ namespace AndroidHost
             }
             if (!view.Enabled) line.Append(" disabled");
             if (view is CompoundButton compound) line.Append(compound.Checked ? " checked" : " unchecked");
-            if (view is NumberPicker picker) line.Append(" value=").Append(picker.Value);
+            if (view is NumberPicker picker) line.Append(" value=").Append(picker.Value).Append(picker.DisplayedValues?.ElementAtOrDefault(picker.Value - picker.MinValue) is string shown ? " \"" + shown + "\"" : "");
             if (view is ListView list) line.Append(" rows=").Append(list.ChildCount);
             bool printed = id != null || line.Length > 0;
             if (printed) s.Append(' ', depth * 2).Append(prefix).Append(id ?? "-").Append(' ').Append(view.GetType().Name).Append(line).Append('\n');

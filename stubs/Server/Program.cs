@@ -1,7 +1,7 @@
 // Stands in for the study server and the device-management server that the app calls: one
 // process on 127.0.0.1 serving the device-management base (/WebAPI/api), the study API base
 // (/StudyAPI/api), the file storage base (/FileStorage), the configuration URL (/Config) and the
-// builder API (/Builder/), answering from the state in StudyState.
+// builder API (/Builder/) and the app packages (/Packages/), answering from the state in StudyState.
 using System;
 using System.IO;
 using System.Linq;
@@ -70,7 +70,7 @@ namespace CaltaTro.Server
             // E3 to E8: study API.
             app.MapGet("/StudyAPI/api/DeviceManagement/GetSites", () => Json(state.Sites()));
             app.MapPost("/StudyAPI/api/DataSync/CheckForUpdates", async (HttpRequest request) =>
-                Json(state.CheckForUpdates(await Body(request), Root(request) + "/Config/" + state.ConfigurationId)));
+                Json(state.CheckForUpdates(await Body(request), Root(request) + "/Config/" + state.ConfigurationId, Root(request) + "/Packages/")));
             app.MapPost("/StudyAPI/api/DataSync/SyncInitialClientData", async (HttpRequest request) =>
                 Json(state.InitialSync(await Body(request), Root(request) + "/Builder/")));
             app.MapGet("/StudyAPI/api/DataSync/GetToken", (Guid id) => Results.Text(state.Token(id), "text/plain"));
@@ -95,6 +95,10 @@ namespace CaltaTro.Server
             // E11: study files.
             app.MapGet("/FileStorage/{studyId}/studyfile/{id:guid}", (string studyId, Guid id) =>
                 state.StudyFile(studyId, id) is byte[] bytes ? Results.Bytes(bytes, "application/octet-stream") : Results.NotFound());
+
+            // E12: published app packages, with their Content-Length.
+            app.MapGet("/Packages/{name}", (string name) =>
+                state.Package(name) is byte[] bytes ? Results.Bytes(bytes, "application/vnd.android.package-archive") : Results.NotFound());
 
             return app;
         }

@@ -110,7 +110,7 @@ namespace CaltaTro.Server
                 var configuration = new JsonObject
                 {
                     ["Id"] = (string)device["ConfigurationId"],
-                    ["EnvironmentName"] = (string)study["Environment"],
+                    ["EnvironmentName"] = (string)(device["Environment"] ?? study["Environment"]),
                     ["StudyAPIBaseURL"] = studyApiUrl,
                     ["StudyUploadURL"] = studyApiUrl,
                     ["SiteBased"] = (bool)device["SiteBased"],
@@ -152,17 +152,20 @@ namespace CaltaTro.Server
         }
 
         /// <summary>E4: records what the device reports; the configuration URL is given whenever
-        /// the device's configuration version is not the current one.</summary>
-        public JsonObject CheckForUpdates(JsonObject request, string configUrl)
+        /// the device's configuration version is not the current one, and the package path when
+        /// the device's seed publishes a package newer than the software version it reports.</summary>
+        public JsonObject CheckForUpdates(JsonObject request, string configUrl, string packageUrl = null)
         {
             lock (gate)
             {
                 deviceReports[Id(request["DeviceId"])] = request;
                 var current = (string)request["ConfigVersion"] == ConfigurationVersion;
+                var package = FindDevice(Id(request["DeviceId"]))?["Package"];
+                var update = package != null && Version.TryParse((string)request["SoftwareVersion"], out var running) && Version.Parse((string)package["Version"]) > running;
                 return new JsonObject
                 {
-                    ["PackagePath"] = null,
-                    ["Priority"] = false,
+                    ["PackagePath"] = update ? packageUrl + (string)package["File"] : null,
+                    ["Priority"] = update && (bool)package["Priority"],
                     ["ConfigCDNUrl"] = current ? null : configUrl,
                     ["ServerName"] = (string)study["Environment"],
                     ["RunSQL"] = false,
@@ -173,7 +176,7 @@ namespace CaltaTro.Server
         }
 
         /// <summary>E5: binds the device to the posted site and sends every listed table (and the
-        /// missed-visit reasons) as the device's site holds it.</summary>
+        /// missed-visit reasons and the Adaptest settings) as the device's site holds it.</summary>
         public JsonObject InitialSync(JsonObject request, string builderUrl)
         {
             lock (gate)
@@ -201,13 +204,13 @@ namespace CaltaTro.Server
                 }
                 Touch(device);
 
-                var names = request["ClientEntries"].AsArray().Select(e => (string)e["TableName"]).Append("MissedVisitReason");
+                var names = request["ClientEntries"].AsArray().Select(e => (string)e["TableName"]).Append("MissedVisitReason").Append("AdaptestSettingsFile");
                 return new JsonObject
                 {
                     ["Success"] = true,
                     ["Message"] = "",
                     ["Tables"] = new JsonArray(names.Select(n => (JsonNode)Table(n, Scoped(Name(n), deviceId), new JsonArray())).ToArray()),
-                    ["Environment"] = (string)study["Environment"],
+                    ["Environment"] = (string)(seeded["Environment"] ?? study["Environment"]),
                     ["BuilderApiBaseUrl"] = builderUrl,
                     ["BuilderApiKey"] = (string)study["BuilderApiKey"],
                     ["ExternalBuilderApiKey"] = (string)study["ExternalBuilderApiKey"]
@@ -265,6 +268,11 @@ namespace CaltaTro.Server
                             var stored = row.DeepClone().AsObject();
                             stored["IsDirty"] = false;
                             stored["SyncVersion"] = ++version;
+                            // A subject or caregiver the device locked out (too many wrong PINs) gets its lockout end here.
+                            if (stored["LockoutEnabled"]?.GetValue<bool>() == true && stored["LockoutEndDateUtc"] == null)
+                            {
+                                stored["LockoutEndDateUtc"] = DateTime.UtcNow.ToString("o");
+                            }
                             Store(Name((string)entry["TableName"]), stored);
                         }
                     }
@@ -300,6 +308,13 @@ namespace CaltaTro.Server
         {
             var bytes = (string)study["StudyFileBytes"][fileId.ToString()];
             return string.Equals(studyId, StudyId, StringComparison.OrdinalIgnoreCase) && bytes != null ? Convert.FromBase64String(bytes) : null;
+        }
+
+        /// <summary>E12: the bytes of a published package, or null.</summary>
+        public byte[] Package(string name)
+        {
+            var bytes = (string)study["PackageBytes"]?[name];
+            return bytes != null ? Convert.FromBase64String(bytes) : null;
         }
 
         public bool IsBuilderKey(string studyId, string apiKey, string externalApiKey)

@@ -18,7 +18,9 @@ namespace CaltaTro.Tests.App
         public const string SiteUser = "siteuser@example.org", SitePassword = "Site1234!";
 
         public readonly WebApplication Server = CaltaTro.Server.Program.Start(0);
-        public readonly string Data = Path.Combine(Path.GetTempPath(), "caltatro-phone-" + Guid.NewGuid().ToString("N"));
+        /// <summary>A fresh data folder, in memory where the machine has /dev/shm (the app's database
+        /// writes are many and small).</summary>
+        public readonly string Data = Path.Combine(Directory.Exists("/dev/shm") ? "/dev/shm" : Path.GetTempPath(), "caltatro-phone-" + Guid.NewGuid().ToString("N"));
         public Phone Phone { get; private set; }
 
         public AppSession()

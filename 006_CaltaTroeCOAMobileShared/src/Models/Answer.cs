@@ -44,7 +44,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Models
         [ManyToOne]
         public virtual Choice Choice { get; set; }
 
-        [ManyToOne]
+        [ManyToOne(CascadeOperations = CascadeOperation.CascadeInsert)]
         public virtual AnswerScore AnswerScore { get; set; }
     }
 }

@@ -448,7 +448,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         public void SaveDiaryEntry(DiaryEntry diaryEntry)
         {
-            db.InsertOrReplaceWithChildrenWithAudit(diaryEntry);
+            db.InsertOrReplaceWithChildrenWithAudit(diaryEntry, true);
         }
 
         public void SaveDiaryEntry(DiaryEntry diaryEntry, bool isNewDiary)
@@ -997,7 +997,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         public Questionnaire GetQuestionnaireById(Guid Id)
         {
-            var q = db.Get<Questionnaire>(Id);
+            var q = db.GetWithChildren<Questionnaire>(Id, true);
 
             if (q.AdaptestSettingsFileId.HasValue)
             {

@@ -46,7 +46,14 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
         /// </summary>
         protected override async Task PreInitialize(Device device)
         {
-            await _dialogService.ShowLoading(AppResources.SyncingDataText, () => _dataSyncService.SyncData(device, true, false));
+            var syncResult = await _dialogService.ShowLoading(AppResources.SyncingDataText, () => _dataSyncService.SyncData(device, true, false));
+            // Synced, the device is set up as a confirmed enrolment leaves it, with its site now
+            // in the local tables.
+            if (syncResult.Success)
+            {
+                AppHelper.ApplicationInitialized = true;
+                device.Site = _sqlConnection.Find<Site>(device.SiteId);
+            }
 
             var patient = AppHelper.AssociatedPatientId.HasValue ? _sqlConnection.Find<Patient>(AppHelper.AssociatedPatientId.Value) : null;
             if (patient != null)

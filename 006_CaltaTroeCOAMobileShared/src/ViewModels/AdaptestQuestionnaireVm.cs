@@ -21,6 +21,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         public readonly IQuestionService _questionService;
         public readonly ILanguageService _languageService;
         private bool buttonLeftIsVisible;
+        private bool buttonRightIsVisible;
         private bool headerIsVisible;
         private bool showSaveButton;
         private bool showQuestionText;
@@ -95,7 +96,15 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             }
         }
 
-        public bool ButtonRightIsVisible { get; set; }
+        public bool ButtonRightIsVisible
+        {
+            get => buttonRightIsVisible;
+            set
+            {
+                buttonRightIsVisible = value;
+                RaisePropertyChanged(nameof(ButtonRightIsVisible));
+            }
+        }
 
         public bool HeaderIsVisible
         {
@@ -237,6 +246,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             // The engine fills in the initial response, whose item the first ReloadQuestion uses
             // via CurrentDiaryPageIndex.
             engine.GetInitialState(response);
+            CurrentDiaryPageIndex = response.CurrentItem;
         }
 
         public void SaveData()

@@ -820,6 +820,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         public Dictionary<Guid, string> ConvertValueToLocalBinding(string value, Guid id)
         {
             var lab = LocalAttributeBindings;
+            // A choice picker gives the choice's id; the attribute keeps the choice's translation key, which its readers look up.
+            value = _patientService.GetPatientAttributeConfigurationDetailChoices(id).FirstOrDefault(c => c.Id.ToString() == value)?.TranslationKey ?? value;
             // Null is stored as an empty string in the bindings, but the attribute row receives
             // the raw value, which may be null.
             lab[id] = value ?? string.Empty;

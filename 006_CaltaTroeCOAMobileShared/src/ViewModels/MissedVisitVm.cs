@@ -139,7 +139,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                         CurrentPatientVisit.MissedVisitReason = SelectedMissedVisitReason;
 
                         CurrentPatientVisit.VisitDate = date;
-                        patientVisitService.SavePatientVisit(CurrentPatientVisit, CurrentUser, CurrentPatient);
+                        patientVisitService.SavePatientVisit(CurrentPatientVisit, CurrentUser, CurrentPatient, isVisitCloseout: true);
                         // The patient is reloaded after saving so later screens see the stored
                         // state, and the reason is cleared for the next visit.
                         CurrentPatient = patientService.GetPatientById(CurrentPatient.Id);

@@ -125,15 +125,23 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 var message = _languageService.GetGlobalizationResource(alarm.MessageTranslationKey);
                 var title = _languageService.GetGlobalizationResource(alarm.TitleTranslationKey);
                 var text = _languageService.GetGlobalizationResource("Open");
-                await _dialogService.ShowScreenReportAlert(message, title, text, async () =>
+                try
                 {
-                    // Each closed popup schedules the next index on a worker thread, so the chain
-                    // continues after the current popup's callback returns.
-                    await Task.Run(async () =>
+                    await _dialogService.ShowScreenReportAlert(message, title, text, async () =>
                     {
-                        await DisplayMessagesAsync(index + 1);
+                        // Each closed popup schedules the next index on a worker thread, so the chain
+                        // continues after the current popup's callback returns.
+                        await Task.Run(async () =>
+                        {
+                            await DisplayMessagesAsync(index + 1);
+                        });
                     });
-                });
+                }
+                catch (TaskCanceledException tce)
+                {
+                    // Leaving for login closes the last popup, as it does the dialogs above.
+                    loggingService.SendLogEvent(taskCanceledException, nameof(DisplayMessagesAsync), this, $"{tce.Message} | {tce.InnerException}");
+                }
             }
             else
             {

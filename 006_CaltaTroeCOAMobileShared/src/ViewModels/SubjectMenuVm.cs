@@ -204,6 +204,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 // level equal to the threshold is refused.
                 if (batteryPercentage > StudyCustomHelper.CriticalDeviceBatteryThreshold)
                 {
+                    if (questionnaire.QuestionnaireTypeId == QuestionnaireType.Adaptest.Id)
+                    {
+                        Navigate<SubjectMenuVm, AdaptestQuestionnaireVm>(questionnaire.Id);
+                        return;
+                    }
                     CheckQuestionnaireNavigation<SubjectLoginVm>(questionnaire, false);                    
                 }
                 else

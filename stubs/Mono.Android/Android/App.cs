@@ -152,7 +152,7 @@ namespace Android.App
         internal sealed class Alarm { public long At, Interval; public PendingIntent Operation; }
 
         internal static readonly List<Alarm> Alarms = new List<Alarm>();
-        static long offset;
+        internal static long offset;
 
         /// <summary>The phone's clock in milliseconds since the epoch: real time plus what the host moved it on.</summary>
         internal static long Now => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + Interlocked.Read(ref offset);

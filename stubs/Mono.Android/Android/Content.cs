@@ -179,14 +179,15 @@ namespace Android.Content.PM
 
     public class ResolveInfo : Java.Lang.Object { }
 
-    /// <summary>The stand-in device's packages: the app itself (its version from its manifest), no others.</summary>
+    /// <summary>The stand-in device's packages: the app itself (its version from its manifest) and a camera app.</summary>
     public class PackageManager : Java.Lang.Object
     {
         internal string VersionName { get; set; } = "1.0";
 
         public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => new PackageInfo { PackageName = packageName, VersionName = VersionName };
         public virtual Intent GetLaunchIntentForPackage(string packageName) => null;
-        public virtual IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags) => new List<ResolveInfo>();
+        public virtual IList<ResolveInfo> QueryIntentActivities(Intent intent, PackageInfoFlags flags)
+            => intent.Action == "android.media.action.IMAGE_CAPTURE" ? new List<ResolveInfo> { new ResolveInfo() } : new List<ResolveInfo>();
     }
 }
 

@@ -32,12 +32,19 @@ namespace Android.App
         internal Thread Thread { get; set; }
         internal bool OnMainThread => Thread == System.Threading.Thread.CurrentThread;
 
+        /// <summary>Which start of the app the current work belongs to. Work that an earlier start left
+        /// running (timer loops of its view models) is dropped, as if its process had ended.</summary>
+        internal static readonly AsyncLocal<int> Process = new AsyncLocal<int>();
+        internal int CurrentProcess;
+        bool Stale => Process.Value != 0 && Process.Value != CurrentProcess;
+
         public override SynchronizationContext CreateCopy() => this;
-        public override void OperationStarted() => Interlocked.Increment(ref operations);
-        public override void OperationCompleted() { Interlocked.Decrement(ref operations); posted.Set(); }
+        public override void OperationStarted() { if (!Stale) Interlocked.Increment(ref operations); }
+        public override void OperationCompleted() { if (!Stale) Interlocked.Decrement(ref operations); posted.Set(); }
 
         public override void Post(SendOrPostCallback d, object state)
         {
+            if (Stale) return;
             lock (queue) queue.Enqueue((d, state));
             posted.Set();
         }
@@ -45,9 +52,18 @@ namespace Android.App
         public override void Send(SendOrPostCallback d, object state)
         {
             if (OnMainThread) { d(state); return; }
+            if (Stale) return;
             using var done = new ManualResetEventSlim();
             Post(s => { try { d(s); } finally { done.Set(); } }, state);
             done.Wait();
+        }
+
+        /// <summary>Begins a new start of the app: what the earlier one queued or left running is forgotten.</summary>
+        internal void NewProcess()
+        {
+            Process.Value = ++CurrentProcess;
+            lock (queue) queue.Clear();
+            Volatile.Write(ref operations, 0);
         }
 
         internal void RunOnUiThread(Action action)
@@ -116,8 +132,11 @@ namespace Android.App
         internal static Application Bind(Type applicationType, string dataDir, string resourcesDir)
         {
             DataDir = Directory.CreateDirectory(dataDir).FullName;
+            Looper.NewProcess();
             Stack.Clear(); ExternalIntents.Clear(); receivers.Clear(); Dialog.Showing.Clear();
             AlarmManager.Alarms.Clear(); PendingIntent.Registry.Clear();
+            // A new start in this process begins on the real clock, as a new host process does.
+            AlarmManager.offset = 0;
             Resources.Table = new AppResources(applicationType.Assembly.GetType(applicationType.Namespace + ".Resource"), resourcesDir);
             var manifest = Path.Combine(resourcesDir, "..", "AndroidManifest.xml");
             string package = null, version = null;
@@ -154,6 +173,16 @@ namespace Android.App
             if (intent.Component == null || !typeof(Activity).IsAssignableFrom(intent.Component))
             {
                 ExternalIntents.Add(intent);
+                // The camera app: it takes a picture into the file the caller names and returns to it with Ok.
+                if (intent.Action == "android.media.action.IMAGE_CAPTURE" && caller != null && intent.Extras?.Get("output") is Android.Net.Uri output)
+                {
+                    var text = output.ToString();
+                    System.IO.File.WriteAllBytes(System.Uri.UnescapeDataString(text.Substring(text.IndexOf('/', "content://".Length) + 1)), Convert.FromBase64String(
+                        "iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR4nGP4z8AARAwQCgAf7gP9i18U1AAAAABJRU5ErkJggg=="));
+                    caller.PerformPause();
+                    caller.PendingResults.Add(() => caller.PerformActivityResult(requestCode, Result.Ok, null));
+                    caller.PerformResume();
+                }
                 return null;
             }
             if (intent.Flags.HasFlag(ActivityFlags.ClearTop))
@@ -217,7 +246,13 @@ namespace Android.App
             }
             foreach (var (receiver, filter) in receivers.ToList())
                 if (filter.Action == intent.Action) receiver.OnReceive(Application, intent);
+            // The receivers the manifest declares for the action ([IntentFilter] on the receiver class).
+            foreach (var type in Application.GetType().Assembly.GetTypes().Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(intent.Action))))
+                ((BroadcastReceiver)Invoke(() => Activator.CreateInstance(type))).OnReceive(Application, intent);
         }
+
+        /// <summary>The battery's charge in percent, which the host can set.</summary>
+        internal static int BatteryLevel = 80;
 
         /// <summary>Registers a receiver; for the battery's sticky broadcast it returns the current state.</summary>
         internal static Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
@@ -225,7 +260,7 @@ namespace Android.App
             if (receiver != null) receivers.Add((receiver, filter));
             if (filter.Action != Intent.ActionBatteryChanged) return null;
             return new Intent(Intent.ActionBatteryChanged)
-                .PutExtra(BatteryManager.ExtraLevel, 80).PutExtra(BatteryManager.ExtraScale, 100).PutExtra(BatteryManager.ExtraStatus, (int)BatteryStatus.Discharging);
+                .PutExtra(BatteryManager.ExtraLevel, BatteryLevel).PutExtra(BatteryManager.ExtraScale, 100).PutExtra(BatteryManager.ExtraStatus, (int)BatteryStatus.Discharging);
         }
 
         /// <summary>Lays out the screen's windows (the activity's, then each dialog's) to the display's width.</summary>

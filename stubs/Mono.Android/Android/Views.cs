@@ -133,6 +133,7 @@ namespace Android.Views
         }
 
         internal bool HasClickHandler => Click != null;
+        internal bool HasTouchHandler => Touch != null;
 
         /// <summary>A finger taps the view: its touch handlers see it first (handled unless they say not),
         /// then it is a click.</summary>
@@ -149,6 +150,9 @@ namespace Android.Views
             }
             return PerformClick();
         }
+
+        /// <summary>A tap whose touch lands at (atX, atY) inside the view.</summary>
+        internal bool TapAt(float atX, float atY) { var (oldX, oldY) = (x, y); (x, y) = (atX, atY); try { return Tap(); } finally { (x, y) = (oldX, oldY); } }
 
         internal virtual void DispatchDetachedFromWindow() => OnDetachedFromWindow();
 

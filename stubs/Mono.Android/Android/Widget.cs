@@ -145,7 +145,8 @@ namespace Android.Widget
 
     public class EditText : TextView
     {
-        public EditText(Context context) : base(context) { }
+        // An edit text comes with its underline background, which the app tints.
+        public EditText(Context context) : base(context) { Background = new Android.Graphics.Drawables.Drawable(); }
         public EditText(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 

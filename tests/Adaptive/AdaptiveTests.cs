@@ -1,0 +1,125 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using CaltaTro.Tests.App;
+using Xunit;
+
+namespace CaltaTro.Tests.Adaptive
+{
+    /// <summary>
+    /// Issue 11's jobs on the handheld PHN-0001 as subject S-101-911 (PIN 4711, seeded in
+    /// study.adaptest.json): the adaptive questionnaire (J16) and the spirometry test (J15).
+    /// </summary>
+    [Collection("Shared")]
+    public class AdaptiveTests
+    {
+        class Row
+        {
+            public int AnswerOrder { get; set; }
+            public double EAP { get; set; }
+            public double SEM { get; set; }
+            public string FreeTextAnswer { get; set; }
+        }
+
+        /// <summary>Registers the handheld, provisions it for S-101-911, and signs the subject in
+        /// (through the alarm set-up the study asks for on a new device).</summary>
+        static string SubjectMenu(AppSession session)
+        {
+            session.Enroll("PHN-0001");
+            var screen = session.SiteUserLogin("siteuser@example.org", "Site1234!");
+            screen = session.Do("tap ProvisionDevice");
+            var patients = Regex.Matches(screen, "patientNumber TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList();
+            session.Do("pick PatientListView " + patients.IndexOf("S-101-911"), "tap FooterRightButton", "tap dataSyncNo", "tap SiteUserLogOut", "tap subjectUserToggleSwitch");
+            screen = session.Do("tap NumericPadButton4", "tap NumericPadButton7", "tap NumericPadButton1", "tap NumericPadButton1", "tap NumericPadAcceptButton");
+            for (int i = 0; i < 5 && screen.Contains("activity MobileAlarmConfigurationActivity"); i++)
+                screen = session.Do("pick HHPicker 9", "pick MMPicker 1", "tap FooterRightButton");
+            Assert.Contains("activity SubjectMenuActivity", screen);
+            return screen;
+        }
+
+        /// <summary>The position of a form in the subject menu's list (three texts a row).</summary>
+        static string Open(AppSession session, string screen, string form)
+        {
+            var list = screen.Substring(screen.IndexOf("QuestionnaireListView"));
+            var texts = Regex.Matches(list, "(?m)^ +- TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList();
+            return session.Do("pick QuestionnaireListView " + texts.IndexOf(form) / 3);
+        }
+
+        static SQLite.SQLiteConnection Database(AppSession session) => new SQLite.SQLiteConnection(Path.Combine(session.Data, "files", "LocalDatabase.db3"));
+
+        [Fact]
+        public void AdaptiveQuestionnaireRunsToItsEndAndSavesEachAnswersScore()
+        {
+            using (var session = new AppSession())
+            {
+                // The menu opens the adaptive page, on the engine's first item (item 2, nearest 0).
+                var screen = Open(session, SubjectMenu(session), "Adaptive symptoms");
+                Assert.Contains("activity AdaptestQuestionnaireActivity", screen);
+                Assert.Contains("QuestionText TextView \"Do you feel short of breath?\"", screen);
+
+                // Moving on needs an answer.
+                screen = session.Do("tap FooterRightButton");
+                Assert.Contains("\"Answer all questions\"", screen);
+                Assert.Contains("\"Do you feel short of breath?\"", session.Do("press Ok"));
+
+                // "Often" twice leads to the harder items; maxLen 3 ends the test with Save.
+                Assert.Contains("\"Do you cough at night?\"", session.Do("pick AdaptestQuestionsListView 2", "tap FooterRightButton"));
+                Assert.Contains("\"Do you wheeze when resting?\"", session.Do("pick AdaptestQuestionsListView 2", "tap FooterRightButton"));
+                screen = session.Do("pick AdaptestQuestionsListView 1", "tap FooterRightButton");
+                Assert.Contains("QuestionText TextView invisible", screen);
+                Assert.Matches("(?m)^ +SaveButton LargeIconButtonControl$", screen);
+                Assert.Contains("FooterRightButton LargeIconButtonControl invisible", screen);
+                Assert.Contains("activity SubjectMenuActivity", session.Do("tap SaveButton"));
+
+                using (var db = Database(session))
+                {
+                    var rows = db.Query<Row>("select a.AnswerOrder, s.EAP, s.SEM from Answer a join AnswerScore s on s.Id = a.AnswerScoreId order by a.AnswerOrder");
+                    Assert.Equal(new[] { 1, 2, 3 }, rows.Select(r => r.AnswerOrder));
+                    // Each answer carries the estimate the engine gave before it: the prior, then rising with "Often".
+                    Assert.Equal(0, rows[0].EAP, 3);
+                    Assert.Equal(1, rows[0].SEM, 2);
+                    Assert.True(rows[1].EAP > 0.3 && rows[2].EAP > rows[1].EAP && rows[2].SEM < rows[1].SEM, string.Join(" ", rows.Select(r => r.EAP + "/" + r.SEM)));
+                }
+            }
+        }
+
+        [Fact]
+        public void SpirometryTestConnectsRunsWithinItsAttemptLimitsAndSavesTheMappedResults()
+        {
+            using (var session = new AppSession())
+            {
+                var screen = Open(session, SubjectMenu(session), "Spirometry");
+                Assert.Contains("SpirobankSmartActionButton TextView \"Connect\"", screen);
+                // Min 1 attempt: the page can't be left before a test.
+                Assert.Contains("\"Answer all questions\"", session.Do("tap FooterRightButton"));
+                session.Do("press Ok");
+
+                Assert.Contains("title TextView \"Spirobank Smart Z0081234\"", session.Do("tap SpirobankSmartActionButton"));
+                Assert.Contains("SpirobankSmartActionButton TextView \"Start test\"", session.Do("pick SpirobankSmartDeviceListView 0"));
+
+                // A good blow (92% of the predicted FVC); another may be taken (max 2), or not (min 1).
+                screen = session.Do("tap SpirobankSmartActionButton");
+                Assert.Contains("Spirobank smart good blow", screen);
+                Assert.Matches("(?m)^ +SpirobankSmartYesButton TextView \"Yes\"$", screen);
+                Assert.Matches("(?m)^ +SpirobankSmartNoButton TextView \"No\"$", screen);
+                var shown = Regex.Matches(screen, "(?m)^ +- TextView \"(\\d+\\.\\d\\d)\"").Select(m => m.Groups[1].Value).ToList();
+                Assert.Equal(3, shown.Count);
+
+                // The second (72%) reaches the maximum: no third.
+                screen = session.Do("tap SpirobankSmartYesButton", "tap SpirobankSmartActionButton");
+                Assert.Contains("Spirobank smart blow out longer", screen);
+                Assert.Contains("SpirobankSmartYesButton TextView \"Yes\" disabled", screen);
+                Assert.Contains("activity SubjectMenuActivity", session.Do("tap SpirobankSmartNoButton", "tap ConfirmationSaveButton"));
+
+                using (var db = Database(session))
+                {
+                    var answers = db.Query<Row>("select a.AnswerOrder, a.FreeTextAnswer from Answer a join Choice c on c.Id = a.ChoiceId where c.OptionTranslationKey like 'SpResult%' order by a.AnswerOrder, c.Sequence");
+                    Assert.Equal(new[] { 1, 1, 1, 2, 2, 2 }, answers.Select(a => a.AnswerOrder));
+                    Assert.Equal(shown, answers.Take(3).Select(a => a.FreeTextAnswer));
+                    Assert.True(decimal.Parse(answers[3].FreeTextAnswer) < decimal.Parse(answers[0].FreeTextAnswer));
+                    Assert.Equal(2, db.ExecuteScalar<int>("select count(*) from Answer where ChoiceId is null and FreeTextAnswer like '%:%:%'"));
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using Caltatro.Utilities.Services;
+using CaltaTro.Tests.App;
+using Xunit;
+
+namespace CaltaTro.Tests.Admin
+{
+    /// <summary>
+    /// Issue 13's jobs on the phone against the stand-in server: the admin menu, the software
+    /// update, screen-report mode and the web-backup start; then the rules they rest on.
+    /// </summary>
+    [Collection("Shared")]
+    public class AdminTests
+    {
+        const string Admin = "tap helpIcon", AdminPage = "tap AboutPageHeader", InstallerIntent = "opened outside the app: android.intent.action.VIEW content://caltatro.eCOA.Droid.provider/";
+
+        static string Register(string code) => "type AssetTagInput " + code;
+
+        static string[] EnrollUntilConfirm(string code) => new[] { Register(code), "tap RegisterButton", "pick SiteList 0", "tap AssignSiteButton", "tap confirmBtn" };
+
+        static string WebBackup(AppSession session, string type) =>
+            "{\"SiteId\":\"c0ffee00-0000-4000-8000-000000005101\",\"DeviceId\":\"63bc2a36-0c00-404a-99a8-6d3f4325b05b\",\"PatientId\":\"f438b060-a9fc-4665-b9eb-e50aedbd6bac\","
+            + "\"AssetTag\":\"WEB-0013\",\"AppEnvironment\":\"Local\",\"StudyAPIBaseURL\":\"" + session.Url + "/StudyAPI/api\",\"SiteBased\":true,"
+            + "\"IanaTimeZone\":\"America/Chicago\",\"VisitId\":\"cca10b5e-d718-4f77-8606-0297c1ac4268\",\"WebBackupType\":\"" + type + "\"}";
+
+        [Fact]
+        public void AdminMenuBehindItsPinUpdatesTheConfigurationInDevModeAndResetsTheDevice()
+        {
+            using (var session = new AppSession())
+            {
+                session.Enroll("DEV-0013");
+                Assert.Contains("TxtAdminMenuHeader TextView \"Admin invalid PIN\"", session.Do(Admin, AdminPage, "type AdminPin 123", "tap BtnLoginAdmin"));
+
+                var menu = session.Do("type AdminPin 007", "tap BtnLoginAdmin");
+                Assert.Contains("BtnUpdateConfiguration LargeIconButtonControl\n      - TextView \"Enable config mode\"", menu);
+                // The configuration comes from the builder endpoint (E10) in config mode.
+                Assert.Contains("Data Sync successful", session.Do("tap BtnUpdateConfiguration"));
+                Assert.Contains("configModeNote TextView \"Config mode note\"", session.Do("press Ok"));
+
+                Assert.Contains("Sure reset device", session.Do("tap BtnResetDevice"));
+                Assert.Contains("activity EnrollmentActivity", session.Do("press Ok"));
+            }
+        }
+
+        [Fact]
+        public void SoftwareUpdateIsDownloadedUnzippedAndHandedToTheInstaller()
+        {
+            using (var session = new AppSession())
+            {
+                Assert.Contains("buttons [Start download] [Later]", session.Do(EnrollUntilConfirm("UPD-0013")));
+                Assert.Contains(InstallerIntent, session.Do("press Start download"));
+                using (var apk = ZipFile.OpenRead(Path.Combine(session.Data, "external", "files", "download", "yprimeecoa.apk")))
+                {
+                    Assert.NotNull(apk.GetEntry("AndroidManifest.xml"));
+                }
+                Assert.Contains("activity SiteUserLoginActivity", session.Do("broadcast android.intent.action.PACKAGE_REPLACED"));
+            }
+        }
+
+        [Fact]
+        public void ScreenReportShowsEachDialogThenSiteUserLoginAndRefusesSync()
+        {
+            using (var session = new AppSession())
+            {
+                session.Enroll();
+                var phone = Launcher.Start(session, ("IsScreenReport", "true"));
+                try
+                {
+                    Assert.Contains("activity ApplicationSiteConfigurationActivity", phone.Do());
+                    Assert.Contains("activity ScreenReportMessagesActivity", phone.Do("pick SiteList 0", "tap AssignSiteButton", "tap confirmBtn", "press Ok"));
+                    Assert.Contains("First screen-report message\"\n  buttons [Ok] [Cancel]", phone.Do("tap showReportButton"));
+                    Assert.Contains("Second screen-report message\"\n  buttons [Ok]", phone.Do("press Cancel"));
+                    var screen = phone.Do("press Ok");
+                    while (screen.Contains("buttons [Open]"))
+                    {
+                        screen = phone.Do("press Open");
+                    }
+                    Assert.Contains("activity SiteUserLoginActivity", screen);
+                    Assert.Contains("Data Sync Is Currently Disabled", phone.Do("tap siteSyncDataButton"));
+                }
+                finally
+                {
+                    phone.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void WebBackupStartOpensTheVisitForTheSubjectAndSyncsTheSavedEntry()
+        {
+            using (var session = new AppSession())
+            {
+                var phone = Launcher.Start(session, ("WebBackupParams", WebBackup(session, "TabletPatient")));
+                try
+                {
+                    Assert.Contains("SubjectLoginTitle TextView \"W-101-913\"", phone.Do());
+                    Assert.Contains("How do you feel today?", phone.Do("tap NumericPadButton1", "tap NumericPadButton3", "tap NumericPadButton5", "tap NumericPadButton7", "tap NumericPadAcceptButton"));
+                    Assert.Contains("activity SubjectCompletedQuestionnairesActivity", phone.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
+                }
+                finally
+                {
+                    phone.Dispose();
+                }
+                using (var db = new SQLite.SQLiteConnection(Path.Combine(session.Data, "files", "LocalDatabase.db3")))
+                {
+                    // Tagged as a web diary with no device, and sent back clean by the background sync.
+                    var entry = db.Query<Entry>("select DataSourceId, DeviceId, IsDirty from DiaryEntry where PatientId = ?", "f438b060-a9fc-4665-b9eb-e50aedbd6bac").Single();
+                    Assert.Equal((2, null, false), (entry.DataSourceId, entry.DeviceId, entry.IsDirty));
+                }
+            }
+        }
+
+        [Fact]
+        public void ResetIsRefusedWhileTheDeviceHoldsUnsyncedData()
+        {
+            using (var session = new AppSession())
+            {
+                session.Enroll();
+                using (var db = new SQLite.SQLiteConnection(Path.Combine(session.Data, "files", "LocalDatabase.db3")))
+                {
+                    db.Execute("update Device set IsDirty = 1");
+                }
+                session.Start();
+                Assert.Contains("Reset device warning", session.Do(Admin, AdminPage, "type AdminPin 007", "tap BtnLoginAdmin", "tap BtnResetDevice"));
+                Assert.Contains("activity AdminMenuActivity", session.Do("press Ok"));
+            }
+        }
+
+        [Fact]
+        public void ForcedUpdateHasNoLaterAndAnInvalidPackageOffersRetry()
+        {
+            using (var session = new AppSession())
+            {
+                Assert.Contains("buttons [Start download]\n", session.Do(EnrollUntilConfirm("UPF-0013")));
+                Assert.Contains(InstallerIntent, session.Do("press Start download"));
+            }
+            using (var session = new AppSession())
+            {
+                session.Do(EnrollUntilConfirm("UPB-0013"));
+                var screen = session.Do("press Start download");
+                Assert.Contains("buttons [Retry] [Cancel]", screen);
+                Assert.DoesNotContain(InstallerIntent, screen);
+            }
+        }
+
+        [Fact]
+        public void PackageIsAZippedApkOrAnApk()
+        {
+            var packages = new AppPackageService();
+            var apk = Zip(("AndroidManifest.xml", new byte[] { 1 }));
+            var zipped = Zip(("app.apk", apk));
+
+            Assert.True(packages.IsValidAppZipFile(zipped));
+            Assert.True(packages.IsValidAPK(packages.Unzip(zipped)));
+            Assert.False(packages.IsValidAPK(zipped));
+            Assert.False(packages.IsValidAPK(apk.Take(apk.Length - 10).ToArray()));
+        }
+
+        [Fact]
+        public void WebBackupStartGoesToSubjectLoginOnlyForASubjectSession()
+        {
+            using (var session = new AppSession())
+            {
+                var phone = Launcher.Start(session, ("WebBackupParams", WebBackup(session, "TabletClinician")));
+                try
+                {
+                    Assert.Contains("activity SiteUserLoginActivity", phone.Do());
+                }
+                finally
+                {
+                    phone.Dispose();
+                }
+            }
+        }
+
+        static byte[] Zip(params (string Name, byte[] Content)[] files)
+        {
+            var stream = new MemoryStream();
+            using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+            {
+                foreach (var (name, content) in files)
+                {
+                    using (var entry = zip.CreateEntry(name).Open())
+                    {
+                        entry.Write(content, 0, content.Length);
+                    }
+                }
+            }
+            return stream.ToArray();
+        }
+
+        class Entry
+        {
+            public int DataSourceId { get; set; }
+            public string DeviceId { get; set; }
+            public bool IsDirty { get; set; }
+        }
+    }
+}

@@ -1,0 +1,183 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+using System.Threading;
+using CaltaTro.Server;
+using CaltaTro.Tests.App;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace CaltaTro.Tests.SiteJobs
+{
+    /// <summary>
+    /// Issue 10's jobs on the site tablet TAB-0001, signed in as the site user, with the seed's
+    /// subject S-101-950 (stubs/Server/Seed/study.site.json).
+    /// </summary>
+    [Collection("Shared")]
+    public class SiteJobsTests
+    {
+        /// <summary>Commands with a pause between them: the app's buttons ignore a second tap within half a second.</summary>
+        static string Do(AppSession session, params string[] commands)
+        {
+            foreach (var command in commands)
+            {
+                Thread.Sleep(600);
+                session.Do(command);
+            }
+            return session.Do();
+        }
+
+        /// <summary>The screen once the app shows an activity (it moves on after a tap in its own time).</summary>
+        static string At(AppSession session, string activity)
+        {
+            var screen = session.Do();
+            for (int i = 0; i < 40 && !screen.StartsWith("activity " + activity); i++, Thread.Sleep(500)) screen = session.Do();
+            Assert.StartsWith("activity " + activity, screen);
+            return screen;
+        }
+
+        /// <summary>The list row that shows a text (rows are printed as a box of views each).</summary>
+        static int Row(string screen, string rowId, string text) =>
+            Regex.Matches(screen, rowId + " TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList().IndexOf(text);
+
+        /// <summary>The server's stored rows of a table.</summary>
+        static IEnumerable<JsonObject> ServerRows(AppSession session, string table)
+        {
+            var state = session.Server.Services.GetRequiredService<StudyState>();
+            var tables = (Dictionary<string, Dictionary<string, JsonObject>>)typeof(StudyState).GetField("tables", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
+            return tables.TryGetValue(table, out var rows) ? rows.Values.ToList() : Enumerable.Empty<JsonObject>();
+        }
+
+        static string Sync(AppSession session) => Do(session, "tap badgeNotificationsButton", "press Ok");
+
+        static AppSession SignedIn()
+        {
+            var session = new AppSession();
+            session.Enroll();
+            Assert.Contains("activity ManageSubjectsActivity", session.SiteUserLogin());
+            return session;
+        }
+
+        [Fact]
+        public void ManageSubjectsAndAddASubject()
+        {
+            using (var session = SignedIn())
+            {
+                // J17: Create subject is offered (RemoteSubjectSetup and CanCreatePatient); Next needs a pick.
+                var screen = Do(session, "tap FooterRightButton");
+                Assert.Matches("CreateNewSubject LargeIconButtonControl\n", screen);
+                Assert.Contains("SubjectErrorText TextView \"Please select subject\"", screen);
+                screen = Do(session, "pick PatientListView " + Row(screen, "patientNumber", "S-101-950"));
+                Assert.Contains("Subject S-101-950 is selected", screen);
+                Assert.Contains("SubjectPreviewNextScheduledVisitValue TextView \"Hard-stop visit\"", screen);
+
+                // J18: the number picker builds S-101-nnn; no number, then an existing one, is refused.
+                screen = Do(session, "tap CreateNewSubject", "tap FooterRightButton");
+                Assert.Contains("\"S-101-\"", screen);
+                Assert.Contains("\"Enter patient number\"", screen);
+                screen = Do(session, "press Ok", "pick NumberSpinner1 10", "pick NumberSpinner2 6", "pick NumberSpinner3 0", "tap FooterRightButton");
+                Assert.Contains("\"Patient exists\"", screen);
+                screen = Do(session, "press Ok", "pick NumberSpinner3 9", "tap FooterRightButton");
+                Assert.Contains("\"Year of birth\"", screen);
+
+                // Attributes with their data-type checks: letters only, then a choice.
+                screen = Do(session, "pick NumberSpinner1 2", "pick NumberSpinner2 10", "pick NumberSpinner3 9", "pick NumberSpinner4 1", "type Initials A1", "tap FooterRightButton");
+                Assert.Contains("\"Text has numeric value\"", screen);
+                screen = Do(session, "press Ok", "type Initials ABC", "tap FooterRightButton");
+                Assert.Contains("\"Gender\"", screen);
+                screen = Do(session, "tap FooterRightButton");
+                Assert.Contains("dialog", screen);
+                // Then the attributes other issues' seeds add to the country (date, height, weight).
+                screen = Do(session, "press Ok", "pick Gender 1", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap FooterRightButton",
+                    "pick MainInnerLayout/1/NumberSpinner1 2", "pick MainInnerLayout/1/NumberSpinner2 7", "pick MainInnerLayout/1/NumberSpinner3 1",
+                    "pick MainInnerLayout/3/NumberSpinner1 1", "pick MainInnerLayout/3/NumberSpinner2 8", "pick MainInnerLayout/3/NumberSpinner3 1", "tap FooterRightButton");
+                const string number = "S-101-958";
+                Assert.Contains("\"Female\"", screen);
+                Assert.Contains("\"ABC\"", screen);
+                Assert.Contains("\"2020\"", screen);
+
+                // Confirm: the subject is saved with its visit schedule and listed.
+                screen = Do(session, "tap FooterRightButton", "press Confirm");
+                Assert.Contains("activity ManageSubjectsActivity", screen);
+                Assert.Contains("patientNumber TextView \"" + number + "\"", screen);
+                screen = Do(session, "pick PatientListView " + Row(screen, "patientNumber", number));
+                Assert.Contains("SubjectPreviewNextScheduledVisitValue TextView \"Screening\"", screen);
+
+                // The new rows reach the server with the next sync.
+                Sync(session);
+                var patient = ServerRows(session, "Patient").Single(p => (string)p["PatientNumber"] == number);
+                var visits = ServerRows(session, "PatientVisit").Where(v => (string)v["PatientId"] == (string)patient["Id"]).Select(v => (string)v["VisitId"]).ToList();
+                Assert.Contains("c0ffee00-0000-4000-8000-000000000036", visits);
+                Assert.Contains("5170a001-0000-4000-8000-000000000003", visits);
+                Assert.Contains(ServerRows(session, "PatientAttribute"), a => (string)a["PatientId"] == (string)patient["Id"] && (string)a["AttributeValue"] == "GenderFemale");
+            }
+        }
+
+        [Fact]
+        public void ManageVisitsRaterMenuCaregiversAndMissedVisit()
+        {
+            using (var session = SignedIn())
+            {
+                var screen = Do(session, "pick PatientListView " + Row(session.Do(), "patientNumber", "S-101-950"), "tap FooterRightButton");
+                Assert.Contains("activity ManageVisitsActivity", screen);
+
+                // J21: the open visit's clinician forms and subject forms.
+                screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton");
+                Assert.Matches("PhysicianFormsListView ListView rows=2\n.*\"Clinician assessment\"", screen);
+                Assert.Matches("SubjectCaregiverFormsListView ListView rows=1\n.*\"Subject questionnaire\"", screen);
+
+                // J22: a taken clinician form opens its summary with the answers.
+                screen = Do(session, "pick PhysicianFormsListView 1");
+                Assert.Contains("activity QuestionnaireSummaryActivity", screen);
+                Assert.Contains("lineLeft TextView \"How well does the subject manage?\"", screen);
+                Assert.Contains("lineRight TextView \"Well\"", screen);
+
+                Do(session, "tap FooterLeftButton");
+                At(session, "RaterMenuActivity");
+                Do(session, "tap FooterLeftButton");
+                screen = At(session, "ManageVisitsActivity");
+
+                // J20: out of its window, a hard-stop visit is refused and a soft-stop one asks.
+                screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap FooterRightButton");
+                Assert.Contains("\"Continue completing visit hard stop\"", screen);
+                screen = Do(session, "press Ok", "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap FooterRightButton");
+                Assert.Contains("buttons [Yes] [No]", screen);
+
+                // Close the open visit on the missed-visit screen: a date, then a reason.
+                screen = Do(session, "press No");
+                screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Open visit"), "tap CloseVisit", "press Continue", "tap CloseVisit");
+                Assert.Contains("\"Enter valid date\"", screen);
+                screen = Do(session, "press Ok", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap CloseVisit");
+                Assert.Contains("\"Enter valid reason\"", screen);
+                screen = Do(session, "press Ok", "pick MissedReasonListView 0", "tap CloseVisit");
+                Assert.Contains("activity ManageVisitsActivity", screen);
+
+                // J19: the subject's summary; a caregiver of the type the subject lacks, with a temporary PIN.
+                screen = Do(session, "tap ManageSubject", "tap ManageCaregiversButton", "tap CreateCareGiver");
+                Assert.Contains("\"The caregiver's first PIN is 1234\"", screen);
+                Assert.Contains("title TextView \"Partner\"", screen);
+                Assert.DoesNotContain("\"Parent\"", screen);
+                screen = Do(session, "tap SaveNewCareGiver");
+                Assert.Contains("\"Please select care giver type\"", screen);
+                screen = Do(session, "press Ok", "pick CareGiverTypesListView 0", "tap SaveNewCareGiver");
+                Assert.Contains("activity ManageCareGiversActivity", screen);
+                Assert.Contains("\"Partner\"", screen);
+
+                // The caregiver and the closed visit reach the server with the next sync.
+                Do(session, "tap FooterLeftButton");
+                At(session, "AddEditSubjectActivity");
+                Do(session, "tap FooterLeftButton");
+                At(session, "ManageSubjectsActivity");
+                Sync(session);
+                const string subject = "5170a001-0000-4000-8000-000000000010";
+                Assert.Contains(ServerRows(session, "CareGiver"), c => (string)c["PatientId"] == subject && (string)c["CareGiverTypeId"] == "c0ffee00-0000-4000-8000-000000000042");
+                // The closed visit had forms taken, so it is Partial; the earlier open one becomes Missed.
+                int Status(string id) => (int)ServerRows(session, "PatientVisit").Single(v => (string)v["Id"] == id)["PatientVisitStatusTypeId"];
+                Assert.Equal(3, Status("5170a001-0000-4000-8000-000000000025"));
+                Assert.Equal(5, Status("5170a001-0000-4000-8000-000000000023"));
+            }
+        }
+    }
+}
