@@ -265,6 +265,8 @@ namespace Android.App
     public class Dialog : Java.Lang.Object, IDialogInterface
     {
         internal static readonly List<Dialog> Showing = new List<Dialog>();
+        /// <summary>Showing dialogs with buttons: each may hold an async method that waits for a press.</summary>
+        internal static int AwaitingUser => Showing.Count(d => d is AlertDialog alert && alert.Buttons.Any(b => b.Visibility != ViewStates.Gone));
 
         public Dialog(Context context) { Context = context; Window = new Window(context); }
 

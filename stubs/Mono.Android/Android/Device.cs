@@ -94,7 +94,8 @@ namespace Android.App
         }
 
         /// <summary>Runs posted work (and due alarms) until stop says so, or until the app has been idle
-        /// (nothing queued, no async operation running) for quietMs, or until maxMs have passed.</summary>
+        /// (nothing queued, no async operation running but those awaiting a dialog's button) for quietMs,
+        /// or until maxMs have passed.</summary>
         internal void Pump(int quietMs, int maxMs, Func<bool> stop = null)
         {
             var start = System.Environment.TickCount64;
@@ -104,7 +105,7 @@ namespace Android.App
                 bool ran = RunPending() | AlarmManager.FireDue();
                 var now = System.Environment.TickCount64;
                 bool idle;
-                lock (queue) idle = queue.Count == 0 && Volatile.Read(ref operations) <= 0;
+                lock (queue) idle = queue.Count == 0 && Volatile.Read(ref operations) <= Dialog.AwaitingUser;
                 if (ran || !idle) idleSince = now;
                 if (now - start >= maxMs || (stop == null && now - idleSince >= quietMs)) return;
                 posted.WaitOne(20);
