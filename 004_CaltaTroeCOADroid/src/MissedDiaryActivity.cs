@@ -16,6 +16,7 @@ namespace CaltaTro.eCOA.Droid
         private TextView _MissedDiaryTitle;
         private TextView _MissedDiaryName;
         private TextView _MissedDiaryText;
+        private TextView _MissedDiaryDate;
         private LargeIconButtonControl _TakeMissedDiaryButton;
 
         private MissedDiaryVm Vm => App.Locator.MissedDiary;
@@ -43,6 +44,7 @@ namespace CaltaTro.eCOA.Droid
             _bindings.Add(this.SetBinding(() => Vm.MissedDiaryTitle, () => MissedDiaryTitle.Text, BindingMode.OneWay));
             _bindings.Add(this.SetBinding(() => Vm.MissedDiaryText, () => MissedDiaryText.Text, BindingMode.OneWay));
             _bindings.Add(this.SetBinding(() => Vm.MissedDiaryName, () => MissedDiaryName.Text, BindingMode.OneWay));
+            _bindings.Add(this.SetBinding(() => Vm.NextDiaryDateDisplay, () => MissedDiaryDate.Text, BindingMode.OneWay));
             // Binds to the label inside the custom button control, not to the control itself.
             _bindings.Add(this.SetBinding(() => Vm.TakeDiaryText, () => TakeMissedDiaryButton.ButtonLabel.Text, BindingMode.OneWay));
             FooterControl.FooterLeftButton.SetCommand("Click", Vm.BackCommand);
@@ -58,6 +60,8 @@ namespace CaltaTro.eCOA.Droid
         public TextView MissedDiaryName => _MissedDiaryName ?? (_MissedDiaryName = FindViewById<TextView>(Resource.Id.MissedDiaryName));
 
         public TextView MissedDiaryText => _MissedDiaryText ?? (_MissedDiaryText = FindViewById<TextView>(Resource.Id.MissedDiaryText));
+
+        public TextView MissedDiaryDate => _MissedDiaryDate ?? (_MissedDiaryDate = FindViewById<TextView>(Resource.Id.MissedDiaryDate));
 
         public LargeIconButtonControl TakeMissedDiaryButton => _TakeMissedDiaryButton ?? (_TakeMissedDiaryButton = FindViewById<LargeIconButtonControl>(Resource.Id.TakeMissedDiaryButton));
     }

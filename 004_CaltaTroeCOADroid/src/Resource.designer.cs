@@ -1771,6 +1771,8 @@ namespace CaltaTro.eCOA.Droid {
 			
 			public const int SelectedCareGiverText = 2131362462;
 			
+			public const int MissedDiaryDate = 2131362463;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

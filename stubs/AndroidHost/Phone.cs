@@ -204,7 +204,7 @@ namespace AndroidHost
             // landing where the view sits in it (by its margins).
             var target = view;
             float atX = 0, atY = 0;
-            while (!target.HasClickHandler && !target.HasTouchHandler && !(target is CompoundButton) && target.Parent != null)
+            while (!target.HasClickHandler && !target.HasTouchHandler && !(target is CompoundButton || target is VideoView) && target.Parent != null)
             {
                 var margins = target.LayoutParameters as ViewGroup.MarginLayoutParams;
                 atX += target.GetX() + (margins?.LeftMargin ?? 0);
@@ -375,6 +375,7 @@ namespace AndroidHost
             if (view is CompoundButton compound) line.Append(compound.Checked ? " checked" : " unchecked");
             if (view is NumberPicker picker) line.Append(" value=").Append(picker.Value).Append(picker.DisplayedValues?.ElementAtOrDefault(picker.Value - picker.MinValue) is string shown ? " \"" + shown + "\"" : "");
             if (view is ListView list) line.Append(" rows=").Append(list.ChildCount);
+            if (view is VideoView video) line.Append(' ').Append(video.VideoUri).Append(video.IsPlaying ? " playing" : " stopped");
             bool printed = id != null || line.Length > 0;
             if (printed) s.Append(' ', depth * 2).Append(prefix).Append(id ?? "-").Append(' ').Append(view.GetType().Name).Append(line).Append('\n');
             if (view is ViewGroup group)

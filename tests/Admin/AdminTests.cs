@@ -23,7 +23,7 @@ namespace CaltaTro.Tests.Admin
         static string WebBackup(AppSession session, string type) =>
             "{\"SiteId\":\"c0ffee00-0000-4000-8000-000000005101\",\"DeviceId\":\"63bc2a36-0c00-404a-99a8-6d3f4325b05b\",\"PatientId\":\"f438b060-a9fc-4665-b9eb-e50aedbd6bac\","
             + "\"AssetTag\":\"WEB-0013\",\"AppEnvironment\":\"Local\",\"StudyAPIBaseURL\":\"" + session.Url + "/StudyAPI/api\",\"SiteBased\":true,"
-            + "\"IanaTimeZone\":\"America/Chicago\",\"VisitId\":\"cca10b5e-d718-4f77-8606-0297c1ac4268\",\"WebBackupType\":\"" + type + "\"}";
+            + "\"IanaTimeZone\":\"" + System.TimeZoneInfo.Local.Id + "\",\"VisitId\":\"cca10b5e-d718-4f77-8606-0297c1ac4268\",\"WebBackupType\":\"" + type + "\"}";
 
         [Fact]
         public void AdminMenuBehindItsPinUpdatesTheConfigurationInDevModeAndResetsTheDevice()
@@ -98,6 +98,8 @@ namespace CaltaTro.Tests.Admin
                     Assert.Contains("SubjectLoginTitle TextView \"W-101-913\"", phone.Do());
                     Assert.Contains("How do you feel today?", phone.Do("tap NumericPadButton1", "tap NumericPadButton3", "tap NumericPadButton5", "tap NumericPadButton7", "tap NumericPadAcceptButton"));
                     Assert.Contains("activity SubjectCompletedQuestionnairesActivity", phone.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
+                    // The thank-you page logs out (J13).
+                    Assert.Contains("activity SiteUserLoginActivity", phone.Do("tap LogOut"));
                 }
                 finally
                 {

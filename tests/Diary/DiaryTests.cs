@@ -119,18 +119,19 @@ namespace CaltaTro.Tests.Diary
                 Assert.Contains("\"Page 6\"", screen);
                 screen = Do(session, "tap QuestionnairePage/0/1/0/0/0", "tap QuestionnairePage/1/1/0/0/0", "tap FooterRightButton");
                 Assert.Contains("\"Page 7\"", screen);
+                Assert.Contains("intro_video.mp4 stopped", Do(session, "tap QuestionnairePage/0/1/0/0"));
                 Assert.Contains("opened outside the app: android.media.action.IMAGE_CAPTURE", session.Do("tap FACamera"));
                 screen = Do(session, "tap FooterRightButton", "tap ConfirmationSaveButton");
                 Assert.Contains("activity SubjectMenuActivity", screen);
 
                 var entry = Scalar<string>(session, "SELECT d.Id FROM DiaryEntry d JOIN Questionnaire q ON q.Id = d.QuestionnaireId WHERE q.InternalName = 'Diary controls'");
-                Assert.Equal(17, Scalar<int>(session, "SELECT COUNT(*) FROM Answer WHERE DiaryEntryId = ?", entry));
+                Assert.Equal(18, Scalar<int>(session, "SELECT COUNT(*) FROM Answer WHERE DiaryEntryId = ?", entry));
                 Assert.Equal(1, Scalar<int>(session, "SELECT COUNT(*) FROM UploadQueue WHERE DiaryEntryId = ?", entry));
 
                 Do(session, "tap SyncDataButton", "press Ok");
                 var tables = (Dictionary<string, Dictionary<string, JsonObject>>)ServerField(session, "tables");
                 Assert.True(tables["DiaryEntry"].ContainsKey(entry));
-                Assert.Equal(17, tables["Answer"].Values.Count(a => (string)a["DiaryEntryId"] == entry));
+                Assert.Equal(18, tables["Answer"].Values.Count(a => (string)a["DiaryEntryId"] == entry));
                 Assert.Contains(((List<JsonObject>)ServerField(session, "audits")), a => (string)a["TableName"] == "DiaryEntry" || ((string)a["TableName"]).EndsWith(".DiaryEntry"));
             }
         }
@@ -173,6 +174,7 @@ namespace CaltaTro.Tests.Diary
                 for (int day = 0; day < 3; day++)
                 {
                     Assert.Contains(day < 2 ? "\"Missed diary\"" : "\"Today diary\"", screen);
+                    Assert.Contains("MissedDiaryDate TextView \"" + DateTime.Now.Date.AddDays(day - 2).ToString("dd-MMM-yyyy"), screen);
                     screen = Do(session, "tap TakeMissedDiaryButton", "tap Yes", "tap FooterRightButton", "tap ConfirmationSaveButton");
                     dates.Add(Scalar<string>(session, "SELECT d.DiaryDate FROM DiaryEntry d JOIN Questionnaire q ON q.Id = d.QuestionnaireId WHERE q.InternalName = 'Daily symptoms' ORDER BY d.CompletedTime DESC LIMIT 1"));
                 }
@@ -197,6 +199,7 @@ namespace CaltaTro.Tests.Diary
                 Assert.Contains("\"Diary entry not selected message\"", screen);
                 screen = Do(session, "press Ok", "pick CompletedDiariesListView 0", "tap FooterRightButton");
                 Assert.Contains("activity DiaryEntrySummaryActivity", screen);
+                Assert.Matches("SummaryText TextView \"\\s*Event Fall\\s*\"", screen);
             }
         }
     }

@@ -86,12 +86,12 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 // space and line breaks.
                 string summaryText = LanguageService.GetGlobalizationResourceWithDefault(question.SummaryDisplayTextKey, "");
                 List<Answer> questionAnswers = answers.Where(a => a.QuestionId == question.Id).ToList();
-                // The return value is not used, so the answer text does not reach the summary;
-                // only the label is appended.
-                _questionService.GetAnswerOrChoiceText(questionAnswers);
+                // The label is followed by the answer or choice text.
+                string answerText = _questionService.GetAnswerOrChoiceText(questionAnswers);
 
                 textBuilder.Append(summaryText);
                 textBuilder.Append(" ");
+                textBuilder.Append(answerText);
                 textBuilder.Append(Environment.NewLine);
                 textBuilder.Append(Environment.NewLine);
             }

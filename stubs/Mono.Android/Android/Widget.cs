@@ -346,6 +346,7 @@ namespace Android.Widget
         public virtual void SetAnchorView(View view) => AnchorView = view;
     }
 
+    /// <summary>A video view; the phone has no screen to play on, so a tap plays the video to its end.</summary>
     public class VideoView : View
     {
         public VideoView(Context context) : base(context) { }
@@ -362,5 +363,13 @@ namespace Android.Widget
         public void SetMediaController(MediaController controller) => MediaController = controller;
         public void SeekTo(int msec) => Position = msec;
         public void Start() => IsPlaying = true;
+
+        internal override bool Tap()
+        {
+            if (!IsPlaying) return false;
+            IsPlaying = false;
+            Completion?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
     }
 }
