@@ -10,7 +10,8 @@ using CaltaTro.eCOA.Mobile.Shared.ViewModels;
 namespace CaltaTro.eCOA.Droid
 {
     /// <summary>
-    /// Shows a completed questionnaire as question and answer lines under two column headers.
+    /// Shows a completed questionnaire as question and answer lines under two column headers, then
+    /// its total score.
     /// </summary>
     [ExcludeFromCodeCoverage]
     [Activity(Label = "QuestionnaireSummaryActivity", Theme = "@style/MainTheme", ScreenOrientation = ScreenOrientation.Portrait)]
@@ -22,6 +23,8 @@ namespace CaltaTro.eCOA.Droid
         private TextView _QuestionColumnHeaderText;
         private TextView _ResponseTitle;
         private ListView _QuestionsListView;
+        private TextView _QuestionnaireScoreText;
+        private TextView _QuestionnaireScore;
 
         private QuestionnaireSummaryVm Vm => App.Locator.QuestionnaireSummary;
 
@@ -45,6 +48,8 @@ namespace CaltaTro.eCOA.Droid
             _bindings.Add(this.SetBinding(() => Vm.QuestionnaireSummaryHeaderText, () => QuestionnaireTitle.Text, BindingMode.OneWay));
             _bindings.Add(this.SetBinding(() => Vm.QuestionHeaderText, () => QuestionColumnHeaderText.Text, BindingMode.OneWay));
             _bindings.Add(this.SetBinding(() => Vm.AnswerHeaderText, () => ResponseTitle.Text, BindingMode.OneWay));
+            _bindings.Add(this.SetBinding(() => Vm.QuestionnaireScoreText, () => QuestionnaireScoreText.Text, BindingMode.OneWay));
+            _bindings.Add(this.SetBinding(() => Vm.QuestionnaireScore, () => QuestionnaireScore.Text, BindingMode.OneWay));
 
             FooterControl.FooterLeftButton.SetCommand("Click", Vm.BackCommand);
         }
@@ -62,5 +67,9 @@ namespace CaltaTro.eCOA.Droid
         public TextView ResponseTitle => _ResponseTitle ?? (_ResponseTitle = FindViewById<TextView>(Resource.Id.ResponseTitle));
 
         public ListView QuestionsListView => _QuestionsListView ?? (_QuestionsListView = FindViewById<ListView>(Resource.Id.QuestionsListView));
+
+        public TextView QuestionnaireScoreText => _QuestionnaireScoreText ?? (_QuestionnaireScoreText = FindViewById<TextView>(Resource.Id.QuestionnaireScoreText));
+
+        public TextView QuestionnaireScore => _QuestionnaireScore ?? (_QuestionnaireScore = FindViewById<TextView>(Resource.Id.QuestionnaireScore));
     }
 }

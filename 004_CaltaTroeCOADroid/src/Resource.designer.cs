@@ -1773,6 +1773,10 @@ namespace CaltaTro.eCOA.Droid {
 			
 			public const int MissedDiaryDate = 2131362463;
 			
+			public const int QuestionnaireScoreText = 2131362464;
+			
+			public const int QuestionnaireScore = 2131362465;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

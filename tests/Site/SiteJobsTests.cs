@@ -123,30 +123,38 @@ namespace CaltaTro.Tests.SiteJobs
                 var screen = Do(session, "pick PatientListView " + Row(session.Do(), "patientNumber", "S-101-950"), "tap FooterRightButton");
                 Assert.Contains("activity ManageVisitsActivity", screen);
 
-                // J21: the open visit's clinician forms and subject forms.
+                // J20: out of its window, a hard-stop visit is refused and a soft-stop one asks.
+                screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap FooterRightButton");
+                Assert.Contains("\"Continue completing visit hard stop\"", screen);
+                screen = Do(session, "press Ok", "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap FooterRightButton");
+                Assert.Contains("buttons [Yes] [No]", screen);
+                screen = Do(session, "press No");
+
+                // J21: the open visit's clinician forms (one to review, labelled so) and subject forms.
                 screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton");
-                Assert.Matches("PhysicianFormsListView ListView rows=2\n.*\"Clinician assessment\"", screen);
+                Assert.Matches("PhysicianFormsListView ListView rows=3\n.*\"Clinician assessment\"", screen);
+                Assert.Contains("TextView \"Review Site review\"", screen);
                 Assert.Matches("SubjectCaregiverFormsListView ListView rows=1\n.*\"Subject questionnaire\"", screen);
 
-                // J22: a taken clinician form opens its summary with the answers.
+                // A new clinician form is refused on a critical battery; charged, it is taken and saved.
+                Assert.Contains("the battery level (5%) is below", Do(session, "battery 5", "pick PhysicianFormsListView 1"));
+                Assert.Contains("\"Site rating, page 1\"", Do(session, "press Ok", "battery 80", "pick PhysicianFormsListView 1"));
+                Do(session, "tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton");
+                At(session, "RaterMenuActivity");
+
+                // J22: the taken form opens its summary with the answers and the total score.
                 screen = Do(session, "pick PhysicianFormsListView 1");
                 Assert.Contains("activity QuestionnaireSummaryActivity", screen);
                 Assert.Contains("lineLeft TextView \"How well does the subject manage?\"", screen);
                 Assert.Contains("lineRight TextView \"Well\"", screen);
+                Assert.Contains("QuestionnaireScore TextView \"3\"", screen);
 
                 Do(session, "tap FooterLeftButton");
                 At(session, "RaterMenuActivity");
                 Do(session, "tap FooterLeftButton");
                 screen = At(session, "ManageVisitsActivity");
 
-                // J20: out of its window, a hard-stop visit is refused and a soft-stop one asks.
-                screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap FooterRightButton");
-                Assert.Contains("\"Continue completing visit hard stop\"", screen);
-                screen = Do(session, "press Ok", "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap FooterRightButton");
-                Assert.Contains("buttons [Yes] [No]", screen);
-
                 // Close the open visit on the missed-visit screen: a date, then a reason.
-                screen = Do(session, "press No");
                 screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Open visit"), "tap CloseVisit", "press Continue", "tap CloseVisit");
                 Assert.Contains("\"Enter valid date\"", screen);
                 screen = Do(session, "press Ok", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap CloseVisit");
@@ -173,6 +181,7 @@ namespace CaltaTro.Tests.SiteJobs
                 Sync(session);
                 const string subject = "5170a001-0000-4000-8000-000000000010";
                 Assert.Contains(ServerRows(session, "CareGiver"), c => (string)c["PatientId"] == subject && (string)c["CareGiverTypeId"] == "c0ffee00-0000-4000-8000-000000000042");
+                Assert.Contains(ServerRows(session, "DiaryEntry"), d => (string)d["PatientId"] == subject && (string)d["QuestionnaireId"] == "5170a001-0000-4000-8000-000000000060");
                 // The closed visit had forms taken, so it is Partial; the earlier open one becomes Missed.
                 int Status(string id) => (int)ServerRows(session, "PatientVisit").Single(v => (string)v["Id"] == id)["PatientVisitStatusTypeId"];
                 Assert.Equal(3, Status("5170a001-0000-4000-8000-000000000025"));

@@ -178,8 +178,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Converters
 
         private void ProcessVisits(JObject item, Guid parsedId)
         {
-            // Only QuestionnaireId and Sequence come from the JSON. VisitId is always the parent
-            // visit.
+            // QuestionnaireId, Sequence and RequiresReview come from the JSON. VisitId is always the
+            // parent visit.
             var questionnaireLinks = item[QuestionnairesPropertyName]?.ToObject<List<VisitQuestionnaire>>() ?? new List<VisitQuestionnaire>();
             foreach (var link in questionnaireLinks)
             {
@@ -187,7 +187,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Converters
                 {
                     VisitId = parsedId,
                     QuestionnaireId = link.QuestionnaireId,
-                    Sequence = link.Sequence
+                    Sequence = link.Sequence,
+                    RequiresReview = link.RequiresReview
                 });
             }
         }

@@ -149,8 +149,9 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             QuestionnaireSummaryHeaderText = questions.Count > 0 ? questionnaire.TranslatedDisplayName : "";
 
             // Assigned to the field rather than the property, so bindings aren't notified of the
-            // new list here; the score filled by ref isn't stored in QuestionnaireScore.
+            // new list here; the score filled by ref is the total shown when the form displays it.
             questionSummaries = _questionService.LoadQuestionSummaries(ref score, questions, false, questionnaire.DisplaySummaryScore);
+            QuestionnaireScore = questionnaire.DisplaySummaryScore ? score.ToString() : null;
         }
 
         #region Overrides
