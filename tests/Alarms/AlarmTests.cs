@@ -79,6 +79,23 @@ namespace CaltaTro.Tests.Alarms
         }
 
         [Fact]
+        public void SignedInSubjectIsLoggedOutAfterTheDeviceTimeoutWithoutATouch()
+        {
+            using (var session = SignInSubject())
+            {
+                // The last touch 11 minutes ago (DeviceTimeoutHandheld is 10): the page's one-second loop logs out.
+                CaltaTro.eCOA.Mobile.Shared.Helpers.AppHelper.LastInteractionTime = CaltaTro.eCOA.Mobile.Shared.Helpers.AppHelper.LastInteractionTime.AddMinutes(-11);
+                var screen = session.Do();
+                for (int i = 0; i < 10 && !screen.StartsWith("activity SubjectLoginActivity"); i++)
+                {
+                    System.Threading.Thread.Sleep(500);
+                    screen = session.Do("wait 0");
+                }
+                Assert.StartsWith("activity SubjectLoginActivity", screen);
+            }
+        }
+
+        [Fact]
         public void ScheduledSyncRunsOnTheLoginPageButNotElsewhere()
         {
             using (var session = new AppSession())
