@@ -188,5 +188,37 @@ namespace CaltaTro.Tests.SiteJobs
                 Assert.Equal(5, Status("5170a001-0000-4000-8000-000000000023"));
             }
         }
+
+        [Fact]
+        public void HandheldSiteUserActivatesSubjectFormsForAVisit()
+        {
+            using (var session = new AppSession())
+            {
+                // The study turns on subject-form activation (StudyCustom ActivateSubjectForms).
+                var config = (JsonObject)typeof(StudyState).GetField("config", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(session.Server.Services.GetRequiredService<StudyState>());
+                config["StudyCustoms"].AsArray().Single(c => (string)c["Key"] == "ActivateSubjectForms")["Value"] = "1";
+                session.Enroll("PHN-0001");
+                var screen = Do(session, "type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton", "tap ProvisionDevice");
+                Do(session, "pick PatientListView " + Row(screen, "patientNumber", "S-101-950"), "tap FooterRightButton", "tap dataSyncYes", "press Ok");
+
+                // J24: Activate with no visit picked shows the error.
+                screen = Do(session, "tap ManageVisits", "tap activateSubjectFormsButton");
+                Assert.Contains("ActivatePatientVisitError TextView \"Please select visit\"", screen);
+
+                // The soft-stop visit, out of its window with an earlier visit not started, warns; Cancel leaves it.
+                screen = Do(session, "pick activateVisitsListView " + Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap activateSubjectFormsButton");
+                Assert.Contains("\"Continue completing visit soft stop with warning Subject forms active\"\n  buttons [Ok] [Cancel]", screen);
+
+                // The hard-stop visit, with no earlier visit left to do, is activated and the site user logged out.
+                screen = Do(session, "press Cancel", "pick activateVisitsListView " + Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap activateSubjectFormsButton");
+                Assert.Contains("\"Subject forms active\"\n  buttons [Ok]", screen);
+                Assert.Contains("activity SelectUserActivity", Do(session, "press Ok"));
+                using (var db = new SQLite.SQLiteConnection(System.IO.Path.Combine(session.Data, "files", "LocalDatabase.db3")))
+                {
+                    Assert.Null(db.ExecuteScalar<string>("SELECT ActivationDate FROM PatientVisit WHERE Id = ?", "5170a001-0000-4000-8000-000000000024"));
+                    Assert.NotNull(db.ExecuteScalar<string>("SELECT ActivationDate FROM PatientVisit WHERE Id = ?", "5170a001-0000-4000-8000-000000000023"));
+                }
+            }
+        }
     }
 }
