@@ -80,6 +80,10 @@ namespace CaltaTro.Tests.SiteJobs
                 screen = Do(session, "press Ok", "pick NumberSpinner1 10", "pick NumberSpinner2 6", "pick NumberSpinner3 0", "tap FooterRightButton");
                 Assert.Contains("\"Patient exists\"", screen);
                 screen = Do(session, "press Ok", "pick NumberSpinner3 9", "tap FooterRightButton");
+                // The site has two languages: one must be picked.
+                Assert.Contains("\"No language selected\"", Do(session, "tap FooterRightButton"));
+                Assert.Contains("InfinitePicker value=1 \"Español\"", Do(session, "press Ok", "pick Language 1"));
+                screen = Do(session, "tap FooterRightButton");
                 Assert.Contains("\"Year of birth\"", screen);
 
                 // Attributes with their data-type checks: letters only, then a choice.
@@ -112,6 +116,7 @@ namespace CaltaTro.Tests.SiteJobs
                 Assert.Contains("c0ffee00-0000-4000-8000-000000000036", visits);
                 Assert.Contains("5170a001-0000-4000-8000-000000000003", visits);
                 Assert.Contains(ServerRows(session, "PatientAttribute"), a => (string)a["PatientId"] == (string)patient["Id"] && (string)a["AttributeValue"] == "GenderFemale");
+                Assert.Equal("5170a001-0000-4000-8000-0000000000e5", (string)patient["LanguageId"]);
             }
         }
 
