@@ -165,6 +165,14 @@ namespace Android.App
         internal static void StartActivity(Activity caller, Intent intent, int requestCode)
         {
             if (intent == null) throw new ArgumentNullException(nameof(intent));
+            if (!Looper.OnMainThread)
+            {
+                // From another thread the start goes through the system first, as on a phone: the
+                // activity comes up a moment later, once the calling thread has gone on.
+                Looper.OperationStarted();
+                System.Threading.Tasks.Task.Delay(100).ContinueWith(_ => { Looper.Post(__ => Launch(intent, caller, requestCode), null); Looper.OperationCompleted(); });
+                return;
+            }
             Looper.Post(_ => Launch(intent, caller, requestCode), null);
         }
 
