@@ -177,6 +177,36 @@ namespace CaltaTro.Tests.Admin
             }
         }
 
+        [Fact]
+        public void ByPatientWebBackupActivatesSubjectFormsThroughSubjectLogin()
+        {
+            using (var session = new AppSession())
+            {
+                var phone = Launcher.Start(session, ("WebBackupParams", WebBackup(session, "ByPatient")));
+                try
+                {
+                    string Do(params string[] commands) { foreach (var c in commands) { System.Threading.Thread.Sleep(600); phone.Do(c); } return phone.Do(); }
+                    // J21 by patient: the site user opens the subject's visit, whose rater menu offers its subject forms.
+                    var screen = Do("type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton");
+                    var subjects = System.Text.RegularExpressions.Regex.Matches(screen, "patientNumber TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList();
+                    screen = Do("pick PatientListView " + subjects.IndexOf("W-101-913"), "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
+                    for (int i = 0; i < 10 && !screen.StartsWith("activity RaterMenuActivity"); i++) { System.Threading.Thread.Sleep(500); screen = phone.Do("wait 0"); }
+                    Assert.Contains("ActivateSubjectForms LargeIconButtonControl\n    - TextView \"Activate subject forms\"", screen);
+
+                    // Activating hands the tablet to the subject: PIN, the form, then the thank-you page, which logs out.
+                    Assert.Contains("\"Subject forms active\"", Do("tap ActivateSubjectForms"));
+                    Assert.Contains("SubjectLoginTitle TextView \"W-101-913\"", Do("press Ok"));
+                    Assert.Contains("How do you feel today?", Do("tap NumericPadButton1", "tap NumericPadButton3", "tap NumericPadButton5", "tap NumericPadButton7", "tap NumericPadAcceptButton"));
+                    Assert.Contains("activity SubjectCompletedQuestionnairesActivity", Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
+                    Assert.Contains("activity SiteUserLoginActivity", Do("tap LogOut"));
+                }
+                finally
+                {
+                    phone.Dispose();
+                }
+            }
+        }
+
         static byte[] Zip(params (string Name, byte[] Content)[] files)
         {
             var stream = new MemoryStream();
