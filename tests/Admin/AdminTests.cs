@@ -178,7 +178,7 @@ namespace CaltaTro.Tests.Admin
         }
 
         [Fact]
-        public void ByPatientWebBackupActivatesSubjectFormsThroughSubjectLogin()
+        public void ByPatientWebBackupActivatesSubjectAndCaregiverFormsThroughTheirLogins()
         {
             using (var session = new AppSession())
             {
@@ -199,6 +199,17 @@ namespace CaltaTro.Tests.Admin
                     Assert.Contains("How do you feel today?", Do("tap NumericPadButton1", "tap NumericPadButton3", "tap NumericPadButton5", "tap NumericPadButton7", "tap NumericPadAcceptButton"));
                     Assert.Contains("activity SubjectCompletedQuestionnairesActivity", Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
                     Assert.Contains("activity SiteUserLoginActivity", Do("tap LogOut"));
+
+                    // Back at the visit, the caregiver forms are left.
+                    Do("type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton");
+                    screen = Do("pick PatientListView " + subjects.IndexOf("W-101-913"), "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
+                    for (int i = 0; i < 10 && !screen.StartsWith("activity RaterMenuActivity"); i++) { System.Threading.Thread.Sleep(500); screen = phone.Do("wait 0"); }
+                    Assert.Contains("ActivateCareGiverForms LargeIconButtonControl\n    - TextView \"Activate caregiver forms\"", screen);
+
+                    // The caregiver forms go through the choice of caregiver, then the caregiver's login.
+                    Assert.Contains("SubjectLoginTitle TextView \"W-101-913 (Parent)\"", Do("tap ActivateCareGiverForms", "pick availableCareGiversListView 0", "tap FooterRightButton"));
+                    Assert.Contains("\"Caregiver check\"", Do("tap NumericPadButton2", "tap NumericPadButton4", "tap NumericPadButton6", "tap NumericPadButton8", "tap NumericPadAcceptButton"));
+                    Assert.Contains("activity SubjectCompletedQuestionnairesActivity", Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
                 }
                 finally
                 {
