@@ -178,6 +178,31 @@ namespace CaltaTro.Tests.Admin
         }
 
         [Fact]
+        public void AFailedSaveShowsTheErrorViewWhichLogsOut()
+        {
+            using (var session = new AppSession())
+            {
+                var phone = Launcher.Start(session, ("WebBackupParams", WebBackup(session, "TabletPatient")));
+                try
+                {
+                    phone.Do("tap NumericPadButton1", "tap NumericPadButton3", "tap NumericPadButton5", "tap NumericPadButton7", "tap NumericPadAcceptButton", "tap Well", "tap FooterRightButton");
+                    // The answers can no longer be written: the save fails.
+                    using (var db = new SQLite.SQLiteConnection(Path.Combine(session.Data, "files", "LocalDatabase.db3")))
+                        db.Execute("drop table Answer");
+                    var screen = phone.Do("tap ConfirmationSaveButton");
+                    // J35: the error view shows the exception's message, and its button logs out.
+                    Assert.Contains("activity ErrorViewActivity", screen);
+                    Assert.Contains("errorMessageText TextView \"Questionnaire save error\"", screen);
+                    Assert.Contains("activity SiteUserLoginActivity", phone.Do("tap logoutButton"));
+                }
+                finally
+                {
+                    phone.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void ByPatientWebBackupActivatesSubjectAndCaregiverFormsThroughTheirLogins()
         {
             using (var session = new AppSession())
