@@ -28,8 +28,7 @@ namespace CaltaTro.Tests.Adaptive
             session.Enroll("PHN-0001");
             var screen = session.SiteUserLogin("siteuser@example.org", "Site1234!");
             screen = session.Do("tap ProvisionDevice");
-            var patients = Regex.Matches(screen, "patientNumber TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList();
-            session.Do("pick PatientListView " + patients.IndexOf("S-101-911"), "tap FooterRightButton", "tap dataSyncNo", "tap SiteUserLogOut", "tap subjectUserToggleSwitch");
+            session.Do("pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-911"), "tap FooterRightButton", "tap dataSyncNo", "tap SiteUserLogOut", "tap subjectUserToggleSwitch");
             screen = session.Do("tap NumericPadButton4", "tap NumericPadButton7", "tap NumericPadButton1", "tap NumericPadButton1", "tap NumericPadAcceptButton");
             for (int i = 0; i < 5 && screen.Contains("activity MobileAlarmConfigurationActivity"); i++)
                 screen = session.Do("pick HHPicker 9", "pick MMPicker 1", "tap FooterRightButton");

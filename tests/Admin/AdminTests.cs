@@ -213,8 +213,8 @@ namespace CaltaTro.Tests.Admin
                     string Do(params string[] commands) { foreach (var c in commands) { System.Threading.Thread.Sleep(600); phone.Do(c); } return phone.Do(); }
                     // J21 by patient: the site user opens the subject's visit, whose rater menu offers its subject forms.
                     var screen = Do("type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton");
-                    var subjects = System.Text.RegularExpressions.Regex.Matches(screen, "patientNumber TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList();
-                    screen = Do("pick PatientListView " + subjects.IndexOf("W-101-913"), "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
+                    var subject = AppSession.Row(screen, "patientNumber", "W-101-913");
+                    screen = Do("pick PatientListView " + subject, "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
                     for (int i = 0; i < 10 && !screen.StartsWith("activity RaterMenuActivity"); i++) { System.Threading.Thread.Sleep(500); screen = phone.Do("wait 0"); }
                     Assert.Contains("ActivateSubjectForms LargeIconButtonControl\n    - TextView \"Activate subject forms\"", screen);
 
@@ -227,7 +227,7 @@ namespace CaltaTro.Tests.Admin
 
                     // Back at the visit, the caregiver forms are left.
                     Do("type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton");
-                    screen = Do("pick PatientListView " + subjects.IndexOf("W-101-913"), "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
+                    screen = Do("pick PatientListView " + subject, "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
                     for (int i = 0; i < 10 && !screen.StartsWith("activity RaterMenuActivity"); i++) { System.Threading.Thread.Sleep(500); screen = phone.Do("wait 0"); }
                     Assert.Contains("ActivateCareGiverForms LargeIconButtonControl\n    - TextView \"Activate caregiver forms\"", screen);
 

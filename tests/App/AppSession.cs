@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using AndroidHost;
+using CaltaTro.Server;
 using GalaSoft.MvvmLight.Ioc;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace CaltaTro.Tests.App
@@ -61,6 +67,18 @@ namespace CaltaTro.Tests.App
 
         public string SiteUserLogin(string user = SiteUser, string password = SitePassword) =>
             Do("type emailInput " + user, "type passwordInput " + password, "tap loginButton");
+
+        /// <summary>The position of the list row that shows a text (rows are printed as a box of views each).</summary>
+        public static int Row(string screen, string rowId, string text) =>
+            Regex.Matches(screen, rowId + " TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList().IndexOf(text);
+
+        /// <summary>A field of the server's study state: its tables, audits or configuration.</summary>
+        public T ServerState<T>(string field) =>
+            (T)typeof(StudyState).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Server.Services.GetRequiredService<StudyState>());
+
+        /// <summary>The server's stored rows of a table.</summary>
+        public IEnumerable<JsonObject> ServerRows(string table) =>
+            ServerState<Dictionary<string, Dictionary<string, JsonObject>>>("tables").TryGetValue(table, out var rows) ? rows.Values.ToList() : Enumerable.Empty<JsonObject>();
 
         public void Dispose()
         {

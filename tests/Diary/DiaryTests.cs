@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using System.Threading;
-using CaltaTro.Server;
 using CaltaTro.Tests.App;
-using Microsoft.Extensions.DependencyInjection;
 using SQLite;
 using Xunit;
 
@@ -34,9 +31,6 @@ namespace CaltaTro.Tests.Diary
             return session.Do();
         }
 
-        static int Row(string screen, string rowId, string text) =>
-            Regex.Matches(screen, rowId + " TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList().IndexOf(text);
-
         static int Menu(string screen, string form) =>
             Regex.Matches(screen.Substring(screen.IndexOf("QuestionnaireListView")), "- TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).Where(t => !t.StartsWith("FA") && t != "Start" && t != "Complete").ToList().IndexOf(form);
 
@@ -46,16 +40,13 @@ namespace CaltaTro.Tests.Diary
                 return db.ExecuteScalar<T>(sql, args);
         }
 
-        static object ServerField(AppSession session, string name) =>
-            typeof(StudyState).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(session.Server.Services.GetRequiredService<StudyState>());
-
         /// <summary>The site user assigns the handheld to S-101-901 and logs out; the toggle opens the subject's PIN pad.</summary>
         static AppSession Assigned()
         {
             var session = new AppSession();
             session.Enroll("PHN-0001");
             var screen = Do(session, "type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton", "tap ProvisionDevice");
-            Do(session, "pick PatientListView " + Row(screen, "patientNumber", "S-101-901"), "tap FooterRightButton", "tap dataSyncYes", "press Ok", "tap SiteUserLogOut", "tap subjectUserToggleSwitch");
+            Do(session, "pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-901"), "tap FooterRightButton", "tap dataSyncYes", "press Ok", "tap SiteUserLogOut", "tap subjectUserToggleSwitch");
             return session;
         }
 
@@ -129,10 +120,9 @@ namespace CaltaTro.Tests.Diary
                 Assert.Equal(1, Scalar<int>(session, "SELECT COUNT(*) FROM UploadQueue WHERE DiaryEntryId = ?", entry));
 
                 Do(session, "tap SyncDataButton", "press Ok");
-                var tables = (Dictionary<string, Dictionary<string, JsonObject>>)ServerField(session, "tables");
-                Assert.True(tables["DiaryEntry"].ContainsKey(entry));
-                Assert.Equal(18, tables["Answer"].Values.Count(a => (string)a["DiaryEntryId"] == entry));
-                Assert.Contains(((List<JsonObject>)ServerField(session, "audits")), a => (string)a["TableName"] == "DiaryEntry" || ((string)a["TableName"]).EndsWith(".DiaryEntry"));
+                Assert.True(session.ServerState<Dictionary<string, Dictionary<string, JsonObject>>>("tables")["DiaryEntry"].ContainsKey(entry));
+                Assert.Equal(18, session.ServerRows("Answer").Count(a => (string)a["DiaryEntryId"] == entry));
+                Assert.Contains(session.ServerState<List<JsonObject>>("audits"), a => (string)a["TableName"] == "DiaryEntry" || ((string)a["TableName"]).EndsWith(".DiaryEntry"));
             }
         }
         [Fact]

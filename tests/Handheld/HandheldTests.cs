@@ -28,8 +28,7 @@ namespace CaltaTro.Tests.Handheld
         {
             session.Enroll("PHN-0001");
             var list = session.Do(session.SiteUserLogin().Contains("SiteUserMenuActivity") ? "tap ProvisionDevice" : "screen");
-            var numbers = Regex.Matches(list, "patientNumber TextView \"([^\"]+)\"").Select(m => m.Groups[1].Value).ToList();
-            Assert.Contains("SiteUserMenuActivity", session.Do("pick PatientListView " + numbers.IndexOf(number), "tap FooterRightButton", "tap dataSyncYes", "press Ok"));
+            Assert.Contains("SiteUserMenuActivity", session.Do("pick PatientListView " + AppSession.Row(list, "patientNumber", number), "tap FooterRightButton", "tap dataSyncYes", "press Ok"));
             session.Start();
             return session.Do();
         }
@@ -91,8 +90,7 @@ namespace CaltaTro.Tests.Handheld
                 Assert.Contains("\"Create new subject\"", screen);
 
                 Assert.Contains("\"Please select subject\"", session.Do("tap FooterRightButton"));
-                var numbers = Regex.Matches(screen, "patientNumber TextView \"([^\"]+)\"").Select(m => m.Groups[1].Value).ToList();
-                screen = session.Do("press Ok", "pick PatientListView " + numbers.IndexOf("S-101-802"), "tap FooterRightButton");
+                screen = session.Do("press Ok", "pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-802"), "tap FooterRightButton");
                 Assert.Contains("activity DataSyncConfirmationActivity", screen);
                 Assert.Contains("S-101-802", screen);
                 Assert.Contains("\"S-101-802\"", session.Do("tap dataSyncYes", "press Ok"));

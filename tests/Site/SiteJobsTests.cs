@@ -1,12 +1,7 @@
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Text.Json.Nodes;
-using System.Text.RegularExpressions;
 using System.Threading;
-using CaltaTro.Server;
 using CaltaTro.Tests.App;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace CaltaTro.Tests.SiteJobs
@@ -38,18 +33,6 @@ namespace CaltaTro.Tests.SiteJobs
             return screen;
         }
 
-        /// <summary>The list row that shows a text (rows are printed as a box of views each).</summary>
-        static int Row(string screen, string rowId, string text) =>
-            Regex.Matches(screen, rowId + " TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList().IndexOf(text);
-
-        /// <summary>The server's stored rows of a table.</summary>
-        static IEnumerable<JsonObject> ServerRows(AppSession session, string table)
-        {
-            var state = session.Server.Services.GetRequiredService<StudyState>();
-            var tables = (Dictionary<string, Dictionary<string, JsonObject>>)typeof(StudyState).GetField("tables", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
-            return tables.TryGetValue(table, out var rows) ? rows.Values.ToList() : Enumerable.Empty<JsonObject>();
-        }
-
         static string Sync(AppSession session) => Do(session, "tap badgeNotificationsButton", "press Ok");
 
         static AppSession SignedIn()
@@ -69,7 +52,7 @@ namespace CaltaTro.Tests.SiteJobs
                 var screen = Do(session, "tap FooterRightButton");
                 Assert.Matches("CreateNewSubject LargeIconButtonControl\n", screen);
                 Assert.Contains("SubjectErrorText TextView \"Please select subject\"", screen);
-                screen = Do(session, "pick PatientListView " + Row(screen, "patientNumber", "S-101-950"));
+                screen = Do(session, "pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-950"));
                 Assert.Contains("Subject S-101-950 is selected", screen);
                 Assert.Contains("SubjectPreviewNextScheduledVisitValue TextView \"Hard-stop visit\"", screen);
 
@@ -106,16 +89,16 @@ namespace CaltaTro.Tests.SiteJobs
                 screen = Do(session, "tap FooterRightButton", "press Confirm");
                 Assert.Contains("activity ManageSubjectsActivity", screen);
                 Assert.Contains("patientNumber TextView \"" + number + "\"", screen);
-                screen = Do(session, "pick PatientListView " + Row(screen, "patientNumber", number));
+                screen = Do(session, "pick PatientListView " + AppSession.Row(screen, "patientNumber", number));
                 Assert.Contains("SubjectPreviewNextScheduledVisitValue TextView \"Screening\"", screen);
 
                 // The new rows reach the server with the next sync.
                 Sync(session);
-                var patient = ServerRows(session, "Patient").Single(p => (string)p["PatientNumber"] == number);
-                var visits = ServerRows(session, "PatientVisit").Where(v => (string)v["PatientId"] == (string)patient["Id"]).Select(v => (string)v["VisitId"]).ToList();
+                var patient = session.ServerRows("Patient").Single(p => (string)p["PatientNumber"] == number);
+                var visits = session.ServerRows("PatientVisit").Where(v => (string)v["PatientId"] == (string)patient["Id"]).Select(v => (string)v["VisitId"]).ToList();
                 Assert.Contains("c0ffee00-0000-4000-8000-000000000036", visits);
                 Assert.Contains("5170a001-0000-4000-8000-000000000003", visits);
-                Assert.Contains(ServerRows(session, "PatientAttribute"), a => (string)a["PatientId"] == (string)patient["Id"] && (string)a["AttributeValue"] == "GenderFemale");
+                Assert.Contains(session.ServerRows("PatientAttribute"), a => (string)a["PatientId"] == (string)patient["Id"] && (string)a["AttributeValue"] == "GenderFemale");
                 Assert.Equal("5170a001-0000-4000-8000-0000000000e5", (string)patient["LanguageId"]);
             }
         }
@@ -125,18 +108,18 @@ namespace CaltaTro.Tests.SiteJobs
         {
             using (var session = SignedIn())
             {
-                var screen = Do(session, "pick PatientListView " + Row(session.Do(), "patientNumber", "S-101-950"), "tap FooterRightButton");
+                var screen = Do(session, "pick PatientListView " + AppSession.Row(session.Do(), "patientNumber", "S-101-950"), "tap FooterRightButton");
                 Assert.Contains("activity ManageVisitsActivity", screen);
 
                 // J20: out of its window, a hard-stop visit is refused and a soft-stop one asks.
-                screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap FooterRightButton");
+                screen = Do(session, "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap FooterRightButton");
                 Assert.Contains("\"Continue completing visit hard stop\"", screen);
-                screen = Do(session, "press Ok", "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap FooterRightButton");
+                screen = Do(session, "press Ok", "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap FooterRightButton");
                 Assert.Contains("buttons [Yes] [No]", screen);
                 screen = Do(session, "press No");
 
                 // J21: the open visit's clinician forms (one to review, labelled so) and subject forms.
-                screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton");
+                screen = Do(session, "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton");
                 Assert.Matches("PhysicianFormsListView ListView rows=3\n.*\"Clinician assessment\"", screen);
                 Assert.Contains("TextView \"Review Site review\"", screen);
                 Assert.Matches("SubjectCaregiverFormsListView ListView rows=1\n.*\"Subject questionnaire\"", screen);
@@ -160,7 +143,7 @@ namespace CaltaTro.Tests.SiteJobs
                 screen = At(session, "ManageVisitsActivity");
 
                 // Close the open visit on the missed-visit screen: a date, then a reason.
-                screen = Do(session, "pick PatientVisitsListView " + Row(screen, "patientVisitTitle", "Open visit"), "tap CloseVisit", "press Continue", "tap CloseVisit");
+                screen = Do(session, "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap CloseVisit", "press Continue", "tap CloseVisit");
                 Assert.Contains("\"Enter valid date\"", screen);
                 screen = Do(session, "press Ok", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap CloseVisit");
                 Assert.Contains("\"Enter valid reason\"", screen);
@@ -185,10 +168,10 @@ namespace CaltaTro.Tests.SiteJobs
                 At(session, "ManageSubjectsActivity");
                 Sync(session);
                 const string subject = "5170a001-0000-4000-8000-000000000010";
-                Assert.Contains(ServerRows(session, "CareGiver"), c => (string)c["PatientId"] == subject && (string)c["CareGiverTypeId"] == "c0ffee00-0000-4000-8000-000000000042");
-                Assert.Contains(ServerRows(session, "DiaryEntry"), d => (string)d["PatientId"] == subject && (string)d["QuestionnaireId"] == "5170a001-0000-4000-8000-000000000060");
+                Assert.Contains(session.ServerRows("CareGiver"), c => (string)c["PatientId"] == subject && (string)c["CareGiverTypeId"] == "c0ffee00-0000-4000-8000-000000000042");
+                Assert.Contains(session.ServerRows("DiaryEntry"), d => (string)d["PatientId"] == subject && (string)d["QuestionnaireId"] == "5170a001-0000-4000-8000-000000000060");
                 // The closed visit had forms taken, so it is Partial; the earlier open one becomes Missed.
-                int Status(string id) => (int)ServerRows(session, "PatientVisit").Single(v => (string)v["Id"] == id)["PatientVisitStatusTypeId"];
+                int Status(string id) => (int)session.ServerRows("PatientVisit").Single(v => (string)v["Id"] == id)["PatientVisitStatusTypeId"];
                 Assert.Equal(3, Status("5170a001-0000-4000-8000-000000000025"));
                 Assert.Equal(5, Status("5170a001-0000-4000-8000-000000000023"));
             }
@@ -200,22 +183,22 @@ namespace CaltaTro.Tests.SiteJobs
             using (var session = new AppSession())
             {
                 // The study turns on subject-form activation (StudyCustom ActivateSubjectForms).
-                var config = (JsonObject)typeof(StudyState).GetField("config", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(session.Server.Services.GetRequiredService<StudyState>());
+                var config = session.ServerState<JsonObject>("config");
                 config["StudyCustoms"].AsArray().Single(c => (string)c["Key"] == "ActivateSubjectForms")["Value"] = "1";
                 session.Enroll("PHN-0001");
                 var screen = Do(session, "type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton", "tap ProvisionDevice");
-                Do(session, "pick PatientListView " + Row(screen, "patientNumber", "S-101-950"), "tap FooterRightButton", "tap dataSyncYes", "press Ok");
+                Do(session, "pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-950"), "tap FooterRightButton", "tap dataSyncYes", "press Ok");
 
                 // J24: Activate with no visit picked shows the error.
                 screen = Do(session, "tap ManageVisits", "tap activateSubjectFormsButton");
                 Assert.Contains("ActivatePatientVisitError TextView \"Please select visit\"", screen);
 
                 // The soft-stop visit, out of its window with an earlier visit not started, warns; Cancel leaves it.
-                screen = Do(session, "pick activateVisitsListView " + Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap activateSubjectFormsButton");
+                screen = Do(session, "pick activateVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap activateSubjectFormsButton");
                 Assert.Contains("\"Continue completing visit soft stop with warning Subject forms active\"\n  buttons [Ok] [Cancel]", screen);
 
                 // The hard-stop visit, with no earlier visit left to do, is activated and the site user logged out.
-                screen = Do(session, "press Cancel", "pick activateVisitsListView " + Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap activateSubjectFormsButton");
+                screen = Do(session, "press Cancel", "pick activateVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap activateSubjectFormsButton");
                 Assert.Contains("\"Subject forms active\"\n  buttons [Ok]", screen);
                 Assert.Contains("activity SelectUserActivity", Do(session, "press Ok"));
                 using (var db = new SQLite.SQLiteConnection(System.IO.Path.Combine(session.Data, "files", "LocalDatabase.db3")))
