@@ -124,7 +124,7 @@ namespace AndroidHost
                 case "broadcast": output = Act(() => ActivityThread.Deliver(new Intent(rest))); break;
                 case "battery": output = int.TryParse(rest, out int level) ? Act(() => ActivityThread.BatteryLevel = level) : "battery PERCENT"; break;
                 case "quit": Quit = true; return "";
-                default: return "unknown command: " + parts[0] + " (screen, tap ID, type ID TEXT, pick ID N, back, press BUTTON, wait MINUTES, export NAME ARGS, broadcast ACTION, battery PERCENT, quit)\n";
+                default: return "unknown command: " + parts[0] + " (screen, tap ID [X Y], type ID TEXT, pick ID N, back, press BUTTON, wait MINUTES, export NAME ARGS, broadcast ACTION, battery PERCENT, quit)\n";
             }
             Settle();
             return output.Length == 0 || output.EndsWith("\n") ? output : output + "\n";
@@ -197,13 +197,16 @@ namespace AndroidHost
 
         static void Interact() => ActivityThread.Top?.OnUserInteraction();
 
-        string Tap(string name)
+        /// <summary>Taps a view, or with "X Y" after its name the point (X, Y) inside it.</summary>
+        string Tap(string rest)
         {
+            var point = Regex.Match(rest, @"^(.+) (\d+) (\d+)$");
+            var name = point.Success ? point.Groups[1].Value : rest;
             var view = Find(name);
             // A touch on a view that takes none falls through to the nearest one around it that does,
             // landing where the view sits in it (by its margins).
             var target = view;
-            float atX = 0, atY = 0;
+            float atX = point.Success ? int.Parse(point.Groups[2].Value) : 0, atY = point.Success ? int.Parse(point.Groups[3].Value) : 0;
             while (!target.HasClickHandler && !target.HasTouchHandler && !(target is CompoundButton || target is VideoView) && target.Parent != null)
             {
                 var margins = target.LayoutParameters as ViewGroup.MarginLayoutParams;
@@ -214,7 +217,7 @@ namespace AndroidHost
             if (!target.HasClickHandler && !target.HasTouchHandler) target = view;
             if (!target.Enabled) return name + " is disabled";
             Interact();
-            if (target == view) view.Tap(); else target.TapAt(atX, atY);
+            if (target == view && !point.Success) view.Tap(); else target.TapAt(atX, atY);
             return "";
         }
 

@@ -36,7 +36,7 @@ namespace AndroidHost
             }
 
             using var phone = Phone.Start(data, exports, extras);
-            Console.Error.WriteLine("The app is running. Commands: screen, tap ID, type ID TEXT, pick ID N, back, press BUTTON, wait MINUTES, export NAME ARGS, broadcast ACTION, battery PERCENT, quit");
+            Console.Error.WriteLine("The app is running. Commands: screen, tap ID [X Y], type ID TEXT, pick ID N, back, press BUTTON, wait MINUTES, export NAME ARGS, broadcast ACTION, battery PERCENT, quit");
             var lines = new BlockingCollection<string>();
             new Thread(() =>
             {

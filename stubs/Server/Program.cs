@@ -79,9 +79,10 @@ namespace CaltaTro.Server
                 var answer = state.Sync(await Body(request), request.Headers["RequestVerificationToken"].FirstOrDefault());
                 return answer == null ? Results.Unauthorized() : Json(answer);
             });
+            // E8: an uploaded image is taken in; nothing here reads it back.
             app.MapPost("/StudyAPI/api/DataSync/UploadFile", async (HttpRequest request) =>
             {
-                state.Upload(await Body(request));
+                await Body(request);
                 return Results.Text("true", "text/plain");
             });
 

@@ -22,10 +22,8 @@ namespace CaltaTro.Server
         // Table name (without "ECC.") → row key (Id, or the row's text for rows without one) → row.
         readonly Dictionary<string, Dictionary<string, JsonObject>> tables = new Dictionary<string, Dictionary<string, JsonObject>>();
         readonly Dictionary<Guid, string> tokens = new Dictionary<Guid, string>();
-        // What each device last reported in CheckForUpdates, the audit rows and the uploaded images.
-        readonly Dictionary<Guid, JsonObject> deviceReports = new Dictionary<Guid, JsonObject>();
+        // The audit rows the devices sent.
         readonly List<JsonObject> audits = new List<JsonObject>();
-        readonly Dictionary<string, byte[]> uploads = new Dictionary<string, byte[]>();
         int version;
 
         public StudyState(string seedFolder)
@@ -151,14 +149,13 @@ namespace CaltaTro.Server
             }
         }
 
-        /// <summary>E4: records what the device reports; the configuration URL is given whenever
+        /// <summary>E4: the configuration URL is given whenever
         /// the device's configuration version is not the current one, and the package path when
         /// the device's seed publishes a package newer than the software version it reports.</summary>
         public JsonObject CheckForUpdates(JsonObject request, string configUrl, string packageUrl = null)
         {
             lock (gate)
             {
-                deviceReports[Id(request["DeviceId"])] = request;
                 var current = (string)request["ConfigVersion"] == ConfigurationVersion;
                 var package = FindDevice(Id(request["DeviceId"]))?["Package"];
                 var update = package != null && Version.TryParse((string)request["SoftwareVersion"], out var running) && Version.Parse((string)package["Version"]) > running;
@@ -291,15 +288,6 @@ namespace CaltaTro.Server
                         return (JsonNode)Table(k.Key, changed, new JsonArray(gone.ToArray()));
                     }).ToArray())
                 };
-            }
-        }
-
-        /// <summary>E8: keeps the uploaded image under its diary entry and file name.</summary>
-        public void Upload(JsonObject request)
-        {
-            lock (gate)
-            {
-                uploads[$"{(string)request["DiaryEntryId"]}/{(string)request["FileName"]}"] = Convert.FromBase64String((string)request["Base64DataUrl"]);
             }
         }
 

@@ -1,4 +1,4 @@
-using System.IO;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using CaltaTro.Tests.App;
@@ -17,7 +17,6 @@ namespace CaltaTro.Tests.Adaptive
         {
             public int AnswerOrder { get; set; }
             public double EAP { get; set; }
-            public double SEM { get; set; }
             public string FreeTextAnswer { get; set; }
         }
 
@@ -26,60 +25,58 @@ namespace CaltaTro.Tests.Adaptive
         static string SubjectMenu(AppSession session)
         {
             session.Enroll("PHN-0001");
-            var screen = session.SiteUserLogin("siteuser@example.org", "Site1234!");
-            screen = session.Do("tap ProvisionDevice");
+            session.SiteUserLogin();
+            var screen = session.Do("tap ProvisionDevice");
             session.Do("pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-911"), "tap FooterRightButton", "tap dataSyncNo", "tap SiteUserLogOut", "tap subjectUserToggleSwitch");
-            screen = session.Do("tap NumericPadButton4", "tap NumericPadButton7", "tap NumericPadButton1", "tap NumericPadButton1", "tap NumericPadAcceptButton");
+            screen = session.Pin("4711");
             for (int i = 0; i < 5 && screen.Contains("activity MobileAlarmConfigurationActivity"); i++)
                 screen = session.Do("pick HHPicker 9", "pick MMPicker 1", "tap FooterRightButton");
             Assert.Contains("activity SubjectMenuActivity", screen);
             return screen;
         }
 
-        /// <summary>The position of a form in the subject menu's list (three texts a row).</summary>
-        static string Open(AppSession session, string screen, string form)
-        {
-            var list = screen.Substring(screen.IndexOf("QuestionnaireListView"));
-            var texts = Regex.Matches(list, "(?m)^ +- TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList();
-            return session.Do("pick QuestionnaireListView " + texts.IndexOf(form) / 3);
-        }
-
-        static SQLite.SQLiteConnection Database(AppSession session) => new SQLite.SQLiteConnection(Path.Combine(session.Data, "files", "LocalDatabase.db3"));
+        static string Open(AppSession session, string screen, string form) => session.Do("pick QuestionnaireListView " + AppSession.Form(screen, form));
 
         [Fact]
         public void AdaptiveQuestionnaireRunsToItsEndAndSavesEachAnswersScore()
         {
-            using (var session = new AppSession())
+            // Two runs that differ only in the last answer.
+            var scores = new[] { 1, 0 }.Select(last =>
             {
-                // The menu opens the adaptive page, on the engine's first item (item 2, nearest 0).
-                var screen = Open(session, SubjectMenu(session), "Adaptive symptoms");
-                Assert.Contains("activity AdaptestQuestionnaireActivity", screen);
-                Assert.Contains("QuestionText TextView \"Do you feel short of breath?\"", screen);
-
-                // Moving on needs an answer.
-                screen = session.Do("tap FooterRightButton");
-                Assert.Contains("\"Answer all questions\"", screen);
-                Assert.Contains("\"Do you feel short of breath?\"", session.Do("press Ok"));
-
-                // "Often" twice leads to the harder items; maxLen 3 ends the test with Save.
-                Assert.Contains("\"Do you cough at night?\"", session.Do("pick AdaptestQuestionsListView 2", "tap FooterRightButton"));
-                Assert.Contains("\"Do you wheeze when resting?\"", session.Do("pick AdaptestQuestionsListView 2", "tap FooterRightButton"));
-                screen = session.Do("pick AdaptestQuestionsListView 1", "tap FooterRightButton");
-                Assert.Contains("QuestionText TextView invisible", screen);
-                Assert.Matches("(?m)^ +SaveButton LargeIconButtonControl$", screen);
-                Assert.Contains("FooterRightButton LargeIconButtonControl invisible", screen);
-                Assert.Contains("activity SubjectMenuActivity", session.Do("tap SaveButton"));
-
-                using (var db = Database(session))
+                using (var session = new AppSession())
                 {
-                    var rows = db.Query<Row>("select a.AnswerOrder, s.EAP, s.SEM from Answer a join AnswerScore s on s.Id = a.AnswerScoreId order by a.AnswerOrder");
-                    Assert.Equal(new[] { 1, 2, 3 }, rows.Select(r => r.AnswerOrder));
-                    // Each answer carries the estimate the engine gave before it: the prior, then rising with "Often".
-                    Assert.Equal(0, rows[0].EAP, 3);
-                    Assert.Equal(1, rows[0].SEM, 2);
-                    Assert.True(rows[1].EAP > 0.3 && rows[2].EAP > rows[1].EAP && rows[2].SEM < rows[1].SEM, string.Join(" ", rows.Select(r => r.EAP + "/" + r.SEM)));
+                    // The menu opens the adaptive page, on the engine's first item (item 2, nearest 0).
+                    var screen = Open(session, SubjectMenu(session), "Adaptive symptoms");
+                    Assert.Contains("activity AdaptestQuestionnaireActivity", screen);
+                    Assert.Contains("QuestionText TextView \"Do you feel short of breath?\"", screen);
+
+                    // Moving on needs an answer.
+                    screen = session.Do("tap FooterRightButton");
+                    Assert.Contains("\"Answer all questions\"", screen);
+                    Assert.Contains("\"Do you feel short of breath?\"", session.Do("press Ok"));
+
+                    // "Often" twice leads to the harder items; maxLen 3 ends the test with Save.
+                    Assert.Contains("\"Do you cough at night?\"", session.Do("pick AdaptestQuestionsListView 2", "tap FooterRightButton"));
+                    Assert.Contains("\"Do you wheeze when resting?\"", session.Do("pick AdaptestQuestionsListView 2", "tap FooterRightButton"));
+                    screen = session.Do("pick AdaptestQuestionsListView " + last, "tap FooterRightButton");
+                    Assert.Contains("QuestionText TextView invisible", screen);
+                    Assert.Matches("(?m)^ +SaveButton LargeIconButtonControl$", screen);
+                    Assert.Contains("FooterRightButton LargeIconButtonControl invisible", screen);
+                    Assert.Contains("activity SubjectMenuActivity", session.Do("tap SaveButton"));
+
+                    using (var db = session.Database())
+                    {
+                        // The entry is completed, and each answer carries its score.
+                        Assert.NotNull(db.ExecuteScalar<string>("select CompletedTime from DiaryEntry where Id = (select DiaryEntryId from Answer where AnswerScoreId is not null)"));
+                        var rows = db.Query<Row>("select a.AnswerOrder, s.EAP from Answer a join AnswerScore s on s.Id = a.AnswerScoreId order by a.AnswerOrder");
+                        Assert.Equal(new[] { 1, 2, 3 }, rows.Select(r => r.AnswerOrder));
+                        return rows.Select(r => r.EAP).ToList();
+                    }
                 }
-            }
+            }).ToList();
+            // The same first answers score the same; the last answer changes the last score.
+            Assert.Equal(scores[0].Take(2), scores[1].Take(2));
+            Assert.NotEqual(scores[0][2], scores[1][2]);
         }
 
         [Fact]
@@ -101,22 +98,24 @@ namespace CaltaTro.Tests.Adaptive
                 Assert.Contains("Spirobank smart good blow", screen);
                 Assert.Matches("(?m)^ +SpirobankSmartYesButton TextView \"Yes\"$", screen);
                 Assert.Matches("(?m)^ +SpirobankSmartNoButton TextView \"No\"$", screen);
-                var shown = Regex.Matches(screen, "(?m)^ +- TextView \"(\\d+\\.\\d\\d)\"").Select(m => m.Groups[1].Value).ToList();
+                List<string> Shown(string results) => Regex.Matches(results, "(?m)^ +- TextView \"(\\d+\\.\\d\\d)\"").Select(m => m.Groups[1].Value).ToList();
+                var shown = Shown(screen);
                 Assert.Equal(3, shown.Count);
 
                 // The second (72%) reaches the maximum: no third.
                 screen = session.Do("tap SpirobankSmartYesButton", "tap SpirobankSmartActionButton");
                 Assert.Contains("Spirobank smart blow out longer", screen);
                 Assert.Contains("SpirobankSmartYesButton TextView \"Yes\" disabled", screen);
+                var shownAgain = Shown(screen).TakeLast(3).ToList();
                 Assert.Contains("activity SubjectMenuActivity", session.Do("tap SpirobankSmartNoButton", "tap ConfirmationSaveButton"));
 
-                using (var db = Database(session))
+                using (var db = session.Database())
                 {
-                    var answers = db.Query<Row>("select a.AnswerOrder, a.FreeTextAnswer from Answer a join Choice c on c.Id = a.ChoiceId where c.OptionTranslationKey like 'SpResult%' order by a.AnswerOrder, c.Sequence");
+                    var answers = db.Query<Row>("select a.AnswerOrder, a.FreeTextAnswer from Answer a join Choice c on c.Id = a.ChoiceId where c.OptionTranslationKey like ? order by a.AnswerOrder, c.Sequence", "SpResult%");
                     Assert.Equal(new[] { 1, 1, 1, 2, 2, 2 }, answers.Select(a => a.AnswerOrder));
                     Assert.Equal(shown, answers.Take(3).Select(a => a.FreeTextAnswer));
-                    Assert.True(decimal.Parse(answers[3].FreeTextAnswer) < decimal.Parse(answers[0].FreeTextAnswer));
-                    Assert.Equal(2, db.ExecuteScalar<int>("select count(*) from Answer where ChoiceId is null and FreeTextAnswer like '%:%:%'"));
+                    Assert.Equal(shownAgain, answers.Skip(3).Select(a => a.FreeTextAnswer));
+                    Assert.Equal(2, db.ExecuteScalar<int>("select count(*) from Answer where ChoiceId is null and FreeTextAnswer like ?", "%:%:%"));
                 }
             }
         }

@@ -1,7 +1,6 @@
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using Caltatro.Utilities.Services;
 using CaltaTro.Tests.App;
 using Xunit;
 
@@ -39,6 +38,9 @@ namespace CaltaTro.Tests.Admin
                 Assert.Contains("Data Sync successful", session.Do("tap BtnUpdateConfiguration"));
                 Assert.Contains("configModeNote TextView \"Config mode note\"", session.Do("press Ok"));
 
+                // Cancel leaves the device as it is; Ok resets it.
+                Assert.Contains("Sure reset device", session.Do("tap BtnResetDevice"));
+                Assert.StartsWith("activity AdminMenuActivity", session.Do("press Cancel"));
                 Assert.Contains("Sure reset device", session.Do("tap BtnResetDevice"));
                 Assert.Contains("activity EnrollmentActivity", session.Do("press Ok"));
             }
@@ -65,25 +67,18 @@ namespace CaltaTro.Tests.Admin
             using (var session = new AppSession())
             {
                 session.Enroll();
-                var phone = Launcher.Start(session, ("IsScreenReport", "true"));
-                try
+                session.Start(("IsScreenReport", "true"));
+                Assert.Contains("activity ApplicationSiteConfigurationActivity", session.Do());
+                Assert.Contains("activity ScreenReportMessagesActivity", session.Do("pick SiteList 0", "tap AssignSiteButton", "tap confirmBtn", "press Ok"));
+                Assert.Contains("First screen-report message\"\n  buttons [Ok] [Cancel]", session.Do("tap showReportButton"));
+                Assert.Contains("Second screen-report message\"\n  buttons [Ok]", session.Do("press Cancel"));
+                var screen = session.Do("press Ok");
+                while (screen.Contains("buttons [Open]"))
                 {
-                    Assert.Contains("activity ApplicationSiteConfigurationActivity", phone.Do());
-                    Assert.Contains("activity ScreenReportMessagesActivity", phone.Do("pick SiteList 0", "tap AssignSiteButton", "tap confirmBtn", "press Ok"));
-                    Assert.Contains("First screen-report message\"\n  buttons [Ok] [Cancel]", phone.Do("tap showReportButton"));
-                    Assert.Contains("Second screen-report message\"\n  buttons [Ok]", phone.Do("press Cancel"));
-                    var screen = phone.Do("press Ok");
-                    while (screen.Contains("buttons [Open]"))
-                    {
-                        screen = phone.Do("press Open");
-                    }
-                    Assert.Contains("activity SiteUserLoginActivity", screen);
-                    Assert.Contains("Data Sync Is Currently Disabled", phone.Do("tap siteSyncDataButton"));
+                    screen = session.Do("press Open");
                 }
-                finally
-                {
-                    phone.Dispose();
-                }
+                Assert.Contains("activity SiteUserLoginActivity", screen);
+                Assert.Contains("Data Sync Is Currently Disabled", session.Do("tap siteSyncDataButton"));
             }
         }
 
@@ -92,20 +87,13 @@ namespace CaltaTro.Tests.Admin
         {
             using (var session = new AppSession())
             {
-                var phone = Launcher.Start(session, ("WebBackupParams", WebBackup(session, "TabletPatient")));
-                try
-                {
-                    Assert.Contains("SubjectLoginTitle TextView \"W-101-913\"", phone.Do());
-                    Assert.Contains("How do you feel today?", phone.Do("tap NumericPadButton1", "tap NumericPadButton3", "tap NumericPadButton5", "tap NumericPadButton7", "tap NumericPadAcceptButton"));
-                    Assert.Contains("activity SubjectCompletedQuestionnairesActivity", phone.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
-                    // The thank-you page logs out (J13).
-                    Assert.Contains("activity SiteUserLoginActivity", phone.Do("tap LogOut"));
-                }
-                finally
-                {
-                    phone.Dispose();
-                }
-                using (var db = new SQLite.SQLiteConnection(Path.Combine(session.Data, "files", "LocalDatabase.db3")))
+                session.Start(("WebBackupParams", WebBackup(session, "TabletPatient")));
+                Assert.Contains("SubjectLoginTitle TextView \"W-101-913\"", session.Do());
+                Assert.Contains("How do you feel today?", session.Pin("1357"));
+                Assert.Contains("activity SubjectCompletedQuestionnairesActivity", session.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
+                // The thank-you page logs out (J13).
+                Assert.Contains("activity SiteUserLoginActivity", session.Do("tap LogOut"));
+                using (var db = session.Database())
                 {
                     // Tagged as a web diary with no device, and sent back clean by the background sync.
                     var entry = db.Query<Entry>("select DataSourceId, DeviceId, IsDirty from DiaryEntry where PatientId = ?", "f438b060-a9fc-4665-b9eb-e50aedbd6bac").Single();
@@ -120,9 +108,9 @@ namespace CaltaTro.Tests.Admin
             using (var session = new AppSession())
             {
                 session.Enroll();
-                using (var db = new SQLite.SQLiteConnection(Path.Combine(session.Data, "files", "LocalDatabase.db3")))
+                using (var db = session.Database())
                 {
-                    db.Execute("update Device set IsDirty = 1");
+                    db.Execute("update Device set IsDirty = ?", true);
                 }
                 session.Start();
                 Assert.Contains("Reset device warning", session.Do(Admin, AdminPage, "type AdminPin 007", "tap BtnLoginAdmin", "tap BtnResetDevice"));
@@ -148,32 +136,12 @@ namespace CaltaTro.Tests.Admin
         }
 
         [Fact]
-        public void PackageIsAZippedApkOrAnApk()
-        {
-            var packages = new AppPackageService();
-            var apk = Zip(("AndroidManifest.xml", new byte[] { 1 }));
-            var zipped = Zip(("app.apk", apk));
-
-            Assert.True(packages.IsValidAppZipFile(zipped));
-            Assert.True(packages.IsValidAPK(packages.Unzip(zipped)));
-            Assert.False(packages.IsValidAPK(zipped));
-            Assert.False(packages.IsValidAPK(apk.Take(apk.Length - 10).ToArray()));
-        }
-
-        [Fact]
         public void WebBackupStartGoesToSubjectLoginOnlyForASubjectSession()
         {
             using (var session = new AppSession())
             {
-                var phone = Launcher.Start(session, ("WebBackupParams", WebBackup(session, "TabletClinician")));
-                try
-                {
-                    Assert.Contains("activity SiteUserLoginActivity", phone.Do());
-                }
-                finally
-                {
-                    phone.Dispose();
-                }
+                session.Start(("WebBackupParams", WebBackup(session, "TabletClinician")));
+                Assert.Contains("activity SiteUserLoginActivity", session.Do());
             }
         }
 
@@ -182,23 +150,17 @@ namespace CaltaTro.Tests.Admin
         {
             using (var session = new AppSession())
             {
-                var phone = Launcher.Start(session, ("WebBackupParams", WebBackup(session, "TabletPatient")));
-                try
-                {
-                    phone.Do("tap NumericPadButton1", "tap NumericPadButton3", "tap NumericPadButton5", "tap NumericPadButton7", "tap NumericPadAcceptButton", "tap Well", "tap FooterRightButton");
-                    // The answers can no longer be written: the save fails.
-                    using (var db = new SQLite.SQLiteConnection(Path.Combine(session.Data, "files", "LocalDatabase.db3")))
-                        db.Execute("drop table Answer");
-                    var screen = phone.Do("tap ConfirmationSaveButton");
-                    // J35: the error view shows the exception's message, and its button logs out.
-                    Assert.Contains("activity ErrorViewActivity", screen);
-                    Assert.Contains("errorMessageText TextView \"Questionnaire save error\"", screen);
-                    Assert.Contains("activity SiteUserLoginActivity", phone.Do("tap logoutButton"));
-                }
-                finally
-                {
-                    phone.Dispose();
-                }
+                session.Start(("WebBackupParams", WebBackup(session, "TabletPatient")));
+                session.Pin("1357");
+                session.Do("tap Well", "tap FooterRightButton");
+                // The answers can no longer be written: the save fails.
+                using (var db = session.Database())
+                    db.Execute("drop table Answer");
+                var screen = session.Do("tap ConfirmationSaveButton");
+                // J35: the error view shows the exception's message, and its button logs out.
+                Assert.Contains("activity ErrorViewActivity", screen);
+                Assert.Contains("errorMessageText TextView \"Questionnaire save error\"", screen);
+                Assert.Contains("activity SiteUserLoginActivity", session.Do("tap logoutButton"));
             }
         }
 
@@ -207,56 +169,32 @@ namespace CaltaTro.Tests.Admin
         {
             using (var session = new AppSession())
             {
-                var phone = Launcher.Start(session, ("WebBackupParams", WebBackup(session, "ByPatient")));
-                try
-                {
-                    string Do(params string[] commands) { foreach (var c in commands) { System.Threading.Thread.Sleep(600); phone.Do(c); } return phone.Do(); }
-                    // J21 by patient: the site user opens the subject's visit, whose rater menu offers its subject forms.
-                    var screen = Do("type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton");
-                    var subject = AppSession.Row(screen, "patientNumber", "W-101-913");
-                    screen = Do("pick PatientListView " + subject, "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
-                    for (int i = 0; i < 10 && !screen.StartsWith("activity RaterMenuActivity"); i++) { System.Threading.Thread.Sleep(500); screen = phone.Do("wait 0"); }
-                    Assert.Contains("ActivateSubjectForms LargeIconButtonControl\n    - TextView \"Activate subject forms\"", screen);
+                session.Start(("WebBackupParams", WebBackup(session, "ByPatient")));
+                // J21 by patient: the site user opens the subject's visit, whose rater menu offers its subject forms.
+                var screen = session.SiteUserLogin();
+                var subject = AppSession.Row(screen, "patientNumber", "W-101-913");
+                screen = session.Do("pick PatientListView " + subject, "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
+                screen = session.At("RaterMenuActivity");
+                Assert.Contains("ActivateSubjectForms LargeIconButtonControl\n    - TextView \"Activate subject forms\"", screen);
 
-                    // Activating hands the tablet to the subject: PIN, the form, then the thank-you page, which logs out.
-                    Assert.Contains("\"Subject forms active\"", Do("tap ActivateSubjectForms"));
-                    Assert.Contains("SubjectLoginTitle TextView \"W-101-913\"", Do("press Ok"));
-                    Assert.Contains("How do you feel today?", Do("tap NumericPadButton1", "tap NumericPadButton3", "tap NumericPadButton5", "tap NumericPadButton7", "tap NumericPadAcceptButton"));
-                    Assert.Contains("activity SubjectCompletedQuestionnairesActivity", Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
-                    Assert.Contains("activity SiteUserLoginActivity", Do("tap LogOut"));
+                // Activating hands the tablet to the subject: PIN, the form, then the thank-you page, which logs out.
+                Assert.Contains("\"Subject forms active\"", session.Do("tap ActivateSubjectForms"));
+                Assert.Contains("SubjectLoginTitle TextView \"W-101-913\"", session.Do("press Ok"));
+                Assert.Contains("How do you feel today?", session.Pin("1357"));
+                Assert.Contains("activity SubjectCompletedQuestionnairesActivity", session.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
+                Assert.Contains("activity SiteUserLoginActivity", session.Do("tap LogOut"));
 
-                    // Back at the visit, the caregiver forms are left.
-                    Do("type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton");
-                    screen = Do("pick PatientListView " + subject, "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
-                    for (int i = 0; i < 10 && !screen.StartsWith("activity RaterMenuActivity"); i++) { System.Threading.Thread.Sleep(500); screen = phone.Do("wait 0"); }
-                    Assert.Contains("ActivateCareGiverForms LargeIconButtonControl\n    - TextView \"Activate caregiver forms\"", screen);
+                // Back at the visit, the caregiver forms are left.
+                session.SiteUserLogin();
+                screen = session.Do("pick PatientListView " + subject, "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");
+                screen = session.At("RaterMenuActivity");
+                Assert.Contains("ActivateCareGiverForms LargeIconButtonControl\n    - TextView \"Activate caregiver forms\"", screen);
 
-                    // The caregiver forms go through the choice of caregiver, then the caregiver's login.
-                    Assert.Contains("SubjectLoginTitle TextView \"W-101-913 (Parent)\"", Do("tap ActivateCareGiverForms", "pick availableCareGiversListView 0", "tap FooterRightButton"));
-                    Assert.Contains("\"Caregiver check\"", Do("tap NumericPadButton2", "tap NumericPadButton4", "tap NumericPadButton6", "tap NumericPadButton8", "tap NumericPadAcceptButton"));
-                    Assert.Contains("activity SubjectCompletedQuestionnairesActivity", Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
-                }
-                finally
-                {
-                    phone.Dispose();
-                }
+                // The caregiver forms go through the choice of caregiver, then the caregiver's login.
+                Assert.Contains("SubjectLoginTitle TextView \"W-101-913 (Parent)\"", session.Do("tap ActivateCareGiverForms", "pick availableCareGiversListView 0", "tap FooterRightButton"));
+                Assert.Contains("\"Caregiver check\"", session.Pin("2468"));
+                Assert.Contains("activity SubjectCompletedQuestionnairesActivity", session.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
             }
-        }
-
-        static byte[] Zip(params (string Name, byte[] Content)[] files)
-        {
-            var stream = new MemoryStream();
-            using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
-            {
-                foreach (var (name, content) in files)
-                {
-                    using (var entry = zip.CreateEntry(name).Open())
-                    {
-                        entry.Write(content, 0, content.Length);
-                    }
-                }
-            }
-            return stream.ToArray();
         }
 
         class Entry

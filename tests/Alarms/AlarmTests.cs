@@ -19,7 +19,7 @@ namespace CaltaTro.Tests.Alarms
             var session = new AppSession();
             session.Enroll(AlarmsHandheld.Code);
             session.Do("tap subjectUserToggleSwitch");
-            Assert.Contains("MobileAlarmTitleText TextView \"Medication\"", AlarmsHandheld.EnterPin(session, "1357"));
+            Assert.Contains("MobileAlarmTitleText TextView \"Medication\"", session.Pin("1357"));
             return session;
         }
 
@@ -85,13 +85,7 @@ namespace CaltaTro.Tests.Alarms
             {
                 // The last touch 11 minutes ago (DeviceTimeoutHandheld is 10): the page's one-second loop logs out.
                 CaltaTro.eCOA.Mobile.Shared.Helpers.AppHelper.LastInteractionTime = CaltaTro.eCOA.Mobile.Shared.Helpers.AppHelper.LastInteractionTime.AddMinutes(-11);
-                var screen = session.Do();
-                for (int i = 0; i < 10 && !screen.StartsWith("activity SubjectLoginActivity"); i++)
-                {
-                    System.Threading.Thread.Sleep(500);
-                    screen = session.Do("wait 0");
-                }
-                Assert.StartsWith("activity SubjectLoginActivity", screen);
+                session.At("SubjectLoginActivity");
             }
         }
 
@@ -103,7 +97,7 @@ namespace CaltaTro.Tests.Alarms
                 session.Enroll(AlarmsHandheld.Code);
                 session.Do("tap subjectUserToggleSwitch");
                 // A wrong PIN counts a failed attempt on the subject's row, to be uploaded.
-                Assert.Contains("SubjectLoginErrorMessage TextView \"Oops", AlarmsHandheld.EnterPin(session, "1111"));
+                Assert.Contains("SubjectLoginErrorMessage TextView \"Oops", session.Pin("1111"));
 
                 session.Do("tap HelpIcon");
                 Assert.Contains("alarm DataSyncReceiver (87)", session.Phone.Run("wait 61"));

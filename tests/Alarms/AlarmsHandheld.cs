@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using CaltaTro.Tests.App;
@@ -16,11 +14,7 @@ namespace CaltaTro.Tests.Alarms
     /// </summary>
     public static class AlarmsHandheld
     {
-        public const string Code = "PHN-0012", DeviceId = "46d25f4a-bb3c-4bce-ae93-b93ab5a99489", Subject = "S-101-120";
-
-        /// <summary>Enters a PIN on the subject login pad and accepts it.</summary>
-        public static string EnterPin(AppSession session, string pin) =>
-            session.Do(pin.Select(d => "tap NumericPadButton" + d).Append("tap NumericPadAcceptButton").ToArray());
+        public const string Code = "PHN-0012", Subject = "S-101-120";
 
         /// <summary>Sets the alarm page's time picker to hour:minute; the picker lists only the window's
         /// hours from its first, with an empty entry that moves, so the position is checked on the screen.</summary>
@@ -41,15 +35,8 @@ namespace CaltaTro.Tests.Alarms
             Assert.Fail($"{picker} shows no {value:D2}");
         }
 
-        /// <summary>The subject's row as the server holds it, read through the initial-sync endpoint.</summary>
-        public static JsonNode ServerSubject(AppSession session)
-        {
-            using var client = new HttpClient();
-            var body = "{\"DeviceId\":\"" + DeviceId + "\",\"ClientEntries\":[{\"TableName\":\"Patient\",\"Rows\":[]}]}";
-            var answer = client.PostAsync(session.Url + "/StudyAPI/api/DataSync/SyncInitialClientData", new StringContent(body, Encoding.UTF8, "application/json")).Result;
-            var rows = JsonNode.Parse((string)JsonNode.Parse(answer.Content.ReadAsStringAsync().Result)["Tables"][0]["Rows"]).AsArray();
-            return rows.Single(r => (string)r["PatientNumber"] == Subject);
-        }
+        /// <summary>The subject's row as the server holds it.</summary>
+        public static JsonObject ServerSubject(AppSession session) => session.ServerRows("Patient").Single(r => (string)r["PatientNumber"] == Subject);
 
         public static string Time(DateTime t) => t.ToString("H:mm", CultureInfo.InvariantCulture);
     }

@@ -5,11 +5,13 @@ using System.Linq;
 using System.Reflection;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
+using System.Threading;
 using AndroidHost;
 using CaltaTro.Server;
 using GalaSoft.MvvmLight.Ioc;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
+using SQLite;
 using Xunit;
 
 namespace CaltaTro.Tests.App
@@ -37,8 +39,9 @@ namespace CaltaTro.Tests.App
 
         public string Url => CaltaTro.Server.Program.BaseUrl(Server);
 
-        /// <summary>Starts the app (again) on the same data folder.</summary>
-        public void Start()
+        /// <summary>Starts the app (again) on the same data folder; each extra goes on the launch
+        /// intent, as an outside launcher puts it there.</summary>
+        public void Start(params (string Name, string Value)[] extras)
         {
             Phone?.Dispose();
             SimpleIoc.Default.Reset();
@@ -46,18 +49,62 @@ namespace CaltaTro.Tests.App
             {
                 ["SetInventoryAPIForE2E"] = Url + "/WebAPI/api",
                 ["SetFileStorageUrlForE2E"] = Url + "/FileStorage",
-            });
+            }, extras.Select(e => KeyValuePair.Create(e.Name, e.Value)));
         }
 
-        /// <summary>Runs host commands in turn and returns the screen after them.</summary>
+        readonly Dictionary<string, DateTime> tapped = new Dictionary<string, DateTime>();
+
+        /// <summary>Runs host commands in turn and returns the screen after them. A view is tapped or
+        /// picked again only 600 ms after its last touch, as a person's finger does: the app's buttons
+        /// ignore a second tap within half a second.</summary>
         public string Do(params string[] commands)
         {
             foreach (var command in commands)
             {
+                var words = command.Split(' ');
+                if ((words[0] == "tap" || words[0] == "pick") && words.Length > 1)
+                {
+                    if (tapped.TryGetValue(words[1], out var last) && DateTime.UtcNow - last < TimeSpan.FromMilliseconds(600))
+                        Thread.Sleep(last.AddMilliseconds(600) - DateTime.UtcNow);
+                    tapped[words[1]] = DateTime.UtcNow;
+                }
                 var output = Phone.Run(command);
                 Assert.DoesNotContain("the app failed", output);
             }
             return Phone.Run("screen");
+        }
+
+        /// <summary>The screen once the app shows the activity, which it may open in its own time.</summary>
+        public string At(string activity)
+        {
+            var screen = Do();
+            for (int i = 0; i < 40 && !screen.StartsWith("activity " + activity); i++, Thread.Sleep(500)) screen = Do("wait 0");
+            Assert.StartsWith("activity " + activity, screen);
+            return screen;
+        }
+
+        /// <summary>Clears the pad that shows (a circle a digit), enters a PIN and accepts it. The pad's
+        /// keys take every touch; only its accept is one of the app's half-second buttons.</summary>
+        public string Pin(string digits)
+        {
+            var entered = Regex.Matches(Phone.Run("screen"), "NumericPadDigitText\\d TextView \"FACircle\"").Count;
+            foreach (var key in Enumerable.Repeat("NumericPadCancelButton", entered).Concat(digits.Select(d => "NumericPadButton" + d)))
+                Assert.DoesNotContain("the app failed", Phone.Run("tap " + key));
+            return Do("tap NumericPadAcceptButton");
+        }
+
+        /// <summary>The position of a form in the menu's QuestionnaireListView (a row shows its name, an icon and a status).</summary>
+        public static int Form(string screen, string form) =>
+            Regex.Matches(screen.Substring(screen.IndexOf("QuestionnaireListView")), "- TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value)
+                .Where(t => !t.StartsWith("FA") && t != "Start" && t != "Complete").ToList().IndexOf(form);
+
+        /// <summary>The phone's database.</summary>
+        public SQLiteConnection Database() => new SQLiteConnection(Path.Combine(Data, "files", "LocalDatabase.db3"));
+
+        public T Scalar<T>(string sql, params object[] args)
+        {
+            using (var db = Database())
+                return db.ExecuteScalar<T>(sql, args);
         }
 
         /// <summary>Registers the device with an activation code, assigns the first site, confirms

@@ -1,10 +1,6 @@
-using System;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
-using System.Threading;
 using CaltaTro.EncryptionLibrary;
 using CaltaTro.Tests.App;
 using Xunit;
@@ -33,50 +29,19 @@ namespace CaltaTro.Tests.Handheld
             return session.Do();
         }
 
-        /// <summary>Clears the pad and enters the digits; the accept waits out the app's half-second
-        /// double-tap guard, as a person's fingers do.</summary>
-        static string Pin(AppSession session, string digits)
-        {
-            session.Do(Enumerable.Repeat("tap NumericPadCancelButton", 6).Concat(digits.Select(d => "tap NumericPadButton" + d)).ToArray());
-            Thread.Sleep(600);
-            return session.Do("tap NumericPadAcceptButton");
-        }
-
         /// <summary>Goes past the first-login alarm set-up (the seeds' subject-configurable alarms, set to 12:00) to the menu.</summary>
         static string Menu(AppSession session, string screen)
         {
             for (int i = 0; i < 3 && screen.Contains("MobileAlarmConfigurationActivity"); i++)
             {
                 CaltaTro.Tests.Alarms.AlarmsHandheld.SetTime(session, 0, 12, 0);
-                Thread.Sleep(600);
                 screen = session.Do("tap FooterRightButton");
             }
             Assert.Contains("activity SubjectMenuActivity", screen);
             return screen;
         }
 
-        /// <summary>Syncs one table with the server as the handheld's sync does (token, then rows),
-        /// posting the given row as changed; returns the table's rows as the server holds them.</summary>
-        static JsonArray ServerRows(AppSession session, string table, JsonObject changed = null)
-        {
-            using (var http = new HttpClient())
-            {
-                var api = session.Url + "/StudyAPI/api/DataSync/";
-                var token = new PasswordEncrypt(PhoneId).Decrypt(http.GetStringAsync(api + "GetToken?id=" + PhoneId).Result);
-                var body = new JsonObject
-                {
-                    ["DeviceId"] = PhoneId,
-                    ["AuditEntries"] = new JsonArray(),
-                    ["ClientEntries"] = new JsonArray(new JsonObject { ["TableName"] = table, ["Rows"] = changed == null ? new JsonArray() : new JsonArray(changed.DeepClone()) })
-                };
-                var request = new HttpRequestMessage(HttpMethod.Post, api + "SyncClientData") { Content = new StringContent(body.ToJsonString(), Encoding.UTF8, "application/json") };
-                request.Headers.Add("RequestVerificationToken", token);
-                var answer = JsonNode.Parse(http.Send(request).Content.ReadAsStringAsync().Result);
-                return JsonNode.Parse((string)answer["Tables"][0]["Rows"]).AsArray();
-            }
-        }
-
-        static JsonObject Row(JsonArray rows, string key, string value) => rows.Select(r => r.AsObject()).Single(r => (string)r[key] == value);
+        static JsonObject Row(AppSession session, string table, string key, string value) => session.ServerRows(table).Single(r => (string)r[key] == value);
 
         [Fact]
         public void J23_SiteUserAssignsAnActiveSubjectAndTheAssignmentReachesTheServer()
@@ -95,8 +60,8 @@ namespace CaltaTro.Tests.Handheld
                 Assert.Contains("S-101-802", screen);
                 Assert.Contains("\"S-101-802\"", session.Do("tap dataSyncYes", "press Ok"));
 
-                var patient = (string)Row(ServerRows(session, "Patient"), "PatientNumber", "S-101-802")["Id"];
-                Assert.Equal(patient, (string)ServerRows(session, "Device")[0]["PatientId"]);
+                var patient = (string)Row(session, "Patient", "PatientNumber", "S-101-802")["Id"];
+                Assert.Equal(patient, (string)Row(session, "Device", "Id", PhoneId)["PatientId"]);
             }
         }
 
@@ -132,33 +97,33 @@ namespace CaltaTro.Tests.Handheld
             using (var session = new AppSession())
             {
                 Assign(session, "S-101-803");
-                Assert.Contains("\"Oops, that PIN is not valid.\"", Pin(session, "1111"));
-                Assert.Contains("activity MobileAlarmConfigurationActivity", Pin(session, "3690"));
+                Assert.Contains("\"Oops, that PIN is not valid.\"", session.Pin("1111"));
+                Assert.Contains("activity MobileAlarmConfigurationActivity", session.Pin("3690"));
 
                 session.Start();
                 for (int i = 1; i < 10; i++)
                 {
-                    Assert.Contains("\"Oops, that PIN is not valid.\"", Pin(session, "1111"));
+                    Assert.Contains("\"Oops, that PIN is not valid.\"", session.Pin("1111"));
                 }
-                Assert.Contains("locked out. Please contact your site.", Pin(session, "1111"));
-                Assert.Null(Row(ServerRows(session, "Patient"), "PatientNumber", "S-101-803")["LockoutEndDateUtc"]);
+                Assert.Contains("locked out. Please contact your site.", session.Pin("1111"));
+                Assert.Null(Row(session, "Patient", "PatientNumber", "S-101-803")["LockoutEndDateUtc"]);
 
                 // The lockout reaches the server, which sets its end: then even the right PIN is refused.
                 session.Do("tap SyncDataButton", "press Ok");
-                Assert.Contains("locked out", Pin(session, "3690"));
+                Assert.Contains("locked out", session.Pin("3690"));
                 session.Do("tap SyncDataButton", "press Ok");
-                var row = Row(ServerRows(session, "Patient"), "PatientNumber", "S-101-803");
+                var row = Row(session, "Patient", "PatientNumber", "S-101-803");
                 Assert.True((bool)row["LockoutEnabled"]);
                 Assert.NotNull(row["LockoutEndDateUtc"]);
 
-                // The site unlocks the subject and marks it Screen Failed: after the next sync the right PIN is refused.
+                // The site unlocks the subject and marks it Screen Failed (a new version of its row on the server):
+                // after the next sync the right PIN is refused.
                 row["PatientStatusTypeId"] = 2;
                 row["LockoutEnabled"] = false;
                 row["AccessFailedCount"] = 0;
-                row["IsDirty"] = true;
-                ServerRows(session, "Patient", row);
+                row["SyncVersion"] = (int)row["SyncVersion"] + 1;
                 session.Do("tap SyncDataButton", "press Ok");
-                var screen = Pin(session, "3690");
+                var screen = session.Pin("3690");
                 Assert.Contains("activity SubjectLoginActivity", screen);
                 Assert.Contains("\"Oops, that PIN is not valid.\"", screen);
             }
@@ -170,28 +135,28 @@ namespace CaltaTro.Tests.Handheld
             using (var session = new AppSession())
             {
                 Assign(session, "S-101-801");
-                Assert.Contains("activity SubjectSecurityQuestionActivity", Pin(session, "1234"));
+                Assert.Contains("activity SubjectSecurityQuestionActivity", session.Pin("1234"));
                 Assert.Contains("\"Invalid security question\"", session.Do("tap FooterRightButton"));
                 session.Do("press Ok", "pick securityQuestionLayout/0 1", "tap FooterRightButton");
-                Assert.Contains("\"Invalid PIN\"", Pin(session, "198"));
+                Assert.Contains("\"Invalid PIN\"", session.Pin("198"));
                 session.Do("press Ok");
-                Assert.Contains("activity SubjectUpdatePinActivity", Pin(session, "1987"));
+                Assert.Contains("activity SubjectUpdatePinActivity", session.Pin("1987"));
 
-                Assert.Contains("\"PIN sequential digits error\"", Pin(session, "1234"));
-                Assert.Contains("\"PIN sequential digits error\"", Pin(session, "1876"));
-                Assert.Contains("\"PIN repeating digits error\"", Pin(session, "1135"));
-                Assert.Contains("\"Please enter PIN\"", Pin(session, "25"));
-                Assert.Contains("\"Confirm PIN\"", Pin(session, "2581"));
-                Assert.Contains("\"PIN must match\"", Pin(session, "2580"));
-                Pin(session, "2580");
-                Assert.Contains("\"PIN updated successfully\"", Pin(session, "2580"));
+                Assert.Contains("\"PIN sequential digits error\"", session.Pin("1234"));
+                Assert.Contains("\"PIN sequential digits error\"", session.Pin("1876"));
+                Assert.Contains("\"PIN repeating digits error\"", session.Pin("1135"));
+                Assert.Contains("\"Please enter PIN\"", session.Pin("25"));
+                Assert.Contains("\"Confirm PIN\"", session.Pin("2581"));
+                Assert.Contains("\"PIN must match\"", session.Pin("2580"));
+                session.Pin("2580");
+                Assert.Contains("\"PIN updated successfully\"", session.Pin("2580"));
                 Menu(session, session.Do("press Ok"));
 
                 session.Start();
-                Assert.Contains("\"Oops, that PIN is not valid.\"", Pin(session, "1234"));
-                Menu(session, Pin(session, "2580"));
+                Assert.Contains("\"Oops, that PIN is not valid.\"", session.Pin("1234"));
+                Menu(session, session.Pin("2580"));
                 session.Do("tap SyncDataButton", "press Ok");
-                var row = Row(ServerRows(session, "Patient"), "PatientNumber", "S-101-801");
+                var row = Row(session, "Patient", "PatientNumber", "S-101-801");
                 Assert.False((bool)row["IsTempPin"]);
                 Assert.Equal("1987", (string)row["SecurityAnswer"]);
                 Assert.Equal("2580", new PasswordEncrypt((string)row["Id"]).Decrypt((string)row["Pin"]));
@@ -209,15 +174,15 @@ namespace CaltaTro.Tests.Handheld
                 session.Do("pick availableCareGiversListView " + parent, "tap FooterRightButton");
                 screen = session.Do("tap SubjectForgotPassword");
                 Assert.Contains("\"In which city were you born?\"", screen);
-                Assert.Contains("\"Incorrect answer\"", Pin(session, "0770"));
-                Assert.Contains("activity SubjectUpdatePinActivity", Pin(session, "0707"));
+                Assert.Contains("\"Incorrect answer\"", session.Pin("0770"));
+                Assert.Contains("activity SubjectUpdatePinActivity", session.Pin("0707"));
 
                 session.Start();
                 screen = session.Do("tap SelectSubjectButton", "tap SubjectForgotPassword");
                 Assert.Contains("\"What was the name of your first pet?\"", screen);
-                Assert.Contains("activity SubjectUpdatePinActivity", Pin(session, "1984"));
-                Pin(session, "3579");
-                Assert.Contains("\"PIN updated successfully\"", Pin(session, "3579"));
+                Assert.Contains("activity SubjectUpdatePinActivity", session.Pin("1984"));
+                session.Pin("3579");
+                Assert.Contains("\"PIN updated successfully\"", session.Pin("3579"));
                 Menu(session, session.Do("press Ok"));
             }
         }
@@ -229,13 +194,12 @@ namespace CaltaTro.Tests.Handheld
             {
                 Assign(session, "S-101-802");
                 session.Do("tap SelectSubjectButton");
-                var screen = Menu(session, Pin(session, "2580"));
+                var screen = Menu(session, session.Pin("2580"));
                 Assert.Contains("\"Screening check\"", screen);
                 Assert.DoesNotContain("\"Caregiver report\"", screen);
 
                 // Each row shows the form's name, an icon and its status.
-                var list = screen.Substring(screen.IndexOf("QuestionnaireListView"));
-                var row = Regex.Matches(list, "TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToList().IndexOf("Screening check") / 3;
+                var row = AppSession.Form(screen, "Screening check");
                 try
                 {
                     session.Phone.Run("battery 5");
@@ -245,15 +209,13 @@ namespace CaltaTro.Tests.Handheld
                 {
                     session.Phone.Run("battery 80");
                 }
-                session.Do("press Ok");
-                Thread.Sleep(600);
-                Assert.Contains("activity Questionnaire", session.Do("pick QuestionnaireListView " + row));
+                Assert.Contains("activity Questionnaire", session.Do("press Ok", "pick QuestionnaireListView " + row));
 
                 session.Start();
                 screen = session.Do("tap SelectCaregiverButton");
                 var parent = Regex.Matches(screen, "\"(Parent|Partner)\"").Select(m => m.Groups[1].Value).ToList().IndexOf("Parent");
                 session.Do("pick availableCareGiversListView " + parent, "tap FooterRightButton");
-                screen = Menu(session, Pin(session, "1357"));
+                screen = Menu(session, session.Pin("1357"));
                 Assert.Contains("\"Caregiver report\"", screen);
                 Assert.DoesNotContain("\"Screening check\"", screen);
             }

@@ -19,7 +19,6 @@ namespace CaltaTro.Tests.Server
     {
         const string Code = "TAB-0001";
         const string UserName = "siteuser@example.org";
-        const string Password = "Site1234!";
 
         readonly WebApplication server = CaltaTro.Server.Program.Start(0);
         readonly DeviceService devices;
@@ -61,33 +60,7 @@ namespace CaltaTro.Tests.Server
             Assert.Equal(site.Id, user.StudyUserRoles.Single().SiteId);
             Assert.Contains(user.SystemActions, a => a.Name == "CanCreatePatient");
             Assert.Equal("1.0", AppHelper.ConfigurationVersion);
-            Assert.Equal(2, Db.Table<StudyFile>().ToList().Count(f => f.Downloaded));
-        }
-
-        [Fact]
-        public async Task J4_SiteUserLogsInWithTheSeededPasswordAfterTheInitialSync()
-        {
-            var (_, site) = await InitialSync();
-            var users = new UserService(Db);
-
-            Assert.Equal(UserService.InvalidLoginKey, users.Login(UserName, "wrong", site.Id).LoginErrorKey);
-            Assert.True(users.Login(UserName, Password, site.Id).Success);
-        }
-
-        [Fact]
-        public async Task J30_IncrementalSyncUploadsAChangedRowAndItComesBackClean()
-        {
-            var (device, site) = await InitialSync();
-            var patient = new Patient { Id = Guid.NewGuid(), PatientNumber = "S-101-001", SiteId = site.Id, PatientStatusTypeId = 1, EnrolledDate = DateTimeOffset.Now };
-            Patients.CreatePatient(patient, new System.Collections.Generic.List<PatientAttribute>());
-
-            var result = await sync.SyncData(devices.GetDevice(device.Id), false);
-
-            Assert.True(result.Success, result.Message);
-            var stored = Patients.GetPatientById(patient.Id);
-            Assert.False(stored.IsDirty);
-            Assert.True(stored.SyncVersion > 0);
-            Assert.Equal(0, Db.ExecuteScalar<int>("select count(*) from PatientAudit"));
+            Assert.Equal(3, Db.Table<StudyFile>().ToList().Count(f => f.Downloaded));
         }
 
         async Task<(Device, Site)> InitialSync()

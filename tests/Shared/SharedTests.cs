@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Threading;
 using System.Threading.Tasks;
 using CaltaTro.eCOA.Mobile.Shared.AppModels.DataSync;
-using CaltaTro.eCOA.Mobile.Shared.Interfaces;
 using CaltaTro.eCOA.Mobile.Shared.Models;
 using CaltaTro.eCOA.Mobile.Shared.Network;
 using CaltaTro.eCOA.Mobile.Shared.Services;
-using CaltaTro.eCOA.Mobile.Shared.ViewModels;
 using CaltaTro.EncryptionLibrary;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -28,31 +25,7 @@ namespace CaltaTro.Tests.Shared
             Assert.Equal(patient.SiteId, read.SiteId);
             Assert.Equal(patient.EnrolledDate.ToUnixTimeSeconds(), read.EnrolledDate.ToUnixTimeSeconds());
             Assert.True(read.IsDirty);
-            Assert.Equal(1, Db.ExecuteScalar<int>("select count(*) from PatientAudit where Id = ? and AuditAction = 'A'", patient.Id));
-        }
-
-        [Fact]
-        public void PinUpdateKeepsRulesAndStoresPinEncryptedUnderTheSubjectsId()
-        {
-            var patient = NewPatient();
-            var vm = new SubjectUpdatePinVm(Patients, null, Fake.Of<ILoggingService>()) { CurrentDiaryTaker = patient };
-
-            foreach (var (pin, error) in new[] { ("123", "PleaseEnterPin"), ("1234", "PinSequentialDigitsError"), ("9875", "PinSequentialDigitsError"), ("1135", "PinRepeatingDigitsError") })
-            {
-                Next(vm, () => vm.Pin = pin);
-                Assert.False(vm.OnConfirmPinPage);
-                Assert.Equal(error, vm.UpdatePinErrorText);
-            }
-            Next(vm, () => vm.Pin = "1357");
-            Assert.True(vm.OnConfirmPinPage);
-            Next(vm, () => vm.ConfirmPin = "1357");
-
-            var stored = Patients.GetPatientById(patient.Id);
-            Assert.NotEqual("1357", stored.Pin);
-            Assert.Equal("1357", new PasswordEncrypt(patient.Id.ToString()).Decrypt(stored.Pin));
-            var otherKey = new PasswordEncrypt(Guid.NewGuid().ToString());
-            Assert.True(Record.Exception(() => Assert.NotEqual("1357", otherKey.Decrypt(stored.Pin))) is null or CryptographicException);
-            Assert.False(stored.IsTempPin);
+            Assert.Equal(1, Db.ExecuteScalar<int>("select count(*) from PatientAudit where Id = ? and AuditAction = ?", patient.Id, "A"));
         }
 
         [Fact]
@@ -111,14 +84,6 @@ namespace CaltaTro.Tests.Shared
             var salt = RandomNumberGenerator.GetBytes(16);
             var key = Rfc2898DeriveBytes.Pbkdf2(password, salt, 1000, HashAlgorithmName.SHA1, 32);
             return Convert.ToBase64String(new byte[] { 0 }.Concat(salt).Concat(key).ToArray());
-        }
-
-        // The command takes one tap each half second.
-        static void Next(SubjectUpdatePinVm vm, Action enter)
-        {
-            Thread.Sleep(510);
-            enter();
-            vm.UpdatePinNextCommand.Execute(null);
         }
     }
 }

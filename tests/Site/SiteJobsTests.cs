@@ -1,6 +1,6 @@
+using System;
 using System.Linq;
 using System.Text.Json.Nodes;
-using System.Threading;
 using CaltaTro.Tests.App;
 using Xunit;
 
@@ -13,31 +13,12 @@ namespace CaltaTro.Tests.SiteJobs
     [Collection("Shared")]
     public class SiteJobsTests
     {
-        /// <summary>Commands with a pause between them: the app's buttons ignore a second tap within half a second.</summary>
-        static string Do(AppSession session, params string[] commands)
-        {
-            foreach (var command in commands)
-            {
-                Thread.Sleep(600);
-                session.Do(command);
-            }
-            return session.Do();
-        }
+        static string Sync(AppSession session) => session.Do("tap badgeNotificationsButton", "press Ok");
 
-        /// <summary>The screen once the app shows an activity (it moves on after a tap in its own time).</summary>
-        static string At(AppSession session, string activity)
-        {
-            var screen = session.Do();
-            for (int i = 0; i < 40 && !screen.StartsWith("activity " + activity); i++, Thread.Sleep(500)) screen = session.Do();
-            Assert.StartsWith("activity " + activity, screen);
-            return screen;
-        }
-
-        static string Sync(AppSession session) => Do(session, "tap badgeNotificationsButton", "press Ok");
-
-        static AppSession SignedIn()
+        static AppSession SignedIn(Action<AppSession> seed = null)
         {
             var session = new AppSession();
+            seed?.Invoke(session);
             session.Enroll();
             Assert.Contains("activity ManageSubjectsActivity", session.SiteUserLogin());
             return session;
@@ -46,38 +27,47 @@ namespace CaltaTro.Tests.SiteJobs
         [Fact]
         public void ManageSubjectsAndAddASubject()
         {
-            using (var session = SignedIn())
+            // The server holds S-101-950's Site review entry as reviewed by the site user.
+            using (var session = SignedIn(s => s.ServerRows("DiaryEntry").Single(d => (string)d["Id"] == "5170a001-0000-4000-8000-000000000032")["ReviewedByUserid"] = "c0ffee00-0000-4000-8000-00000000004a"))
             {
                 // J17: Create subject is offered (RemoteSubjectSetup and CanCreatePatient); Next needs a pick.
-                var screen = Do(session, "tap FooterRightButton");
+                var screen = session.Do("tap FooterRightButton");
                 Assert.Matches("CreateNewSubject LargeIconButtonControl\n", screen);
                 Assert.Contains("SubjectErrorText TextView \"Please select subject\"", screen);
-                screen = Do(session, "pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-950"));
+                screen = session.Do("pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-950"));
                 Assert.Contains("Subject S-101-950 is selected", screen);
                 Assert.Contains("SubjectPreviewNextScheduledVisitValue TextView \"Hard-stop visit\"", screen);
 
+                // J22: in the open visit's rater menu the reviewed form opens its review, one row per answer.
+                screen = session.Do("tap FooterRightButton");
+                screen = session.Do("pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton", "pick PhysicianFormsListView 2");
+                Assert.Contains("QuestionnaireReviewDiaryName TextView \"Site review\"", screen);
+                Assert.Matches("QuestionAnswersListView ListView rows=1\n.*\n.*\n.*\n +- TextView \"Open visit\"\n.*\"Site review page 1 How well does the subject manage\\?\"\n.*\n +- TextView \"Fairly\"", screen);
+                session.Do("tap FooterLeftButton", "tap FooterLeftButton", "tap FooterLeftButton");
+                screen = session.At("ManageSubjectsActivity");
+
                 // J18: the number picker builds S-101-nnn; no number, then an existing one, is refused.
-                screen = Do(session, "tap CreateNewSubject", "tap FooterRightButton");
+                screen = session.Do("tap CreateNewSubject", "tap FooterRightButton");
                 Assert.Contains("\"S-101-\"", screen);
                 Assert.Contains("\"Enter patient number\"", screen);
-                screen = Do(session, "press Ok", "pick NumberSpinner1 10", "pick NumberSpinner2 6", "pick NumberSpinner3 0", "tap FooterRightButton");
+                screen = session.Do("press Ok", "pick NumberSpinner1 10", "pick NumberSpinner2 6", "pick NumberSpinner3 0", "tap FooterRightButton");
                 Assert.Contains("\"Patient exists\"", screen);
-                screen = Do(session, "press Ok", "pick NumberSpinner3 9", "tap FooterRightButton");
+                screen = session.Do("press Ok", "pick NumberSpinner3 9", "tap FooterRightButton");
                 // The site has two languages: one must be picked.
-                Assert.Contains("\"No language selected\"", Do(session, "tap FooterRightButton"));
-                Assert.Contains("InfinitePicker value=1 \"Español\"", Do(session, "press Ok", "pick Language 1"));
-                screen = Do(session, "tap FooterRightButton");
+                Assert.Contains("\"No language selected\"", session.Do("tap FooterRightButton"));
+                Assert.Contains("InfinitePicker value=1 \"Español\"", session.Do("press Ok", "pick Language 1"));
+                screen = session.Do("tap FooterRightButton");
                 Assert.Contains("\"Year of birth\"", screen);
 
                 // Attributes with their data-type checks: letters only, then a choice.
-                screen = Do(session, "pick NumberSpinner1 2", "pick NumberSpinner2 10", "pick NumberSpinner3 9", "pick NumberSpinner4 1", "type Initials A1", "tap FooterRightButton");
+                screen = session.Do("pick NumberSpinner1 2", "pick NumberSpinner2 10", "pick NumberSpinner3 9", "pick NumberSpinner4 1", "type Initials A1", "tap FooterRightButton");
                 Assert.Contains("\"Text has numeric value\"", screen);
-                screen = Do(session, "press Ok", "type Initials ABC", "tap FooterRightButton");
+                screen = session.Do("press Ok", "type Initials ABC", "tap FooterRightButton");
                 Assert.Contains("\"Gender\"", screen);
-                screen = Do(session, "tap FooterRightButton");
+                screen = session.Do("tap FooterRightButton");
                 Assert.Contains("dialog", screen);
                 // Then the attributes other issues' seeds add to the country (date, height, weight).
-                screen = Do(session, "press Ok", "pick Gender 1", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap FooterRightButton",
+                screen = session.Do("press Ok", "pick Gender 1", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap FooterRightButton",
                     "pick MainInnerLayout/1/NumberSpinner1 2", "pick MainInnerLayout/1/NumberSpinner2 7", "pick MainInnerLayout/1/NumberSpinner3 1",
                     "pick MainInnerLayout/3/NumberSpinner1 1", "pick MainInnerLayout/3/NumberSpinner2 8", "pick MainInnerLayout/3/NumberSpinner3 1", "tap FooterRightButton");
                 const string number = "S-101-958";
@@ -86,10 +76,10 @@ namespace CaltaTro.Tests.SiteJobs
                 Assert.Contains("\"2020\"", screen);
 
                 // Confirm: the subject is saved with its visit schedule and listed.
-                screen = Do(session, "tap FooterRightButton", "press Confirm");
+                screen = session.Do("tap FooterRightButton", "press Confirm");
                 Assert.Contains("activity ManageSubjectsActivity", screen);
                 Assert.Contains("patientNumber TextView \"" + number + "\"", screen);
-                screen = Do(session, "pick PatientListView " + AppSession.Row(screen, "patientNumber", number));
+                screen = session.Do("pick PatientListView " + AppSession.Row(screen, "patientNumber", number));
                 Assert.Contains("SubjectPreviewNextScheduledVisitValue TextView \"Screening\"", screen);
 
                 // The new rows reach the server with the next sync.
@@ -108,64 +98,64 @@ namespace CaltaTro.Tests.SiteJobs
         {
             using (var session = SignedIn())
             {
-                var screen = Do(session, "pick PatientListView " + AppSession.Row(session.Do(), "patientNumber", "S-101-950"), "tap FooterRightButton");
+                var screen = session.Do("pick PatientListView " + AppSession.Row(session.Do(), "patientNumber", "S-101-950"), "tap FooterRightButton");
                 Assert.Contains("activity ManageVisitsActivity", screen);
 
                 // J20: out of its window, a hard-stop visit is refused and a soft-stop one asks.
-                screen = Do(session, "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap FooterRightButton");
+                screen = session.Do("pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap FooterRightButton");
                 Assert.Contains("\"Continue completing visit hard stop\"", screen);
-                screen = Do(session, "press Ok", "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap FooterRightButton");
+                screen = session.Do("press Ok", "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap FooterRightButton");
                 Assert.Contains("buttons [Yes] [No]", screen);
-                screen = Do(session, "press No");
+                screen = session.Do("press No");
 
                 // J21: the open visit's clinician forms (one to review, labelled so) and subject forms.
-                screen = Do(session, "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton");
+                screen = session.Do("pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton");
                 Assert.Matches("PhysicianFormsListView ListView rows=3\n.*\"Clinician assessment\"", screen);
                 Assert.Contains("TextView \"Review Site review\"", screen);
                 Assert.Matches("SubjectCaregiverFormsListView ListView rows=1\n.*\"Subject questionnaire\"", screen);
 
                 // A new clinician form is refused on a critical battery; charged, it is taken and saved.
-                Assert.Contains("the battery level (5%) is below", Do(session, "battery 5", "pick PhysicianFormsListView 1"));
-                Assert.Contains("\"Site rating, page 1\"", Do(session, "press Ok", "battery 80", "pick PhysicianFormsListView 1"));
-                Do(session, "tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton");
-                At(session, "RaterMenuActivity");
+                Assert.Contains("the battery level (5%) is below", session.Do("battery 5", "pick PhysicianFormsListView 1"));
+                Assert.Contains("\"Site rating, page 1\"", session.Do("press Ok", "battery 80", "pick PhysicianFormsListView 1"));
+                session.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton");
+                session.At("RaterMenuActivity");
 
                 // J22: the taken form opens its summary with the answers and the total score.
-                screen = Do(session, "pick PhysicianFormsListView 1");
+                screen = session.Do("pick PhysicianFormsListView 1");
                 Assert.Contains("activity QuestionnaireSummaryActivity", screen);
                 Assert.Contains("lineLeft TextView \"How well does the subject manage?\"", screen);
                 Assert.Contains("lineRight TextView \"Well\"", screen);
                 Assert.Contains("QuestionnaireScore TextView \"3\"", screen);
 
-                Do(session, "tap FooterLeftButton");
-                At(session, "RaterMenuActivity");
-                Do(session, "tap FooterLeftButton");
-                screen = At(session, "ManageVisitsActivity");
+                session.Do("tap FooterLeftButton");
+                session.At("RaterMenuActivity");
+                session.Do("tap FooterLeftButton");
+                screen = session.At("ManageVisitsActivity");
 
                 // Close the open visit on the missed-visit screen: a date, then a reason.
-                screen = Do(session, "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap CloseVisit", "press Continue", "tap CloseVisit");
+                screen = session.Do("pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap CloseVisit", "press Continue", "tap CloseVisit");
                 Assert.Contains("\"Enter valid date\"", screen);
-                screen = Do(session, "press Ok", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap CloseVisit");
+                screen = session.Do("press Ok", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap CloseVisit");
                 Assert.Contains("\"Enter valid reason\"", screen);
-                screen = Do(session, "press Ok", "pick MissedReasonListView 0", "tap CloseVisit");
+                screen = session.Do("press Ok", "pick MissedReasonListView 0", "tap CloseVisit");
                 Assert.Contains("activity ManageVisitsActivity", screen);
 
                 // J19: the subject's summary; a caregiver of the type the subject lacks, with a temporary PIN.
-                screen = Do(session, "tap ManageSubject", "tap ManageCaregiversButton", "tap CreateCareGiver");
+                screen = session.Do("tap ManageSubject", "tap ManageCaregiversButton", "tap CreateCareGiver");
                 Assert.Contains("\"The caregiver's first PIN is 1234\"", screen);
                 Assert.Contains("title TextView \"Partner\"", screen);
                 Assert.DoesNotContain("\"Parent\"", screen);
-                screen = Do(session, "tap SaveNewCareGiver");
+                screen = session.Do("tap SaveNewCareGiver");
                 Assert.Contains("\"Please select care giver type\"", screen);
-                screen = Do(session, "press Ok", "pick CareGiverTypesListView 0", "tap SaveNewCareGiver");
+                screen = session.Do("press Ok", "pick CareGiverTypesListView 0", "tap SaveNewCareGiver");
                 Assert.Contains("activity ManageCareGiversActivity", screen);
                 Assert.Contains("\"Partner\"", screen);
 
                 // The caregiver and the closed visit reach the server with the next sync.
-                Do(session, "tap FooterLeftButton");
-                At(session, "AddEditSubjectActivity");
-                Do(session, "tap FooterLeftButton");
-                At(session, "ManageSubjectsActivity");
+                session.Do("tap FooterLeftButton");
+                session.At("AddEditSubjectActivity");
+                session.Do("tap FooterLeftButton");
+                session.At("ManageSubjectsActivity");
                 Sync(session);
                 const string subject = "5170a001-0000-4000-8000-000000000010";
                 Assert.Contains(session.ServerRows("CareGiver"), c => (string)c["PatientId"] == subject && (string)c["CareGiverTypeId"] == "c0ffee00-0000-4000-8000-000000000042");
@@ -186,25 +176,23 @@ namespace CaltaTro.Tests.SiteJobs
                 var config = session.ServerState<JsonObject>("config");
                 config["StudyCustoms"].AsArray().Single(c => (string)c["Key"] == "ActivateSubjectForms")["Value"] = "1";
                 session.Enroll("PHN-0001");
-                var screen = Do(session, "type emailInput " + AppSession.SiteUser, "type passwordInput " + AppSession.SitePassword, "tap loginButton", "tap ProvisionDevice");
-                Do(session, "pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-950"), "tap FooterRightButton", "tap dataSyncYes", "press Ok");
+                session.SiteUserLogin();
+                var screen = session.Do("tap ProvisionDevice");
+                session.Do("pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-950"), "tap FooterRightButton", "tap dataSyncYes", "press Ok");
 
                 // J24: Activate with no visit picked shows the error.
-                screen = Do(session, "tap ManageVisits", "tap activateSubjectFormsButton");
+                screen = session.Do("tap ManageVisits", "tap activateSubjectFormsButton");
                 Assert.Contains("ActivatePatientVisitError TextView \"Please select visit\"", screen);
 
                 // The soft-stop visit, out of its window with an earlier visit not started, warns; Cancel leaves it.
-                screen = Do(session, "pick activateVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap activateSubjectFormsButton");
+                screen = session.Do("pick activateVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap activateSubjectFormsButton");
                 Assert.Contains("\"Continue completing visit soft stop with warning Subject forms active\"\n  buttons [Ok] [Cancel]", screen);
 
-                // The hard-stop visit, with no earlier visit left to do, is activated and the site user logged out.
-                screen = Do(session, "press Cancel", "pick activateVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap activateSubjectFormsButton");
-                Assert.Contains("\"Subject forms active\"\n  buttons [Ok]", screen);
-                Assert.Contains("activity SelectUserActivity", Do(session, "press Ok"));
-                using (var db = new SQLite.SQLiteConnection(System.IO.Path.Combine(session.Data, "files", "LocalDatabase.db3")))
+                // Ok on the warning activates it and logs the site user out to the subject's side.
+                Assert.Contains("activity SelectUserActivity", session.Do("press Cancel", "tap activateSubjectFormsButton", "press Ok"));
+                using (var db = session.Database())
                 {
-                    Assert.Null(db.ExecuteScalar<string>("SELECT ActivationDate FROM PatientVisit WHERE Id = ?", "5170a001-0000-4000-8000-000000000024"));
-                    Assert.NotNull(db.ExecuteScalar<string>("SELECT ActivationDate FROM PatientVisit WHERE Id = ?", "5170a001-0000-4000-8000-000000000023"));
+                    Assert.NotNull(db.ExecuteScalar<string>("SELECT ActivationDate FROM PatientVisit WHERE Id = ?", "5170a001-0000-4000-8000-000000000024"));
                 }
             }
         }

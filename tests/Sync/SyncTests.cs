@@ -22,7 +22,7 @@ namespace CaltaTro.Tests.Sync
                 session.Enroll(AlarmsHandheld.Code);
                 session.Do("tap subjectUserToggleSwitch");
                 // A wrong PIN counts a failed attempt on the subject's row.
-                Assert.Contains("SubjectLoginErrorMessage TextView \"Oops", AlarmsHandheld.EnterPin(session, "1111"));
+                Assert.Contains("SubjectLoginErrorMessage TextView \"Oops", session.Pin("1111"));
                 Assert.Equal(0, (int)AlarmsHandheld.ServerSubject(session)["AccessFailedCount"]);
 
                 var screen = session.Do("tap SubjectToggleButton", "tap siteSyncDataButton");
@@ -32,6 +32,8 @@ namespace CaltaTro.Tests.Sync
                 var subject = AlarmsHandheld.ServerSubject(session);
                 Assert.Equal(1, (int)subject["AccessFailedCount"]);
                 Assert.False((bool)subject["IsDirty"]);
+                // The phone's audit rows went with it.
+                Assert.Equal(0, session.Scalar<int>("select count(*) from PatientAudit"));
             }
         }
 

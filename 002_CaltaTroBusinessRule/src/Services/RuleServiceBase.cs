@@ -705,7 +705,7 @@ namespace CaltaTro.BusinessRule.Services
                         // FromDurationValue is compared to the DayOfWeek number, where Sunday is 0
                         // and Saturday is 6.
                         var dayOfTheWeek = (int)session.ExecutionDateTime.DayOfWeek == rule.FromDurationValue;
-                        // Equals requires that day; any other operator requires any other day.
+                        // Equal requires that day; any other operator requires any other day.
                         itemResult = rule.Operator == OperatorType.Equal ? dayOfTheWeek : !dayOfTheWeek;
                         break;
                 }

@@ -201,9 +201,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
                 {
                     //Min and max time described options out of range
                     RefreshMinuteValues = true;
-                    UpdateMinuteRange(Configuration.MinTime.Minutes, MaxMinute);
-                    // Selects the first real minute, skipping a leading "-".
-                    UpdateMinute(MinuteValues[0] == emptyIndicator ? 1 : 0);
+                    UpdateMinute(UpdateMinuteRange(Configuration.MinTime.Minutes, MaxMinute));
                     return;
                 }
             }
@@ -215,9 +213,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
                 {
                     //Min and max time described options out of range
                     RefreshMinuteValues = true;
-                    UpdateMinuteRange(MinMinute, Configuration.MaxTime.Minutes);
-                    // At the max hour the latest allowed minute is selected.
-                    UpdateMinute(MinuteValues.Length - 1);
+                    UpdateMinute(UpdateMinuteRange(MinMinute, Configuration.MaxTime.Minutes));
                     return;
                 }
             }

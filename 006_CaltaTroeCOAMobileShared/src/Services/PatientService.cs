@@ -215,7 +215,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 			var questionIds = questions.Select(q => q.Id);
 
 			var answers = db.Table<Answer>()
-				.Where(a => a.DiaryEntryId == diaryEntry.Id && questionIds.Contains(a.QuestionId)).ToList();
+				.Where(a => a.DiaryEntryId == diaryEntry.Id && questionIds.Contains(a.QuestionId) && !a.IsArchived).ToList();
 
 			var answerChoiceIds = answers.Select(a => a.ChoiceId);
 			var answerChoices = db.Table<Choice>().Where(c => answerChoiceIds.Contains(c.Id)).ToList();

@@ -83,7 +83,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             db.InsertOrReplaceWithChildrenWithAudit(patientVisit);
 
             // Saving a scheduled visit closes every earlier open visit of the same patient. A
-            // visit with forms becomes Skipped; an expected/overdue one becomes Not Applicable.
+            // visit with forms becomes Partial; a not-started one becomes Missed.
             if (patientVisit.Visit.IsScheduled)
             {
                 var patientVisitsInVisitWindow = db.GetAllWithChildren<PatientVisit>(pv =>
@@ -114,8 +114,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
         }
 
         /// <summary>
-        /// Not Done means some forms exist, so it maps to Skipped. Any other status maps to Not
-        /// Applicable.
+        /// In Progress means some forms exist, so it maps to Partial. Any other status maps to
+        /// Missed.
         /// </summary>
         private int GetSkippedVisitStatus(int patientVisitStatusTypeId)
         {
@@ -291,7 +291,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         /// <summary>
         /// Re-projects only the not-yet-completed visits anchored on the given visit, after that
-        /// visit's date has changed. Completed, skipped and not-applicable visits keep their dates.
+        /// visit's date has changed. Completed, partial and missed visits keep their dates.
         /// </summary>
         public void ProjectPatientVisitSchedule(Patient patient, PatientVisit currentPatientVisit)
         {
@@ -402,10 +402,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             var isVisitClosedByBusinessRule =
                 IsVisitClosedByBusinessRule(patientVisit, patient.Id, patient.SiteId);
 
-            // No diary exists for any questionnaire of this visit. The visit becomes Not
-            // Applicable once a later scheduled visit has moved on (it has a status other than
-            // expected/overdue or retracted, or it has an activation date), a close rule fires, or
-            // this is a closeout. Otherwise it stays expected/overdue.
+            // No diary exists for any questionnaire of this visit. The visit becomes Missed once a
+            // later scheduled visit has moved on (it has a status other than not started or
+            // retracted, or it has an activation date), a close rule fires, or this is a
+            // closeout. Otherwise it stays not started.
             if (partialQuestionnairesCount == 0)
             {
                 if (subsequentVisitsWithStatus || subsequentVisitsWithDateActivated || isVisitClosedByBusinessRule || isVisitCloseout)
@@ -431,7 +431,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             else
             {
                 // Every form for this visit has been submitted or reviewed. If all of them ended
-                // by visit closeout the visit is Not Applicable, if only some did it is Skipped,
+                // by visit closeout the visit is Missed, if only some did it is Partial,
                 // and otherwise it is Complete.
                 if (closeOutReviewCount == visitQuestionnaireCount)
                 {
@@ -483,8 +483,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             }
             else if(avaialblePatientVisits.Any())
             {
-                // The window is checked only when an earlier visit is still expected/overdue or
-                // not done. Otherwise activation succeeds even outside the window.
+                // The window is checked only when an earlier visit is still not started or in
+                // progress. Otherwise activation succeeds even outside the window.
                 if (avaialblePatientVisits.Any(pv => pv.PatientVisitStatusTypeId == PatientVisitStatusType.NotStarted.Id || pv.PatientVisitStatusTypeId == PatientVisitStatusType.InProgress.Id))
                 {
                     var hardSoftNone = selectedPatientVisit.Visit.VisitStop_HSN;
@@ -584,7 +584,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
                 foreach (var pv in orderedPatientVisits)
                 {
-                    // An earlier Not Applicable visit ends the walk; visits before it were already
+                    // An earlier Missed visit ends the walk; visits before it were already
                     // closed.
                     if (pv.PatientVisitStatusTypeId == PatientVisitStatusType.Missed.Id)
                     {

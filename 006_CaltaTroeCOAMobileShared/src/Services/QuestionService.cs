@@ -448,6 +448,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         public void SaveDiaryEntry(DiaryEntry diaryEntry)
         {
+            diaryEntry.CompletedTime = DateTimeHelper.GetLocalTimeByTimeZone(DateTimeOffset.Now);
             db.InsertOrReplaceWithChildrenWithAudit(diaryEntry, true);
         }
 
@@ -854,10 +855,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
         {
             var result = new List<QuestionSummaryVm>();
             var count = 1;
-            var questionnaireDiaries = db.Table<DiaryEntry>().Where(de =>
+            var questionnaireDiaries = db.GetAllWithChildren<DiaryEntry>(de =>
                 de.PatientId == CurrentPatient.Id &&
                 de.QuestionnaireId == CurrentQuestionnaire.Id &&
-                de.VisitId == currentPatientVisit.VisitId).ToList();
+                de.VisitId == currentPatientVisit.VisitId);
 
             var visits = questionnaireDiaries.Select(de => de.Visit).ToList();
 
@@ -1003,6 +1004,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             {
                 q.AdaptestSettingsFile = db.Get<AdaptestSettingsFile>(q.AdaptestSettingsFileId);
             }
+            q.TranslatedDisplayName = _languageService.GetGlobalizationResource(q.TranslationKey);
 
             return q;
         }

@@ -192,14 +192,14 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         }
 
         /// <summary>
-        /// Activation only happens when the user proceeds. It is queued through a background task,
-        /// so it can complete after the awaited dialog has returned.
+        /// Activation only happens when the user proceeds. It is queued on the UI thread before the
+        /// awaited dialog returns, so it runs ahead of the logout that follows.
         /// </summary>
-        private Func<bool, Task> HandleActivationWarning => new Func<bool, Task>(proceedWithActivation => Task.Run(() =>
+        private Func<bool, Task> HandleActivationWarning => new Func<bool, Task>(proceedWithActivation => Task.Run(async () =>
         {
             if (proceedWithActivation)
             {
-                ActivatePatientVisitCommand.Invoke();
+                await ActivatePatientVisitCommand.Invoke();
             }
         }));
 

@@ -179,6 +179,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 ShowQuestionText = !response.IsLast;
                 ButtonRightIsVisible = false;
                 _diaryEntry.Answers.Add(SelectedChoices.Last().Value);
+                // The last answer is given to the engine too, so its score includes it.
+                state.CurrentItem = response.CurrentItem;
+                engine.Update(state, response, Convert.ToInt32(_currentChoice.Value));
+                SelectedChoices.Last().Value.AnswerScore.EAP = response.EAP;
+                SelectedChoices.Last().Value.AnswerScore.SEM = response.SEM;
             }
             else
             {

@@ -233,14 +233,13 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                                 if (await DialogService.ShowMessage(dialogTextString, dialogTextTitle, OkText, CancelText, confirm => { return Task.Run(() => { return; }); }, Enumerations.PopupMessageType.NoIcon))
                                 {
                                     ResetDevice<AdminMenuVm>();
+                                    Navigate<AdminMenuVm, EnrollmentVm>();
                                 }
                             }
                             catch (TaskCanceledException taskCanceledException)
                             {
                                 loggingService.SendErrorLog(taskCanceledException, $"{nameof(ResetDeviceCommand)}", this, $"{taskCanceledException.Message} | {taskCanceledException.InnerException}");
                             }
-
-                            Navigate<AdminMenuVm, EnrollmentVm>();
                         }
                         else
                         {

@@ -213,9 +213,8 @@ namespace Android.App
 
         public class AlarmClockInfo : Java.Lang.Object
         {
-            public AlarmClockInfo(long triggerTime, PendingIntent showIntent) { TriggerTime = triggerTime; ShowIntent = showIntent; }
+            public AlarmClockInfo(long triggerTime, PendingIntent showIntent) { TriggerTime = triggerTime; }
             public long TriggerTime { get; }
-            public PendingIntent ShowIntent { get; }
         }
     }
 
@@ -378,7 +377,6 @@ namespace Android.App
     {
         public string Title { get; private set; }
         public string Text { get; private set; }
-        public string ChannelId { get; private set; }
         public int SmallIcon { get; private set; }
         public bool AutoCancel { get; private set; }
         public NotificationDefaults Defaults { get; private set; }
@@ -393,7 +391,7 @@ namespace Android.App
 
             public Builder SetContentTitle(string title) { notification.Title = title; return this; }
             public Builder SetContentText(string text) { notification.Text = text; return this; }
-            public Builder SetChannelId(string channelId) { notification.ChannelId = channelId; return this; }
+            public Builder SetChannelId(string channelId) => this;
             public Builder SetSmallIcon(int icon) { notification.SmallIcon = icon; return this; }
             public Builder SetAutoCancel(bool autoCancel) { notification.AutoCancel = autoCancel; return this; }
             public Builder SetDefaults(NotificationDefaults defaults) { notification.Defaults = defaults; return this; }
@@ -415,9 +413,8 @@ namespace Android.App
     public class NotificationManager : Java.Lang.Object
     {
         public IDictionary<int, Notification> Posted { get; } = new Dictionary<int, Notification>();
-        public IDictionary<string, NotificationChannel> Channels { get; } = new Dictionary<string, NotificationChannel>();
 
-        public void CreateNotificationChannel(NotificationChannel channel) => Channels[channel.Id] = channel;
+        public void CreateNotificationChannel(NotificationChannel channel) { }
         public void Notify(int id, Notification notification) => Posted[id] = notification;
         public void Cancel(int id) => Posted.Remove(id);
     }

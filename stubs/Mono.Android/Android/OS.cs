@@ -144,8 +144,7 @@ namespace Android.Net.Wifi
     public class WifiManager : Java.Lang.Object
     {
         public WifiInfo ConnectionInfo { get; } = new WifiInfo();
-        public bool IsWifiEnabled { get; private set; } = true;
-        public bool SetWifiEnabled(bool enabled) { IsWifiEnabled = enabled; return true; }
+        public bool SetWifiEnabled(bool enabled) => true;
 
         /// <summary>Maps a signal strength in dBm (-100 to -55) onto numLevels levels.</summary>
         public static int CalculateSignalLevel(int rssi, int numLevels)

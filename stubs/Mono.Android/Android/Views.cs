@@ -104,6 +104,8 @@ namespace Android.Views
         public int BackgroundResource { get; private set; }
         internal bool IsFocused { get; private set; }
         float x, y;
+        /// <summary>Where the last layout pass put the view in its window.</summary>
+        int left, top;
 
         /// <summary>Shown when it and all its parents are visible and it sits in a window.</summary>
         public bool IsShown
@@ -161,13 +163,16 @@ namespace Android.Views
         internal int Layout(int left, int top, int width)
         {
             if (Visibility == ViewStates.Gone) return 0;
-            Width = width;
-            Height = Math.Max(MinimumHeight, LayoutContent(left, top, width));
+            (this.left, this.top) = (left, top);
+            Width = LayoutWidth(width);
+            Height = Math.Max(MinimumHeight, LayoutContent(left, top, Width));
             OnLayout(true, left, top, left + Width, top + Height);
             return Height;
         }
 
         internal virtual int LayoutContent(int left, int top, int width) => 48;
+
+        internal virtual int LayoutWidth(int width) => width;
 
         /// <summary>Tells the view and those inside it that a layout pass has ended.</summary>
         internal virtual void DispatchGlobalLayout() => ViewTreeObserver.RaiseGlobalLayout(this);
@@ -191,7 +196,12 @@ namespace Android.Views
         public float GetX() => x;
         public void SetX(float value) => x = value;
         public void SetY(float value) => y = value;
-        public void GetHitRect(Rect outRect) { outRect.Left = (int)x; outRect.Top = (int)y; outRect.Right = (int)x + Width; outRect.Bottom = (int)y + Height; }
+        /// <summary>The view's rectangle in its parent, moved by SetX/SetY.</summary>
+        public void GetHitRect(Rect outRect)
+        {
+            outRect.Left = left - (Parent?.left ?? 0) + (int)x; outRect.Top = top - (Parent?.top ?? 0) + (int)y;
+            outRect.Right = outRect.Left + Width; outRect.Bottom = outRect.Top + Height;
+        }
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) { MeasuredWidth = Math.Max(Width, MinimumWidth); MeasuredHeight = Math.Max(Height, MinimumHeight); }
         public void PostInvalidate() { }
 

@@ -23,6 +23,21 @@ namespace Android.Widget
 
         internal override ViewGroup.LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
+        /// <summary>Children one over another, each placed by its margins from the frame's top left.</summary>
+        internal override int LayoutContent(int left, int top, int width)
+        {
+            int height = 0;
+            for (int i = 0; i < ChildCount; i++)
+            {
+                var child = GetChildAt(i);
+                var margins = child.LayoutParameters as MarginLayoutParams;
+                int atX = margins?.LeftMargin ?? 0, atY = margins?.TopMargin ?? 0;
+                if (child.Visibility != ViewStates.Gone)
+                    height = System.Math.Max(height, atY + child.Layout(left + atX, top + atY, System.Math.Max(0, width - atX - (margins?.RightMargin ?? 0))));
+            }
+            return height;
+        }
+
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
@@ -200,11 +215,15 @@ namespace Android.Widget
 
         public Bitmap ImageBitmap { get; private set; }
         public bool AdjustViewBounds { get; private set; }
-        public ScaleType ScaleTypeValue { get; private set; }
 
         public void SetImageBitmap(Bitmap bm) => ImageBitmap = bm;
+
+        /// <summary>Wrapping its content, a view with a sized bitmap takes the bitmap's size, scaled down to fit.</summary>
+        bool Wraps => ImageBitmap?.Width > 0 && LayoutParameters?.Width == ViewGroup.LayoutParams.WrapContent;
+        internal override int LayoutWidth(int width) => Wraps ? System.Math.Min(ImageBitmap.Width, width) : width;
+        internal override int LayoutContent(int left, int top, int width) => Wraps ? ImageBitmap.Height * width / ImageBitmap.Width : base.LayoutContent(left, top, width);
         public void SetAdjustViewBounds(bool adjustViewBounds) => AdjustViewBounds = adjustViewBounds;
-        public void SetScaleType(ScaleType scaleType) => ScaleTypeValue = scaleType;
+        public void SetScaleType(ScaleType scaleType) { }
 
         public sealed class ScaleType : Java.Lang.Object
         {
@@ -342,8 +361,7 @@ namespace Android.Widget
     public class MediaController : FrameLayout
     {
         public MediaController(Context context) : base(context) { }
-        public View AnchorView { get; private set; }
-        public virtual void SetAnchorView(View view) => AnchorView = view;
+        public virtual void SetAnchorView(View view) { }
     }
 
     /// <summary>A video view; the phone has no screen to play on, so a tap plays the video to its end.</summary>

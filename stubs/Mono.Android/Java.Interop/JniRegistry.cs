@@ -109,11 +109,5 @@ namespace Java.Interop
             }
             return list;
         }
-
-        internal static string Return(string signature)
-        {
-            int close = signature.IndexOf(')');
-            return close < 0 ? signature : signature.Substring(close + 1);
-        }
     }
 }

@@ -12,10 +12,7 @@ namespace GalaSoft.MvvmLight.Views
         /// <summary>The key of an activity that was not navigated to, such as the launcher.</summary>
         public const string RootPageKey = "-- ROOT --";
 
-        const string ParameterKeyName = "ParameterKey";
-
         readonly Dictionary<string, Type> pagesByKey = new Dictionary<string, Type>();
-        readonly Dictionary<string, object> parametersByKey = new Dictionary<string, object>();
 
         public string CurrentPageKey => ActivityBase.CurrentActivity?.ActivityKey ?? RootPageKey;
 
@@ -23,13 +20,6 @@ namespace GalaSoft.MvvmLight.Views
         public void Configure(string key, Type activityType)
         {
             pagesByKey[key] = activityType;
-        }
-
-        /// <summary>The parameter NavigateTo passed to the activity this intent started, or null.</summary>
-        public object GetAndRemoveParameter(Intent intent)
-        {
-            var key = intent?.GetStringExtra(ParameterKeyName);
-            return key != null && parametersByKey.Remove(key, out var parameter) ? parameter : null;
         }
 
         public void GoBack()
@@ -51,12 +41,6 @@ namespace GalaSoft.MvvmLight.Views
 
             var context = (Context)ActivityBase.CurrentActivity ?? Application.Context;
             var intent = new Intent(context, activityType);
-            if (parameter != null)
-            {
-                var parameterKey = Guid.NewGuid().ToString();
-                parametersByKey[parameterKey] = parameter;
-                intent.PutExtra(ParameterKeyName, parameterKey);
-            }
 
             ActivityBase.PendingPageKeys[activityType] = pageKey;
             context.StartActivity(intent);
