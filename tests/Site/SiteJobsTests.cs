@@ -188,11 +188,23 @@ namespace CaltaTro.Tests.SiteJobs
                 screen = session.Do("pick activateVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap activateSubjectFormsButton");
                 Assert.Contains("\"Continue completing visit soft stop with warning Subject forms active\"\n  buttons [Ok] [Cancel]", screen);
 
-                // Ok on the warning activates it and logs the site user out to the subject's side.
-                Assert.Contains("activity SelectUserActivity", session.Do("press Cancel", "tap activateSubjectFormsButton", "press Ok"));
+                // The hard-stop visit, with no earlier visit left to do, is activated on the confirmation's Ok,
+                // and the site user is logged out to the subject's side.
+                screen = session.Do("press Cancel", "pick activateVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap activateSubjectFormsButton");
+                Assert.Contains("\"Subject forms active\"\n  buttons [Ok]", screen);
+                Assert.Contains("activity SelectUserActivity", session.Do("press Ok"));
+
+                // Back as the site user, Ok on the soft-stop visit's warning activates it, landing the same.
+                session.Do("tap SubjectToggleButton");
+                session.SiteUserLogin();
+                screen = session.Do("tap ManageVisits");
+                screen = session.Do("pick activateVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap activateSubjectFormsButton");
+                Assert.Contains("buttons [Ok] [Cancel]", screen);
+                Assert.Contains("activity SelectUserActivity", session.Do("press Ok"));
                 using (var db = session.Database())
                 {
                     Assert.NotNull(db.ExecuteScalar<string>("SELECT ActivationDate FROM PatientVisit WHERE Id = ?", "5170a001-0000-4000-8000-000000000024"));
+                    Assert.NotNull(db.ExecuteScalar<string>("SELECT ActivationDate FROM PatientVisit WHERE Id = ?", "5170a001-0000-4000-8000-000000000023"));
                 }
             }
         }

@@ -119,8 +119,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                             try
                             {
                                 // Activation runs through ActivatePatientVisitCommand as the
-                                // dialog's OK callback. Logout follows once the awaited dialog
-                                // returns.
+                                // dialog's OK callback, which the dialog awaits until it has run.
+                                // Logout follows once the awaited dialog returns.
                                 await DialogService.ShowMessage(msg, "", okBtnText, ActivatePatientVisitCommand,
                                     PopupMessageType.NoIcon);
                                 Logout<ActivateSubjectFormsVm>();
@@ -192,8 +192,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         }
 
         /// <summary>
-        /// Activation only happens when the user proceeds. It is queued on the UI thread before the
-        /// awaited dialog returns, so it runs ahead of the logout that follows.
+        /// Activation only happens when the user proceeds. It has run on the UI thread before the
+        /// awaited dialog returns, so it is done ahead of the logout that follows.
         /// </summary>
         private Func<bool, Task> HandleActivationWarning => new Func<bool, Task>(proceedWithActivation => Task.Run(async () =>
         {
@@ -206,10 +206,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         /// <summary>
         /// Activation and the list refresh are marshalled to the UI thread, because UpdateUI
         /// mutates the bound ObservableCollection. SelectedPatientVisit is read when this runs, not
-        /// when the dialog opened.
+        /// when the dialog opened. The returned task completes once they have run there.
         /// </summary>
         private Func<Task> ActivatePatientVisitCommand => new Func<Task>(() => Task.Run(() =>
         {
+            var activated = new TaskCompletionSource<bool>();
             DispatcherHelper.CheckBeginInvokeOnUI(() =>
             {
                 _patientVisitService.ActivatePatientVisit(CurrentPatient, SelectedPatientVisit, true);
@@ -217,7 +218,9 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
                 // After activation the device no longer counts as used by a site user.
                 AppHelper.IsSiteUser = false;
+                activated.SetResult(true);
             });
+            return activated.Task;
         }));
 
         public RelayCommand SiteUserMenu
