@@ -1015,10 +1015,9 @@ namespace CaltaTro.BusinessRule.Services
                 case "time-value":
                     if (DateTime.TryParse(answer.FreeTextAnswer, out DateTime timeValue))
                     {
-                        // The rule value may refer to the enrolment date; session.Patient is only
-                        // set if an earlier lookup in this run loaded it, so it can be null here
-                        // even when a patient exists.
-                        var timeComparisonDate = DateTimeHelper.ParseTimeValue(DateTimeHelper.CheckForEnrolledDate(rule.OperationValue.ToString(), session.Patient?.EnrolledDate, "dd/MMMM/yyyy"));
+                        // The rule value may refer to the enrolment date, so the patient is looked
+                        // up whenever this run has a patient identifier.
+                        var timeComparisonDate = DateTimeHelper.ParseTimeValue(DateTimeHelper.CheckForEnrolledDate(rule.OperationValue.ToString(), session.PatientId.HasValue ? LookupPatient(session)?.EnrolledDate : null, "dd/MMMM/yyyy"));
 
                         result = DateTimeHelper.CompareDateValues(timeValue, timeComparisonDate, rule.Operator, false);
                     }
@@ -1026,7 +1025,7 @@ namespace CaltaTro.BusinessRule.Services
                 case "date-value":
                     if (DateTime.TryParse(answer.FreeTextAnswer, out DateTime dateValue))
                     {
-                        var comparisonDate = DateTimeHelper.ParseDateValue(DateTimeHelper.CheckForEnrolledDate(rule.OperationValue.ToString(), session.Patient?.EnrolledDate, "dd/MMMM/yyyy"));
+                        var comparisonDate = DateTimeHelper.ParseDateValue(DateTimeHelper.CheckForEnrolledDate(rule.OperationValue.ToString(), session.PatientId.HasValue ? LookupPatient(session)?.EnrolledDate : null, "dd/MMMM/yyyy"));
 
                         // Date values compare by date only, while duration and time values compare
                         // the full date-time.
