@@ -9,12 +9,12 @@ namespace CaltaTro.Config.Defaults
     public static class Countries
     {
         /// <summary>
-        /// ShortName is "CH" here. Region values are 1, 2 or 3 across these entries.
+        /// ShortName is "CN" here. Region values are 1, 2 or 3 across these entries.
         /// </summary>
         public static readonly Country China = new Country
         {
             Id = new Guid("38c09bd2-0c35-4100-af85-0560a9592cbc"),
-            ShortName = "CH",
+            ShortName = "CN",
             Name = "China",
             Notes = null,
             LastUpdate = DateTime.Now,
