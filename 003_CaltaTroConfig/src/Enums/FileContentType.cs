@@ -27,8 +27,8 @@ namespace CaltaTro.Config.Enums
         /// <summary>
         /// Arguments are in order: extension, group, MIME content type.
         /// </summary>
-        public static readonly FileContentType Csv = new FileContentType(Guid.Parse("c75bc630-26a3-41cb-b999-d99e9b74fb83"), "csv", "text", "text/html");
-        public static readonly FileContentType Txt = new FileContentType(Guid.Parse("e6f0c2dc-98cb-4311-8b59-802c35eea1e9"), "txt", "text", "text/html");
+        public static readonly FileContentType Csv = new FileContentType(Guid.Parse("c75bc630-26a3-41cb-b999-d99e9b74fb83"), "csv", "text", "text/csv");
+        public static readonly FileContentType Txt = new FileContentType(Guid.Parse("e6f0c2dc-98cb-4311-8b59-802c35eea1e9"), "txt", "text", "text/plain");
 
         public static readonly FileContentType Pdf = new FileContentType(Guid.Parse("0329c5a2-24a8-4a49-b4fe-b693568d191b"), "pdf", "pdf", "application/pdf");
 
