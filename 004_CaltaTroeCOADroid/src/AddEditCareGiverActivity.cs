@@ -49,12 +49,12 @@ namespace CaltaTro.eCOA.Droid
             SetBaseBindings(this, Vm);
             SetUpSiteBasedHeaderBindings(true);
 
-            this.SetBinding(() => Vm.PinText, () => AddCareGiverInstructions.Text);
+            _bindings.Add(this.SetBinding(() => Vm.PinText, () => AddCareGiverInstructions.Text));
 
-            this.SetBinding(() => Vm.SaveCareGiverButtonText, () => SaveNewCareGiver.ButtonLabel.Text);
+            _bindings.Add(this.SetBinding(() => Vm.SaveCareGiverButtonText, () => SaveNewCareGiver.ButtonLabel.Text));
             // Both fallback values are false, so the save button stays disabled when the bound
             // value cannot be read or is null.
-            this.SetBinding(() => Vm.SaveCareGiverButtonEnabled, () => SaveNewCareGiver.Enabled, BindingMode.Default, false, false);
+            _bindings.Add(this.SetBinding(() => Vm.SaveCareGiverButtonEnabled, () => SaveNewCareGiver.Enabled, BindingMode.Default, false, false));
             SaveNewCareGiver.SetCommand("Click", Vm.SaveCommand);
 
             FooterControl.FooterLeftButton.SetCommand("Click", Vm.BackCommand);
