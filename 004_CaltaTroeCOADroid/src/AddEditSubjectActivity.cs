@@ -209,7 +209,7 @@ namespace CaltaTro.eCOA.Droid
             var groupedNumericPicker = new NumericPickerControl(this, Vm.SubjectNumberPickerControlService);
             // When the picker raises Changed, the stored patient number is taken from the view
             // model's full subject number value rather than from the raw picker value.
-            this.SetBinding(() => Vm.EditablePatient.PatientNumber, groupedNumericPicker, () => groupedNumericPicker.ControlValue, BindingMode.TwoWay).ObserveTargetEvent("Changed").ConvertTargetToSource(value => Vm.GetCurrentFullSubjectNumberValue());
+            _bindings.Add(this.SetBinding(() => Vm.EditablePatient.PatientNumber, groupedNumericPicker, () => groupedNumericPicker.ControlValue, BindingMode.TwoWay).ObserveTargetEvent("Changed").ConvertTargetToSource(value => Vm.GetCurrentFullSubjectNumberValue()));
 
             rowLayout.AddView(groupedNumericPicker);
             MainInnerLayout.AddView(rowLayout);
@@ -227,6 +227,7 @@ namespace CaltaTro.eCOA.Droid
             var control = new TextPickerControl(this, service);
 
             var controlBinding = this.SetBinding(() => Vm.SelectedLanguageId, control, () => control.ControlValue, BindingMode.TwoWay);
+            _bindings.Add(controlBinding);
             controlBinding.ObserveTargetEvent("Changed");
             // An empty or blank picker value clears the selected language to null; any other value
             // must parse as a Guid.
@@ -397,7 +398,7 @@ namespace CaltaTro.eCOA.Droid
 
             if (Vm.AvailableLanguages.Any())
             {
-                var language = Vm.AvailableLanguages.SingleOrDefault(l => l.Id == Vm.SelectedLanguageId).DisplayName;
+                var language = Vm.AvailableLanguages.SingleOrDefault(l => l.Id == Vm.SelectedLanguageId)?.DisplayName;
                 RenderAttributeDisplay(container, Vm.SubjectLanguageText, language);
             }
 
