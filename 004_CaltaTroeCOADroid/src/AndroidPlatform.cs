@@ -361,7 +361,7 @@ namespace CaltaTro.eCOA.Droid
 
         public Task<ulong> GetFreeSpace()
         {
-            var path = Android.OS.Environment.RootDirectory.AbsolutePath;
+            var path = Application.Context.FilesDir.AbsolutePath;
             var stat = new StatFs(path);
             var freeBytes = stat.AvailableBlocksLong * stat.BlockSizeLong;
 
@@ -645,14 +645,31 @@ namespace CaltaTro.eCOA.Droid
                 timer.Start();
                 SetProgressButtonVisibility(ViewStates.Gone);
                 progressDialog.Show();
-                result = await Task.Run(task, token);
+                try
+                {
+                    result = await Task.Run(task, token);
+                }
+                catch
+                {
+                    timer.Stop();
+                    progressDialog.Dismiss();
+                    throw;
+                }
                 timer.Stop();
             }
             else
             {
                 progressDialog = CreateIndeterminateProgressBar(message);
                 progressDialog.Show();
-                result = await Task.Run(task, token);
+                try
+                {
+                    result = await Task.Run(task, token);
+                }
+                catch
+                {
+                    progressDialog.Dismiss();
+                    throw;
+                }
             }
             progressDialog.Dismiss();
             return result;

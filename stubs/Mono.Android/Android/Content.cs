@@ -30,6 +30,7 @@ namespace Android.Content
         public abstract Java.Lang.Object GetSystemService(string name);
         public abstract ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode);
         public abstract Java.IO.File GetExternalFilesDir(string type);
+        public virtual Java.IO.File FilesDir => new Java.IO.File(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Android.App.ActivityThread.DataDir, "files")).FullName);
         public abstract Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter);
         public abstract void SendBroadcast(Intent intent);
         public abstract void StartActivity(Intent intent);

@@ -63,8 +63,6 @@ namespace Android.OS
     public static class Environment
     {
         public static string DirectoryPictures => "Pictures";
-        /// <summary>The device's storage root: the host's data folder.</summary>
-        public static Java.IO.File RootDirectory => new Java.IO.File(Android.App.ActivityThread.DataDir ?? AppContext.BaseDirectory);
     }
 
     public class StatFs : Java.Lang.Object
