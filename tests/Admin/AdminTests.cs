@@ -57,7 +57,7 @@ namespace CaltaTro.Tests.Admin
                 {
                     Assert.NotNull(apk.GetEntry("AndroidManifest.xml"));
                 }
-                Assert.Contains("activity SiteUserLoginActivity", session.Do("broadcast android.intent.action.PACKAGE_REPLACED"));
+                Assert.Contains("activity SiteUserLoginActivity", session.Do("broadcast android.intent.action.MY_PACKAGE_REPLACED"));
             }
         }
 

@@ -4,14 +4,16 @@ using Android.Content;
 namespace CaltaTro.eCOA.Droid.BroadcastReceivers
 {
     [BroadcastReceiver]
-    [IntentFilter(new[] { Intent.ActionPackageReplaced })]
+    [IntentFilter(new[] { Intent.ActionMyPackageReplaced })]
     public class AppUpdatedReceiver : BroadcastReceiver
     {
         public override void OnReceive(Context context, Intent intent)
         {
             // Relaunches the app after the package is replaced, so alarms and state are set up
             // again.
-            context.StartActivity(new Intent(context, typeof(SplashScreenActivity)));
+            var launchIntent = new Intent(context, typeof(SplashScreenActivity));
+            launchIntent.SetFlags(ActivityFlags.NewTask);
+            context.StartActivity(launchIntent);
         }
     }
 }

@@ -71,7 +71,7 @@ namespace Android.Content
     public class Intent : Java.Lang.Object
     {
         public const string ActionBatteryChanged = "android.intent.action.BATTERY_CHANGED";
-        public const string ActionPackageReplaced = "android.intent.action.PACKAGE_REPLACED";
+        public const string ActionMyPackageReplaced = "android.intent.action.MY_PACKAGE_REPLACED";
         public const string ActionView = "android.intent.action.VIEW";
 
         public Intent() { }
