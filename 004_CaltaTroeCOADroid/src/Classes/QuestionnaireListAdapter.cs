@@ -183,11 +183,11 @@ namespace CaltaTro.eCOA.Droid.Classes
                 ViewGroup.LayoutParams.WrapContent);
             layoutParams.SetMargins(leftMargin, topMargin, leftMargin, topMargin);
 
-            // The margins live on the wrapper, but the inner outerLayout is what gets returned, so
-            // they are not part of the returned row.
+            // The margins live on the wrapper, and the wrapper is what gets returned, so they are
+            // part of the returned row.
             view.AddView(outerLayout, layoutParams);
 
-            return outerLayout;
+            return view;
         }
 
         private TextView CreateRightIcon(bool enabled, float textSize, int resourceId)

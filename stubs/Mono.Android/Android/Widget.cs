@@ -351,9 +351,7 @@ namespace Android.Widget
             RemoveAllViews();
             for (int i = 0; adapter != null && i < adapter.Count; i++)
             {
-                var row = adapter.GetView(i, null, this);
-                row.Parent?.RemoveView(row);
-                AddView(row);
+                AddView(adapter.GetView(i, null, this));
             }
         }
     }
