@@ -90,7 +90,7 @@ namespace CaltaTro.eCOA.Droid.Controls.Base
         internal TextView GetTextSeparator(string separator, int? textSize = null, int? textColor = null, int? layoutMargin = null, GravityFlags gravity = GravityFlags.CenterVertical)
         {
             var size = textSize ?? defaultTextSize;
-            var color = textColor ?? defaultTextColor;
+            var color = textColor ?? Context.Resources.GetColor(defaultTextColor).ToArgb();
             var margin = layoutMargin ?? defaultLayoutMargin;
 
             var textView = new TextView(Context)
