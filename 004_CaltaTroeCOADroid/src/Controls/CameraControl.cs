@@ -208,7 +208,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 
         private void OnActivityResult(int requestCode, Android.App.Result resultCode, Intent data)
         {
-            if (requestCode == IntentRequestCode)
+            if (requestCode == IntentRequestCode && AppCamera._file != null)
             {
                 // This runs for every result with this request code, cancelled captures included;
                 // SetImage only records an answer if the file decodes to a bitmap.
@@ -299,10 +299,21 @@ namespace CaltaTro.eCOA.Droid.Controls
             }
         }
 
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+
+            if (!((QuestionnaireActivity)Context).OnActivityResultCallbacks.Contains(OnActivityResult))
+            {
+                ((QuestionnaireActivity)Context).OnActivityResultCallbacks.Add(OnActivityResult);
+            }
+        }
+
         protected override void OnDetachedFromWindow()
         {
             MainButton.Click -= GetImageAsync;
             ((QuestionnaireActivity)Context).PermissionsGranted -= CameraPermissionsGranted;
+            ((QuestionnaireActivity)Context).OnActivityResultCallbacks.Remove(OnActivityResult);
 
             base.OnDetachedFromWindow();
         }

@@ -206,6 +206,7 @@ namespace Android.Views
         public void PostInvalidate() { }
 
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
+        protected virtual void OnAttachedToWindow() { }
         protected virtual void OnDetachedFromWindow() { }
         protected virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
 
