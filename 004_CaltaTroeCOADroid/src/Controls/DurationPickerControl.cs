@@ -109,5 +109,15 @@ namespace CaltaTro.eCOA.Droid.Controls
             }
             base.OnDetachedFromWindow();
         }
+
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+            foreach (var CCC in DigitControls)
+            {
+                CCC.Changed -= OnDurationControlChanged;
+                CCC.Changed += OnDurationControlChanged;
+            }
+        }
     }
 }
