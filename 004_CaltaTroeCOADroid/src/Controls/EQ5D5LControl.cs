@@ -295,6 +295,14 @@ namespace CaltaTro.eCOA.Droid.Controls
             return result;
         }
 
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+
+            VerticalSliderContainer.Touch -= VerticalSliderContainer_Touch;
+            VerticalSliderContainer.Touch += VerticalSliderContainer_Touch;
+        }
+
         protected override void OnDetachedFromWindow()
         {
             VerticalSliderContainer.Touch -= VerticalSliderContainer_Touch;
