@@ -491,9 +491,20 @@ namespace CaltaTro.eCOA.Droid.Controls
 
         /// <summary>
         /// Handlers are detached when the view leaves the window so the buttons no longer call back
-        /// into this control. They are attached only in Initialize, so re-attaching the view does
-        /// not restore them.
+        /// into this control. They are attached again when the view is re-attached.
         /// </summary>
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+            NumberButtons.ForEach(button =>
+            {
+                button.Click -= Button_Click;
+                button.Click += Button_Click;
+            });
+            NumericPadCancelButton.Click -= NumericPadCancelButton_Click;
+            NumericPadCancelButton.Click += NumericPadCancelButton_Click;
+        }
+
         protected override void OnDetachedFromWindow()
         {
             NumberButtons.ForEach(button =>
