@@ -217,6 +217,23 @@ namespace CaltaTro.eCOA.Droid.Controls
             return suffixLayout;
         }
 
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+
+            foreach (var CCC in ChildCharacteristicControls)
+            {
+                CCC.Changed -= OnChildCharacteristicControlChanged;
+                CCC.Changed += OnChildCharacteristicControlChanged;
+            }
+
+            foreach (var CMC in ChildMantissaControls)
+            {
+                CMC.Changed -= OnChildMantissaControlChanged;
+                CMC.Changed += OnChildMantissaControlChanged;
+            }
+        }
+
         /// <summary>
         /// Unsubscribing on detach releases the child Changed handlers that point back at this
         /// control.
