@@ -183,6 +183,24 @@ namespace CaltaTro.eCOA.Droid.Controls
 
         #endregion SelectChoice
 
+        private bool detachedFromWindow;
+
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+
+            if (detachedFromWindow)
+            {
+                foreach (var c in Choices)
+                {
+                    c.Value.Click += SelectChoice;
+                }
+
+                SubscribeAutoResizeChoices();
+                detachedFromWindow = false;
+            }
+        }
+
         protected override void OnDetachedFromWindow()
         {
             foreach (var c in Choices)
@@ -191,6 +209,7 @@ namespace CaltaTro.eCOA.Droid.Controls
             }
 
             UnsubscribeAutoResizeChoices();
+            detachedFromWindow = true;
 
             base.OnDetachedFromWindow();
         }
