@@ -221,12 +221,12 @@ namespace CaltaTro.eCOA.Droid.Controls
                         birthDate = attributeValue == null ? null : ParseDateFromAttribute(patientAttribute);
                         break;
                     case "Height":
-                        // float.Parse uses the current culture, so a decimal separator that
-                        // differs from the device locale throws or misreads the value.
-                        height = attributeValue == null ? (float?)null : float.Parse(attributeValue);
+                        // float.Parse uses the invariant culture, so the stored value is read
+                        // with a dot decimal separator whatever the device locale.
+                        height = attributeValue == null ? (float?)null : float.Parse(attributeValue, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "Weight":
-                        weight = attributeValue == null ? (float?)null : float.Parse(attributeValue);
+                        weight = attributeValue == null ? (float?)null : float.Parse(attributeValue, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "Gender":
                         gender = GetGenderCode(attributeValue);
