@@ -103,7 +103,7 @@ namespace CaltaTro.eCOA.Droid.Controls
             editText.SetFilters(new IInputFilter[] { new InputFilterLengthFilter(Control.MaxValue) });
             // Turning off long-click removes the text selection and paste menu.
             editText.LongClickable = false;
-            editText.InputType = InputTypes.TextFlagMultiLine;
+            editText.InputType = InputTypes.ClassText | InputTypes.TextFlagMultiLine;
             editText.SetSingleLine(false);
 
             // The handler is attached before Input is assigned below. Both happen before the text
