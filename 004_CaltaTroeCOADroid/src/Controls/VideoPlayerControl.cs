@@ -102,8 +102,8 @@ namespace CaltaTro.eCOA.Droid.Controls
         protected override void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
         {
             // MediaPlayer is only set once VideoView raises Info, so a configuration change before
-            // the first info event finds it null here.
-            VideoPosition = MediaPlayer.CurrentPosition;
+            // the first info event reads the position from VideoView, if there is one.
+            VideoPosition = MediaPlayer?.CurrentPosition ?? VideoView?.CurrentPosition ?? VideoPosition;
 
             base.OnConfigurationChanged(newConfig);
         }
@@ -136,7 +136,7 @@ namespace CaltaTro.eCOA.Droid.Controls
         {
             // The current position is passed to VideoActivity so full screen continues where
             // inline playback was, not from the start.
-            VideoPosition = MediaPlayer.CurrentPosition;
+            VideoPosition = MediaPlayer?.CurrentPosition ?? VideoView.CurrentPosition;
 
             IsFullScreen = !IsFullScreen;
             var intent = new Intent(Context, typeof(VideoActivity));
@@ -163,7 +163,18 @@ namespace CaltaTro.eCOA.Droid.Controls
                 VideoView.Completion -= VideoView_Completion;
             }
 
+            ((QuestionnaireActivity)Context).OnActivityResultCallbacks.Remove(OnActivityResult);
+
             base.OnDetachedFromWindow();
+        }
+
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+
+            var callbacks = ((QuestionnaireActivity)Context).OnActivityResultCallbacks;
+            callbacks.Remove(OnActivityResult);
+            callbacks.Add(OnActivityResult);
         }
     }
 }

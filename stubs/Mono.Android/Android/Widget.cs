@@ -373,6 +373,7 @@ namespace Android.Widget
         public Android.Net.Uri VideoUri { get; private set; }
         public MediaController MediaController { get; private set; }
         public int Position { get; private set; }
+        public int CurrentPosition => Position;
         public bool IsPlaying { get; private set; }
 
         public void SetVideoURI(Android.Net.Uri uri) => VideoUri = uri;
