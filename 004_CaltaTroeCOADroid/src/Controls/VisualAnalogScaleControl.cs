@@ -58,9 +58,9 @@ namespace CaltaTro.eCOA.Droid.Controls
             if (Control.SelectedValue.HasValue)
             {
                 // Pixels per step: a 500 px line with values 0..100 gives 101 entries and 5 px per
-                // step. The marker x is the value times this, which assumes values start at 0.
+                // step. The marker x is the value's offset from the minimum times this.
                 float idSize = (float)width / (float)(numbers.Count - 1);
-                Marker.SetX(Control.SelectedValue.Value * idSize);
+                Marker.SetX((Control.SelectedValue.Value - low) * idSize);
             }
             else
                 Marker.Visibility = ViewStates.Invisible;
@@ -93,8 +93,8 @@ namespace CaltaTro.eCOA.Droid.Controls
 
 
         /// <summary>
-        /// Without steps, Range takes a count, not an end, so min 0 and max 100 yields 0..100 but
-        /// min 1 and max 10 yields 1..11. With steps, values run from min in increments while not
+        /// Without steps, Range takes a count, not an end, so the count is max - min + 1 and
+        /// min 1 and max 10 yields 1..10. With steps, values run from min in increments while not
         /// past max.
         /// </summary>
         List<int> CreateSliderSteps(int min, int max, int? steps)
@@ -103,7 +103,7 @@ namespace CaltaTro.eCOA.Droid.Controls
 
             if (!steps.HasValue)
             {
-                result = Enumerable.Range(min, max + 1).ToList();
+                result = Enumerable.Range(min, max - min + 1).ToList();
             }
             else
             {
@@ -161,9 +161,9 @@ namespace CaltaTro.eCOA.Droid.Controls
                 // Centres the marker under the finger; integer division of Width drops odd pixels.
                 Marker.SetX(posX - Marker.Width / 2);
 
-                // Converts tap x to a fractional step index, e.g. x 212 with 5 px per step gives
-                // 42.4.
-                var sliderValueRaw = posX / idSize;
+                // Converts tap x to a fractional value, e.g. x 212 with 5 px per step gives
+                // 42.4 on a scale starting at 0.
+                var sliderValueRaw = Control.MinValue + posX / idSize;
 
                 // Picks the list value closest to the raw number, so 42.4 becomes 42; on a tie
                 // OrderBy is stable and the earlier, lower value wins.
