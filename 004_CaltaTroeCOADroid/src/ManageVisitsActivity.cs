@@ -128,8 +128,8 @@ namespace CaltaTro.eCOA.Droid
             patientVisitListAdapter = new PatientVisitListAdapter(this, Vm.PatientVisits);
             PatientVisitsListView.Adapter = patientVisitListAdapter;
             PatientVisitsListView.ItemClick += PatientVisitsListView_ItemClick;
-            // Unsubscribed nowhere in this class; OnDestroy removes only the ItemClick handler, so
-            // this subscription lasts as long as the view model's PatientVisits collection does.
+            // Unsubscribed in OnDestroy together with the ItemClick handler, so the view model's
+            // PatientVisits collection does not keep this activity alive.
             patientVisitListAdapter.PatientVisits.CollectionChanged += PatientVisits_CollectionChanged;
         }
 
@@ -304,6 +304,7 @@ namespace CaltaTro.eCOA.Droid
             // Detached so the list view no longer calls back into this activity after it is
             // destroyed.
             PatientVisitsListView.ItemClick -= PatientVisitsListView_ItemClick;
+            patientVisitListAdapter.PatientVisits.CollectionChanged -= PatientVisits_CollectionChanged;
             base.OnDestroy();
         }
     }
