@@ -132,6 +132,7 @@ namespace CaltaTro.eCOA.Droid
             // ObserveTargetEvent("Changed") makes the control's Changed event write ControlValue
             // back to the view model.
             var missedReasonBinding = this.SetBinding(() => Vm.MissedVisitDate, datePicker, () => datePicker.ControlValue, BindingMode.TwoWay);
+            _bindings.Add(missedReasonBinding);
             missedReasonBinding.ObserveTargetEvent("Changed");
         }
 
