@@ -108,7 +108,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
 			// These tri-state flags skip rebuilding the list when the same limit is asked for
 			// twice in a row. Each reset clears the other flags, so switching from one mode to
 			// another always rebuilds.
-			if (isLimitedToMin != null && limitToMinimum == isLimitedToMin)
+			if (isLimitedToMin != null && limitToMinimum == isLimitedToMin && isLimitedToMax == null)
 			{
 				return;
 			}
@@ -127,7 +127,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
         /// </summary>
         public void ResetMaxValues(bool limitToMaximum = true)
         {
-			if (isLimitedToMax != null && limitToMaximum == isLimitedToMax)
+			if (isLimitedToMax != null && limitToMaximum == isLimitedToMax && isLimitedToMin == null)
 			{
 				return;
 			}
@@ -224,10 +224,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
                                  .ToList();
 
             // The empty entry is placed where InitialValue would sit. For example, with min 3 and
-            // InitialValue 5 it goes in at index 2, just before "05". If that position is beyond
-            // the end, it goes first.
+            // InitialValue 5 it goes in at index 2, just before "05". If that position is outside
+            // the list, it goes first.
             CharacteristicIndex = Configuration.InitialValue - minValue;
-            CharacteristicIndex = CharacteristicIndex > list.Count - 1 ? 0 : CharacteristicIndex;
+            CharacteristicIndex = CharacteristicIndex > list.Count - 1 || CharacteristicIndex < 0 ? 0 : CharacteristicIndex;
 
             list.Insert(CharacteristicIndex, emptyIndicator);
             
