@@ -2,6 +2,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using CaltaTro.eCOA.Mobile.Shared.Controls.Configurations;
     using CaltaTro.eCOA.Mobile.Shared.Extensions;
@@ -90,7 +91,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             double result;
             // An answer that is missing, null or not a number leaves value null, so the wheels are
             // rebuilt with nothing selected.
-            if (double.TryParse(answers?.FirstOrDefault()?.FreeTextAnswer, out result))
+            if (double.TryParse(answers?.FirstOrDefault()?.FreeTextAnswer, NumberStyles.Float, CultureInfo.InvariantCulture, out result))
             {
                 value = result;
             }
@@ -256,10 +257,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
             // Values outside the int range are ignored and leave both parts null.
             if (selectedValue != null && selectedValue <= int.MaxValue && selectedValue >= int.MinValue)
             {
-                // Splits the number's default ToString at '.'. Parsing of the parts assumes that
-                // this string uses '.' for decimals and is not in exponent form.
-                var splitValue = selectedValue.Value.ToString().Split(MantissaSeperator);
-                value.CharacteristicValue = int.Parse(splitValue[0]);
+                // Splits the number's invariant-culture ToString at '.'. Parsing of the parts assumes
+                // that this string is not in exponent form.
+                var splitValue = selectedValue.Value.ToString(CultureInfo.InvariantCulture).Split(MantissaSeperator);
+                value.CharacteristicValue = int.Parse(splitValue[0], CultureInfo.InvariantCulture);
                 if (splitValue.Length > 1)
                 {
                     // Pads the decimal part on the right to MantissaDigits, so 3.5 with 2 decimals
