@@ -67,7 +67,10 @@ namespace CaltaTro.Tests.SiteJobs
                 screen = session.Do("tap FooterRightButton");
                 Assert.Contains("dialog", screen);
                 // Then the attributes other issues' seeds add to the country (date, height, weight).
-                screen = session.Do("press Ok", "pick Gender 1", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap FooterRightButton",
+                screen = session.Do("press Ok", "pick Gender 1", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap FooterRightButton");
+                // Back on that page, it is built again around the picked choice, which is stored by its key.
+                Assert.Contains("TextView \"Gender\"\n    - InfinitePicker value=0 \"Female\"", session.Do("tap FooterLeftButton"));
+                screen = session.Do("tap FooterRightButton",
                     "pick MainInnerLayout/1/NumberSpinner1 2", "pick MainInnerLayout/1/NumberSpinner2 7", "pick MainInnerLayout/1/NumberSpinner3 1",
                     "pick MainInnerLayout/3/NumberSpinner1 1", "pick MainInnerLayout/3/NumberSpinner2 8", "pick MainInnerLayout/3/NumberSpinner3 1", "tap FooterRightButton");
                 const string number = "S-101-958";

@@ -97,7 +97,13 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
         private void SetSelectedValue(string selectedValue)
         {
             // Find the selectedValue's index. Update the control with it. If not found, don't update.
-            var selectedValueString = Configuration.Choices.FirstOrDefault(c => c.Key == System.Guid.Parse(selectedValue)).Text;
+            var selectedValueString = System.Guid.TryParse(selectedValue, out var selectedKey)
+                ? Configuration.Choices.FirstOrDefault(c => c.Key == selectedKey)?.Text
+                : selectedValue;
+            if (selectedValueString == null)
+            {
+                return;
+            }
             var selectedValueIndex = GetSelectedValueIndex(TextValues, selectedValueString, ValueIndex);
             if (selectedValueIndex > -1)
             {
