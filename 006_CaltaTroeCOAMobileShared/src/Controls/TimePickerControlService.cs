@@ -72,7 +72,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
                 }
                 // Nothing chosen at all counts as not selected for optional questions and invalid
                 // for required ones.
-                if (selectedTimeIn24HourFormat.All(i => i == emptyIndicator) && !isFormatEmpty)
+                if (selectedTimeIn24HourFormat.All(i => i == emptyIndicator) && (Configuration.TimeFormat == Enums.TimeFormat.TwentyFourHour || !isFormatEmpty))
                 {
                     return Configuration.IsRequired == false ? PickerStatus.NotSelected : PickerStatus.InValid;
                 }
@@ -410,7 +410,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls
                     // In twelve-hour mode the hour list is limited to the half of the day that
                     // holds the saved time, matching the AM/PM wheel built below.
                     minHourAsInitialValue = currentSelectedTime >= NoonTime && Configuration.MinTime < NoonTime ? NoonTime.Hours : minHourAsInitialValue;
-                    maxHourAsInitialValue = currentSelectedTime < NoonTime && Configuration.MaxTime > NoonTime ? NoonTime.Hours : maxHourAsInitialValue;
+                    maxHourAsInitialValue = currentSelectedTime < NoonTime && Configuration.MaxTime >= NoonTime ? NoonTime.Hours - 1 : maxHourAsInitialValue;
                 }
 
             }
