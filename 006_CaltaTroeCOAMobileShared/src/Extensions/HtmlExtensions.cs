@@ -63,6 +63,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Extensions
             htmlText = MakeValidHTMLTag(htmlText);
 
             return htmlText.Replace("style=\"", string.Format(HTMLConstants.HTMLStyleFontSizeForTags, fontSize))
+                           .Replace("style=\"", HTMLConstants.HTMLStyleColorWhite)
                            .Replace("<p>", string.Format("<p {0}", string.Format(HTMLConstants.HTMLStyleColorWhiteFontSizeForTags, fontSize)))
                            .Replace("<ul>", string.Format("<ul {0}", string.Format(HTMLConstants.HTMLStyleColorWhiteFontSizeForTags, fontSize)))
                            .Replace("<li>", string.Format("<li {0}", string.Format(HTMLConstants.HTMLStyleColorWhiteFontSizeForTags, fontSize)))
