@@ -25,8 +25,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Helpers
         };
 
         /// <summary>
-        /// In-memory copy of the Wi-Fi networks. It starts empty on every launch and is not loaded
-        /// from storage, so the first SetWifiNetwork call overwrites whatever was stored before.
+        /// In-memory copy of the Wi-Fi networks. SetWifiNetwork reloads it from storage before each
+        /// change, so previously stored networks are kept.
         /// </summary>
         private static Dictionary<string, string> _wifiNetworks = new Dictionary<string, string>();
 
@@ -38,7 +38,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Helpers
                 // Falls back to the built-in default while no value is set. Assigning null brings
                 // the default back on the next read.
                 return deviceManagementBaseURL
-                    ?? (deviceManagementBaseURL = "http://devices.example/WebAPI/api");
+                    ?? (deviceManagementBaseURL = "https://devices.example/WebAPI/api");
             }
             set
             {
@@ -505,6 +505,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Helpers
         /// </summary>
         public static void SetWifiNetwork(string key, string value)
         {
+            _wifiNetworks = GetWifiNetworks() ?? new Dictionary<string, string>();
             if (_wifiNetworks.ContainsKey(key))
             {
                 _wifiNetworks[key] = value;
