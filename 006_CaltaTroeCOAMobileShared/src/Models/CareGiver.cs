@@ -26,8 +26,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Models
         public virtual Patient Patient { get; set; }
 
         /// <summary>
-        /// CareGiverType must be loaded before this is read, because it is dereferenced directly.
+        /// Returns null when CareGiverType is not set or not loaded.
         /// </summary>
-        string IDisplayText.DisplayText => CareGiverType.TranslatedName;
+        string IDisplayText.DisplayText => CareGiverType?.TranslatedName;
     }
 }
