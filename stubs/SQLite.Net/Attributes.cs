@@ -29,6 +29,9 @@ namespace SQLiteNetExtensions.Attributes
 
     public class ManyToOneAttribute : RelationshipAttribute
     {
+        public ManyToOneAttribute(string foreignKey = null) : base(foreignKey)
+        {
+        }
     }
 
     public class OneToManyAttribute : RelationshipAttribute

@@ -61,7 +61,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Models
         /// Gets or sets the navgate to diary page.
         /// </summary>
         /// <value>The navgate to diary page.</value>
-        [ManyToOne]
+        [ManyToOne("NavigateToPageId")]
         public virtual DiaryPage NavgateToDiaryPage { get; set; }
 
         /// <summary>
