@@ -39,7 +39,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Models
         /// <summary>
         /// Configuration for a Questionnaire
         /// </summary>
-        [ManyToOne]
+        [ManyToOne("ReviewQuestionnaireId")]
         public Questionnaire ReviewQuestionnaire { get; set; }
     }
 }
