@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.Json.Nodes;
 using CaltaTro.Tests.App;
 using Xunit;
 
@@ -16,6 +18,9 @@ namespace CaltaTro.Tests.SiteSetup
             {
                 Assert.Contains("RegisteringDeviceError TextView \"", session.Do("type AssetTagInput TAB-9999", "tap RegisterButton"));
 
+                // A study file the server no longer has does not stop the initial sync.
+                var files = session.ServerState<JsonObject>("study")["StudyFileBytes"].AsObject();
+                files.Remove(files.First().Key);
                 var screen = session.Enroll();
                 Assert.Contains("activity SiteUserLoginActivity", screen);
 

@@ -132,6 +132,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
                 // This could happen if there are issues with downloading the files or storing them
                 // we don't want to stop users from proceeding, but they won't have a config to work with
                 // so the next data sync that is successful will include them and the app will function normally from here.
+                syncResult.Success = true;
+                syncResult.Message = _languageService.GetGlobalizationResourceWithDefault(
+                    "DataSyncSuccess",
+                    "Data Sync successful.");
             }
             catch (HttpRequestException)
             {
