@@ -204,7 +204,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
                         value = GetGlobalizationResource(parts[1], iteration + 1); // Get the translation value for resourceName
                         break;
                     default:
-                        value = GetPropValue(CurrentVm, value).ToString(); // Replace value with the CurrentVm's property value
+                        value = GetPropValue(CurrentVm, value)?.ToString() ?? string.Empty; // Replace value with the CurrentVm's property value
                         break;
                 }
             }
@@ -236,7 +236,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
         public static object GetPropValue(object src, string propName)
         {
-            return src.GetType().GetRuntimeProperty(propName).GetValue(src, null);
+            return src.GetType().GetRuntimeProperty(propName)?.GetValue(src, null);
         }
 
         private enum TranslationReplaceType
