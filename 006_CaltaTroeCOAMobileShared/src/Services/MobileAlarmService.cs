@@ -230,9 +230,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
             {
                 var alarmTimes = GetAlarmFireTimes(alarmSchedule.AlarmHour, alarmSchedule.AlarmMinute, alarmSchedule);
 
-                // FirstOrDefault on a DateTime gives DateTime.MinValue when nothing matches, not
-                // null. Callers then compare that value against the cut-off.
-                result = alarmTimes.Where(ft => ft.Value == 0 && ft.Key > alarmSchedule.ScheduledTriggerTime).Take(1).Select(ft => ft.Key).FirstOrDefault();
+                // When nothing matches the result is null, so no further ring follows today.
+                result = alarmTimes.Where(ft => ft.Value == 0 && ft.Key > alarmSchedule.ScheduledTriggerTime).Take(1).Select(ft => (DateTime?)ft.Key).FirstOrDefault();
             }
 
             return result;
@@ -433,9 +432,9 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 
             if (alarmSchedule != null)
             {
-                // Uses the device's local clock, unlike the time-zone-adjusted times elsewhere.
+                // Uses the configured time zone, like the time-zone-adjusted times elsewhere.
                 // Missed-alarm catch-up compares fire times against this value.
-                alarmSchedule.LastAlarmRetryTime = DateTime.Now.ToLocalTime();
+                alarmSchedule.LastAlarmRetryTime = DateTimeHelper.GetLocalTimeByTimeZone(DateTime.Now);
 
                 db.UpdateWithAudit(alarmSchedule);
             }
