@@ -347,8 +347,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
 			if (diaryCheckDate.Date < DateTimeHelper.GetLocalTimeByTimeZone(Patient.EnrolledDate).Date)
 			{
 				diaryCheckDate = DateTimeHelper.GetLocalTimeByTimeZone(Patient.EnrolledDate).Date;
-				var today = DateTimeHelper.GetLocalTimeByTimeZone(DateTimeOffset.Now.Date);
-				PreviousDaysEntry = (int)today.Subtract(Patient.EnrolledDate.Date).TotalDays;
+				var today = DateTimeHelper.GetLocalTimeByTimeZone(DateTimeOffset.Now).Date;
+				PreviousDaysEntry = (int)today.Subtract(diaryCheckDate.Date).TotalDays;
 			}
 
 			var diaryEntries = GetQuestionnaireDiaryEntries(Patient.Id, QuestionnaireId).Where(de => de.DiaryDate.Date >= diaryCheckDate.Date);
