@@ -540,13 +540,16 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 editablePatient.SiteId = CurrentDevice.Site.Id;
                 var patientIdIsEmpty = editablePatient.Id == Guid.Empty;
                 // SavePatient: the emptiness test above has to be taken before this line, because
-                // the Id is replaced with a fresh Guid on every save and the test then decides
+                // a new patient's empty Id is replaced with a fresh Guid and the test then decides
                 // between update and create.
-                editablePatient.Id = Guid.NewGuid();
-                // The default PIN is derived from the new Id string, so it has to be computed
-                // after the Id is assigned; reordering these two lines would tie the PIN to the
-                // old or empty Id.
-                editablePatient.Pin = _patientService.GetDefaultPINEncrypted(editablePatient.Id.ToString());
+                if (patientIdIsEmpty)
+                {
+                    editablePatient.Id = Guid.NewGuid();
+                    // The default PIN is derived from the new Id string, so it has to be computed
+                    // after the Id is assigned; reordering these two lines would tie the PIN to the
+                    // old or empty Id.
+                    editablePatient.Pin = _patientService.GetDefaultPINEncrypted(editablePatient.Id.ToString());
+                }
 
                 if (!patientIdIsEmpty)
                 {
