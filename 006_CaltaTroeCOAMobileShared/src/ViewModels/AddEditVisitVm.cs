@@ -17,6 +17,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         private List<Questionnaire> visitForms;
         private string visitType;
         private string visitDate;
+        private DateTime visitDateValue;
         private string visitNotes;
         private bool showAddEditVisitError;
 
@@ -137,7 +138,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                                 Id = Guid.NewGuid(),
                                 PatientId = CurrentPatient.Id,
                                 VisitId = unscheduledVisit.Id,
-                                VisitDate = DateTimeHelper.GetLocalTimeByTimeZone(DateTimeOffset.Parse(visitDate)),
+                                VisitDate = DateTimeHelper.GetLocalTimeByTimeZone(new DateTimeOffset(visitDateValue)),
                                 Notes = visitNotes,
                                 PatientVisitStatusTypeId = visitStatusType.Id,
                                 IsDirty = true,
@@ -189,7 +190,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             base.LoadState<AddEditVisitVm>(navParameter, state, session);
             ShowAddEditVisitError = false;
             VisitType = LanguageService.GetGlobalizationResource(LocalizationKeys.Unscheduled);
-            VisitDate = LanguageService.GetTranslatedDateString(DateTimeHelper.GetLocalTimeByTimeZone(DateTimeHelper.GetLocalTimeByTimeZone(DateTime.Now)), false);
+            visitDateValue = DateTime.Now;
+            VisitDate = LanguageService.GetTranslatedDateString(DateTimeHelper.GetLocalTimeByTimeZone(DateTimeHelper.GetLocalTimeByTimeZone(visitDateValue)), false);
             VisitNotes = null;
 
             var unscheduledVisit = _patientVisitService.GetUnscheduledVisit();
