@@ -42,9 +42,9 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             set
             {
                 selectedCareGiver = value;
-                // Any assignment marks a caregiver as selected, even null, so
-                // SelectedCareGiverText would then dereference a null SelectedCareGiver.
-                IsCareGiverSelected = true;
+                // Only a non-null assignment marks a caregiver as selected, so
+                // SelectedCareGiverText never dereferences a null SelectedCareGiver.
+                IsCareGiverSelected = value != null;
                 ShowErrorCareGiverSelection = false;
                 SelectedCareGiverPreviewViewModel = new ManageCareGiversPreviewVm(selectedCareGiver);
                 RaisePropertyChanged(nameof(SelectedCareGiver));
