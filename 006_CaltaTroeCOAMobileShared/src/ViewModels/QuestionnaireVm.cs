@@ -949,6 +949,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                         RuleItem parsedRule = _businessRuleService.GetParsedBusinessRule(CurrentExecutionSession, question.VisibleBusinessRuleId.Value);
                         if (parsedRule != null)
                         {
+                            questionBusinessRuleWatcher = new BusinessRuleQuestionWatcher();
                             questionBusinessRuleWatcher.UpdateVisibility = true;
                             UpdateWatchedBusinessRuleQuesitons(currentPageQuestionIds, question.VisibleBusinessRuleId.Value, question.VisibleWhenBusinessRuleTrueFalseIndicator, parsedRule, question.Id, questionBusinessRuleWatcher);
                         }
@@ -972,6 +973,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 {
                     foreach (Guid watchedQuestionId in currentPageQuestionIds.Where(q => q == questionIdFromBusinessRule))
                     {
+                        businessRuleQuestionWatcher = new BusinessRuleQuestionWatcher() { UpdateEnabled = businessRuleQuestionWatcher.UpdateEnabled, UpdateVisibility = businessRuleQuestionWatcher.UpdateVisibility };
                         businessRuleQuestionWatcher.SourceQuestionId = watchedQuestionId;
                         businessRuleQuestionWatcher.AssociatedBusinessRuleId = businessRuleId;
                         businessRuleQuestionWatcher.AssociatedBusinessRuleIndicator = indicatorFlag;
