@@ -160,7 +160,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
             // With no current patient the previous list is kept unchanged.
             if (CurrentPatient != null)
+            {
                 patientsCareGivers = new ObservableCollection<CareGiver>(_careGiverService.GetCareGivers(CurrentPatient.Id));
+                RaisePropertyChanged("PatientsCareGivers");
+            }
 
             // Back is hidden for the web-service and database backup types and shown for every
             // other type.
