@@ -66,12 +66,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
 		/// <summary>
 		/// The comparison trims both sides and ignores case, so " Blue " matches "blue". A null
-		/// entry always fails. CurrentDiaryTaker and its SecurityAnswer are dereferenced here
-		/// without a check.
+		/// entry always fails, as does a missing CurrentDiaryTaker or SecurityAnswer.
 		/// </summary>
 		void SubmitAnswer()
 		{
-			if (SubjectPin == null || SubjectPin.Trim().ToLower() != CurrentDiaryTaker.SecurityAnswer.Trim().ToLower())
+			if (SubjectPin == null || CurrentDiaryTaker?.SecurityAnswer == null || SubjectPin.Trim().ToLower() != CurrentDiaryTaker.SecurityAnswer.Trim().ToLower())
 			{
 				ShowIncorrectAnswerError = true;
 				return;
