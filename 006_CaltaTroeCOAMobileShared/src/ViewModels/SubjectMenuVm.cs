@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Config.Enums;
 using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.Threading;
 using CaltaTro.Config.Enums;
 using CaltaTro.eCOA.Mobile.Shared.AppModels;
 using CaltaTro.eCOA.Mobile.Shared.AppModels.Enumerations;
@@ -91,22 +93,24 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
         /// next wake-up, up to one minute later, not immediately.
         /// </summary>
         bool RefreshQuestionnaireTaskIsRunning;
+        int _refreshGeneration;
         /// <summary>
-        /// Each call starts a new loop. If Start runs while an older loop is still sleeping, both
-        /// loops keep running, because they share this single flag.
+        /// Each call starts a new loop. An older loop that is still sleeping ends at its next
+        /// wake-up, because each loop only runs while its generation is the current one.
         /// </summary>
         public void StartQuestionnaireRefreshTask()
         {
             RefreshQuestionnaireTaskIsRunning = true;
+            var generation = Interlocked.Increment(ref _refreshGeneration);
             Task.Run(async () =>
             {
-                while (RefreshQuestionnaireTaskIsRunning)
+                while (RefreshQuestionnaireTaskIsRunning && generation == Volatile.Read(ref _refreshGeneration))
                 {
                     await Task.Delay(TimeSpan.FromMinutes(1));
                     // The flag is checked again after the delay, so a stop issued during the wait
                     // skips the refresh that would otherwise follow.
-                    if (RefreshQuestionnaireTaskIsRunning)
-                        UpdateUI();
+                    if (RefreshQuestionnaireTaskIsRunning && generation == Volatile.Read(ref _refreshGeneration))
+                        DispatcherHelper.CheckBeginInvokeOnUI(UpdateUI);
                 }
             });
         }
