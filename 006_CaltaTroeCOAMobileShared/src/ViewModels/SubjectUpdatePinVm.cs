@@ -410,6 +410,7 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
 
             Pin = null;
             ConfirmPin = null;
+            OnConfirmPinPage = false;
 
             //goingback
             bool isGoingBack = false;
