@@ -39,7 +39,7 @@ namespace CaltaTro.eCOA.Droid
             SetBaseBindings(this, Vm);
             // Set after SetContentView, because the lazy getter would otherwise find no view and
             // cache null.
-            this.SetBinding(() => Vm.ExceptionMessage, () => ErrorMessageText.Text);
+            _bindings.Add(this.SetBinding(() => Vm.ExceptionMessage, () => ErrorMessageText.Text));
             LogoutButton.SetCommand(nameof(LogoutButton.Click), Vm.LogoutCommand);
         }
 

@@ -62,8 +62,8 @@ namespace CaltaTro.eCOA.Droid
         private void SetBindings()
         {
             SetBaseBindings(this, Vm);
-            this.SetBinding(() => Vm.ScheduleOSAlarmsTitleText, () => HeaderControl.HeaderTopCenterText.Text);
-            this.SetBinding(() => Vm.LeftButtonText, () => FooterControl.FooterLeftButton.ButtonLabel.Text);
+            _bindings.Add(this.SetBinding(() => Vm.ScheduleOSAlarmsTitleText, () => HeaderControl.HeaderTopCenterText.Text));
+            _bindings.Add(this.SetBinding(() => Vm.LeftButtonText, () => FooterControl.FooterLeftButton.ButtonLabel.Text));
             FooterControl.FooterLeftButton.SetCommand("Click", Vm.BackCommand);
         }
     }

@@ -149,7 +149,7 @@ namespace CaltaTro.eCOA.Droid
             _bindings.Add(subjectlFooterShown);
             subjectlFooterShown.ConvertSourceToTarget(visible => visible ? ViewStates.Visible : ViewStates.Gone);
 
-            this.SetBinding(() => Vm.LeftButtonText, () => FooterControl.FooterLeftButton.ButtonLabel.Text);
+            _bindings.Add(this.SetBinding(() => Vm.LeftButtonText, () => FooterControl.FooterLeftButton.ButtonLabel.Text));
 
             SubjectToggleButton.CheckedChange += SubjectToggleButton_CheckedChange;
 
