@@ -1,3 +1,4 @@
+using System.Globalization;
 using CaltaTro.BusinessRule.Enums;
 
 namespace CaltaTro.BusinessRule.Extensions
@@ -12,9 +13,10 @@ namespace CaltaTro.BusinessRule.Extensions
         /// <param name="operatorType">Operator used in the comparison</param>
         public static bool CompareRuleValue(this double left, object right, OperatorType operatorType)
         {
-            // The right side is read through ToString and parsed with the current culture. A null
-            // or non-numeric value gives false for every operator, NotEqual included.
-            if(!double.TryParse(right?.ToString(), out double parsedValue))
+            // The right side is read through ToString and parsed with a dot decimal separator,
+            // whatever the device culture. A null or non-numeric value gives false for every
+            // operator, NotEqual included.
+            if(!double.TryParse(right?.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out double parsedValue))
             {
                 return false;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using CaltaTro.BusinessRule.Entities;
 using CaltaTro.BusinessRule.Entities.Rules;
@@ -997,9 +998,9 @@ namespace CaltaTro.BusinessRule.Services
             switch (rule.OperationValueType)
             {
                 case "min-max-input":
-                    // Free-text parsing uses the current culture, so decimal separators follow the
-                    // machine's culture settings.
-                    if (double.TryParse(answer.FreeTextAnswer, out double doubleValue))
+                    // The numeric picker saves its answer with a dot decimal separator, so it is
+                    // parsed with the invariant culture, whatever the machine's culture settings.
+                    if (double.TryParse(answer.FreeTextAnswer, NumberStyles.Float, CultureInfo.InvariantCulture, out double doubleValue))
                     {
                         result = doubleValue.CompareRuleValue(rule.OperationValue, rule.Operator);
                     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using CaltaTro.eCOA.Mobile.Shared.Extensions;
 using CaltaTro.eCOA.Mobile.Shared.Models;
@@ -64,12 +65,12 @@ namespace CaltaTro.eCOA.Mobile.Shared.Controls.Configurations
 
         private double ParseDouble(string value, string defaultValue)
         {
-            if (double.TryParse(value, out double result))
+            if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double result))
             {
                 return result;
             }
 
-            return double.Parse(defaultValue);
+            return double.Parse(defaultValue, CultureInfo.InvariantCulture);
         }
 
         public static NumericPickerConfiguration FromQuestion(Question question, List<Answer> answers)
