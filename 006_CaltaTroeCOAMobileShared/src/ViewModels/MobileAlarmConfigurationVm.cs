@@ -128,8 +128,8 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
                 TimePickerControlService = new TimePickerControlService(config);
 
                 MobileAlarmTitle = LanguageService.GetGlobalizationResource(mobileAlarm.TitleTranslationKey);
-                // The button that leads forward is shown only once a valid time exists; in
-                // right-to-left layouts the left button is the forward one.
+                // The button that leads back is shown only once a valid time exists; in
+                // right-to-left layouts the right button is the back one.
                 ShowLeftButton = IsRightToLeft || ValidAlarmTime();
                 ShowRightButton = !IsRightToLeft || ValidAlarmTime();
             }
