@@ -7,8 +7,8 @@ using Xunit;
 namespace CaltaTro.Tests.Adaptive
 {
     /// <summary>
-    /// Issue 11's jobs on the handheld PHN-0001 as subject S-101-911 (PIN 4711, seeded in
-    /// study.adaptest.json): the adaptive questionnaire (J16) and the spirometry test (J15).
+    /// The jobs on the handheld PHN-0001 as subject S-101-911 (PIN 4711, seeded in
+    /// study.adaptest.json): the adaptive questionnaire and the spirometry test.
     /// </summary>
     [Collection("Shared")]
     public class AdaptiveTests

@@ -7,7 +7,7 @@ using Xunit;
 namespace CaltaTro.Tests.Admin
 {
     /// <summary>
-    /// Issue 13's jobs on the phone against the stand-in server: the admin menu, the software
+    /// The jobs on the phone against the stand-in server: the admin menu, the software
     /// update, screen-report mode and the web-backup start; then the rules they rest on.
     /// </summary>
     [Collection("Shared")]
@@ -91,7 +91,7 @@ namespace CaltaTro.Tests.Admin
                 Assert.Contains("SubjectLoginTitle TextView \"W-101-913\"", session.Do());
                 Assert.Contains("How do you feel today?", session.Pin("1357"));
                 Assert.Contains("activity SubjectCompletedQuestionnairesActivity", session.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton"));
-                // The thank-you page logs out (J13).
+                // The thank-you page logs out.
                 Assert.Contains("activity SiteUserLoginActivity", session.Do("tap LogOut"));
                 using (var db = session.Database())
                 {
@@ -157,7 +157,7 @@ namespace CaltaTro.Tests.Admin
                 using (var db = session.Database())
                     db.Execute("drop table Answer");
                 var screen = session.Do("tap ConfirmationSaveButton");
-                // J35: the error view shows the exception's message, and its button logs out.
+                // The error view shows the exception's message, and its button logs out.
                 Assert.Contains("activity ErrorViewActivity", screen);
                 Assert.Contains("errorMessageText TextView \"Questionnaire save error\"", screen);
                 Assert.Contains("activity SiteUserLoginActivity", session.Do("tap logoutButton"));
@@ -170,7 +170,7 @@ namespace CaltaTro.Tests.Admin
             using (var session = new AppSession())
             {
                 session.Start(("WebBackupParams", WebBackup(session, "ByPatient")));
-                // J21 by patient: the site user opens the subject's visit, whose rater menu offers its subject forms.
+                // By patient: the site user opens the subject's visit, whose rater menu offers its subject forms.
                 var screen = session.SiteUserLogin();
                 var subject = AppSession.Row(screen, "patientNumber", "W-101-913");
                 screen = session.Do("pick PatientListView " + subject, "tap FooterRightButton", "pick PatientVisitsListView 0", "tap FooterRightButton", "press Yes");

@@ -7,7 +7,7 @@ using Xunit;
 namespace CaltaTro.Tests.Alarms
 {
     /// <summary>
-    /// Issue 12's jobs on the handheld of the alarms seed, with the host's wait moving the phone's
+    /// The alarm jobs on the handheld of the alarms seed, with the host's wait moving the phone's
     /// alarm clock. The subject has two alarms to set: the seed's medication reminder (any time of
     /// day, two retries 120 s apart) and the base seed's daily diary (08:00 to 22:00).
     /// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 namespace CaltaTro.Tests.Diary
 {
     /// <summary>
-    /// Issue 9's diary jobs on the handheld PHN-0001, which the site user assigns to the seed's
+    /// The diary jobs on the handheld PHN-0001, which the site user assigns to the seed's
     /// subject S-101-901 (PIN 2468; stubs/Server/Seed/study.diary.json, forms in config.diary.json).
     /// </summary>
     [Collection("Shared")]
@@ -139,7 +139,7 @@ namespace CaltaTro.Tests.Diary
                 var menu = SignIn(session);
                 var daily = "pick QuestionnaireListView " + AppSession.Form(menu, "Daily symptoms");
 
-                // J12: two days back first, then yesterday, then today; then the completed diaries.
+                // Two days back first, then yesterday, then today; then the completed diaries.
                 var dates = new List<string>();
                 var screen = session.Do(daily);
                 for (int day = 0; day < 3; day++)
@@ -152,7 +152,7 @@ namespace CaltaTro.Tests.Diary
                 var today = DateTime.Now.Date;
                 Assert.Equal(new[] { -2, -1, 0 }.Select(d => today.AddDays(d).ToString("yyyy-MM-dd 00:00:00")), dates);
 
-                // J13: only the days inside the one-day edit window are listed; one opens for editing.
+                // Only the days inside the one-day edit window are listed; one opens for editing.
                 screen = session.Do(daily);
                 Assert.Contains("activity CompletedDiariesActivity", screen);
                 Assert.Contains("CompletedDiaryName TextView \"Daily symptoms\"", screen);

@@ -8,7 +8,7 @@ using Xunit;
 namespace CaltaTro.Tests.Handheld
 {
     /// <summary>
-    /// Issue 8's jobs on the handheld PHN-0001 as a new user does them, with the subjects of
+    /// The jobs on the handheld PHN-0001 as a new user does them, with the subjects of
     /// Seed/study.handheld.json: S-101-801 (temporary PIN 1234), S-101-802 (Screened, PIN 2580,
     /// answer 1984; caregivers Parent PIN 1357 answer "0707 ", Partner temporary PIN 1234),
     /// S-101-803 (PIN 3690, no security question), S-101-804 (inactive).
@@ -44,7 +44,7 @@ namespace CaltaTro.Tests.Handheld
         static JsonObject Row(AppSession session, string table, string key, string value) => session.ServerRows(table).Single(r => (string)r[key] == value);
 
         [Fact]
-        public void J23_SiteUserAssignsAnActiveSubjectAndTheAssignmentReachesTheServer()
+        public void SiteUserAssignsAnActiveSubjectAndTheAssignmentReachesTheServer()
         {
             using (var session = new AppSession())
             {
@@ -66,7 +66,7 @@ namespace CaltaTro.Tests.Handheld
         }
 
         [Fact]
-        public void J5_SubjectWithCaregiversChoosesWhoUsesTheDevice()
+        public void SubjectWithCaregiversChoosesWhoUsesTheDevice()
         {
             using (var session = new AppSession())
             {
@@ -92,7 +92,7 @@ namespace CaltaTro.Tests.Handheld
         }
 
         [Fact]
-        public void J6_PinLoginCountsWrongPinsLocksOutAndRefusesAnInactiveSubject()
+        public void PinLoginCountsWrongPinsLocksOutAndRefusesAnInactiveSubject()
         {
             using (var session = new AppSession())
             {
@@ -130,7 +130,7 @@ namespace CaltaTro.Tests.Handheld
         }
 
         [Fact]
-        public void J7_J9_FirstLoginWithATemporaryPinSetsTheSecurityAnswerAndANewPin()
+        public void FirstLoginWithATemporaryPinSetsTheSecurityAnswerAndANewPin()
         {
             using (var session = new AppSession())
             {
@@ -164,7 +164,7 @@ namespace CaltaTro.Tests.Handheld
         }
 
         [Fact]
-        public void J8_ForgotPinTakesTheRightAnswerToANewPin()
+        public void ForgotPinTakesTheRightAnswerToANewPin()
         {
             using (var session = new AppSession())
             {
@@ -188,7 +188,7 @@ namespace CaltaTro.Tests.Handheld
         }
 
         [Fact]
-        public void J10_SubjectMenuListsTheFormsTheRulesAllowAndRefusesOnACriticalBattery()
+        public void SubjectMenuListsTheFormsTheRulesAllowAndRefusesOnACriticalBattery()
         {
             using (var session = new AppSession())
             {

@@ -12,7 +12,7 @@ using Xunit;
 namespace CaltaTro.Tests.Server
 {
     /// <summary>
-    /// The jobs of issue 7 through the app's own services against the stand-in server, started
+    /// Registration and sync through the app's own services against the stand-in server, started
     /// for each test on a free loopback port with a fresh state from its seed.
     /// </summary>
     public class ServerTests : SharedTestBase, IDisposable
@@ -34,7 +34,7 @@ namespace CaltaTro.Tests.Server
         }
 
         [Fact]
-        public async Task J1_SeededActivationCodeRegistersTheDeviceAndAWrongCodeFails()
+        public async Task SeededActivationCodeRegistersTheDeviceAndAWrongCodeFails()
         {
             var wrong = await devices.InitialDeviceConfiguration("TAB-9999");
             Assert.True(wrong.IsConnectedToInternet);
@@ -50,7 +50,7 @@ namespace CaltaTro.Tests.Server
         }
 
         [Fact]
-        public async Task J2_InitialSyncFillsTheDeviceRowWithItsSiteAndTheSiteUser()
+        public async Task InitialSyncFillsTheDeviceRowWithItsSiteAndTheSiteUser()
         {
             var (device, site) = await InitialSync();
 

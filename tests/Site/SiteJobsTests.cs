@@ -7,7 +7,7 @@ using Xunit;
 namespace CaltaTro.Tests.SiteJobs
 {
     /// <summary>
-    /// Issue 10's jobs on the site tablet TAB-0001, signed in as the site user, with the seed's
+    /// The jobs on the site tablet TAB-0001, signed in as the site user, with the seed's
     /// subject S-101-950 (stubs/Server/Seed/study.site.json).
     /// </summary>
     [Collection("Shared")]
@@ -30,7 +30,7 @@ namespace CaltaTro.Tests.SiteJobs
             // The server holds S-101-950's Site review entry as reviewed by the site user.
             using (var session = SignedIn(s => s.ServerRows("DiaryEntry").Single(d => (string)d["Id"] == "5170a001-0000-4000-8000-000000000032")["ReviewedByUserid"] = "c0ffee00-0000-4000-8000-00000000004a"))
             {
-                // J17: Create subject is offered (RemoteSubjectSetup and CanCreatePatient); Next needs a pick.
+                // Create subject is offered (RemoteSubjectSetup and CanCreatePatient); Next needs a pick.
                 var screen = session.Do("tap FooterRightButton");
                 Assert.Matches("CreateNewSubject LargeIconButtonControl\n", screen);
                 Assert.Contains("SubjectErrorText TextView \"Please select subject\"", screen);
@@ -38,7 +38,7 @@ namespace CaltaTro.Tests.SiteJobs
                 Assert.Contains("Subject S-101-950 is selected", screen);
                 Assert.Contains("SubjectPreviewNextScheduledVisitValue TextView \"Hard-stop visit\"", screen);
 
-                // J22: in the open visit's rater menu the reviewed form opens its review, one row per answer.
+                // In the open visit's rater menu the reviewed form opens its review, one row per answer.
                 screen = session.Do("tap FooterRightButton");
                 screen = session.Do("pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton", "pick PhysicianFormsListView 2");
                 Assert.Contains("QuestionnaireReviewDiaryName TextView \"Site review\"", screen);
@@ -46,7 +46,7 @@ namespace CaltaTro.Tests.SiteJobs
                 session.Do("tap FooterLeftButton", "tap FooterLeftButton", "tap FooterLeftButton");
                 screen = session.At("ManageSubjectsActivity");
 
-                // J18: the number picker builds S-101-nnn; no number, then an existing one, is refused.
+                // The number picker builds S-101-nnn; no number, then an existing one, is refused.
                 screen = session.Do("tap CreateNewSubject", "tap FooterRightButton");
                 Assert.Contains("\"S-101-\"", screen);
                 Assert.Contains("\"Enter patient number\"", screen);
@@ -66,7 +66,7 @@ namespace CaltaTro.Tests.SiteJobs
                 Assert.Contains("\"Gender\"", screen);
                 screen = session.Do("tap FooterRightButton");
                 Assert.Contains("dialog", screen);
-                // Then the attributes other issues' seeds add to the country (date, height, weight).
+                // Then the attributes the other seeds add to the country (date, height, weight).
                 screen = session.Do("press Ok", "pick Gender 1", "pick DayPicker 11", "pick MonthPicker 12", "pick YearPicker 99", "tap FooterRightButton");
                 // Back on that page, it is built again around the picked choice, which is stored by its key.
                 Assert.Contains("TextView \"Gender\"\n    - InfinitePicker value=0 \"Female\"", session.Do("tap FooterLeftButton"));
@@ -104,14 +104,14 @@ namespace CaltaTro.Tests.SiteJobs
                 var screen = session.Do("pick PatientListView " + AppSession.Row(session.Do(), "patientNumber", "S-101-950"), "tap FooterRightButton");
                 Assert.Contains("activity ManageVisitsActivity", screen);
 
-                // J20: out of its window, a hard-stop visit is refused and a soft-stop one asks.
+                // Out of its window, a hard-stop visit is refused and a soft-stop one asks.
                 screen = session.Do("pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Hard-stop visit"), "tap FooterRightButton");
                 Assert.Contains("\"Continue completing visit hard stop\"", screen);
                 screen = session.Do("press Ok", "pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Soft-stop visit"), "tap FooterRightButton");
                 Assert.Contains("buttons [Yes] [No]", screen);
                 screen = session.Do("press No");
 
-                // J21: the open visit's clinician forms (one to review, labelled so) and subject forms.
+                // The open visit's clinician forms (one to review, labelled so) and subject forms.
                 screen = session.Do("pick PatientVisitsListView " + AppSession.Row(screen, "patientVisitTitle", "Open visit"), "tap FooterRightButton");
                 Assert.Matches("PhysicianFormsListView ListView rows=3\n.*\"Clinician assessment\"", screen);
                 Assert.Contains("TextView \"Review Site review\"", screen);
@@ -123,7 +123,7 @@ namespace CaltaTro.Tests.SiteJobs
                 session.Do("tap Well", "tap FooterRightButton", "tap ConfirmationSaveButton");
                 session.At("RaterMenuActivity");
 
-                // J22: the taken form opens its summary with the answers and the total score.
+                // The taken form opens its summary with the answers and the total score.
                 screen = session.Do("pick PhysicianFormsListView 1");
                 Assert.Contains("activity QuestionnaireSummaryActivity", screen);
                 Assert.Contains("lineLeft TextView \"How well does the subject manage?\"", screen);
@@ -143,7 +143,7 @@ namespace CaltaTro.Tests.SiteJobs
                 screen = session.Do("press Ok", "pick MissedReasonListView 0", "tap CloseVisit");
                 Assert.Contains("activity ManageVisitsActivity", screen);
 
-                // J19: the subject's summary; a caregiver of the type the subject lacks, with a temporary PIN.
+                // The subject's summary; a caregiver of the type the subject lacks, with a temporary PIN.
                 screen = session.Do("tap ManageSubject", "tap ManageCaregiversButton", "tap CreateCareGiver");
                 Assert.Contains("\"The caregiver's first PIN is 1234\"", screen);
                 Assert.Contains("title TextView \"Partner\"", screen);
@@ -183,7 +183,7 @@ namespace CaltaTro.Tests.SiteJobs
                 var screen = session.Do("tap ProvisionDevice");
                 session.Do("pick PatientListView " + AppSession.Row(screen, "patientNumber", "S-101-950"), "tap FooterRightButton", "tap dataSyncYes", "press Ok");
 
-                // J24: Activate with no visit picked shows the error.
+                // Activate with no visit picked shows the error.
                 screen = session.Do("tap ManageVisits", "tap activateSubjectFormsButton");
                 Assert.Contains("ActivatePatientVisitError TextView \"Please select visit\"", screen);
 

@@ -6,7 +6,7 @@ using Xunit;
 namespace CaltaTro.Tests.SiteSetup
 {
     /// <summary>
-    /// Issue 7's jobs on the phone as a new user does them: register, configure the site, log in.
+    /// The jobs on the phone as a new user does them: register, configure the site, log in.
     /// </summary>
     [Collection("Shared")]
     public class SiteSetupTests

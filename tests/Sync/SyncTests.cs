@@ -8,7 +8,7 @@ using Xunit;
 namespace CaltaTro.Tests.Sync
 {
     /// <summary>
-    /// Issue 7's remaining jobs on the phone: the manual sync from the site-user login, the
+    /// The sync jobs on the phone: the manual sync from the site-user login, the
     /// settings menu and the about page.
     /// </summary>
     [Collection("Shared")]
