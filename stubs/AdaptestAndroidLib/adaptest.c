@@ -1,5 +1,5 @@
 /*
- * Stand-in for the native adaptive-testing engine AdaptestAndroidLib, which 001_AdaptestAndroid
+ * Stand-in for the native adaptive-testing engine AdaptestAndroidLib, which AdaptestAndroid
  * calls through DllImport. It exports every function 001 declares, with a plain rule:
  * items follow the graded response model (alphas[0] the slope, the betas the category
  * thresholds, gamma[0] a lower asymptote); the ability estimate is the EAP over qpts points in
