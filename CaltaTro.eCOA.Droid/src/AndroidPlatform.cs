@@ -628,8 +628,14 @@ namespace CaltaTro.eCOA.Droid
         {
             AlertDialog progressDialog = CreateIndeterminateProgressBar(message);
             progressDialog.Show();
-            await Task.Run(task, token);
-            progressDialog.Dismiss();
+            try
+            {
+                await Task.Run(task, token);
+            }
+            finally
+            {
+                progressDialog.Dismiss();
+            }
         }
 
         public async Task<T> ShowLoading<T>(string message, Func<Task<T>> task, CancellationToken token, string cancelText = null)
@@ -645,33 +651,23 @@ namespace CaltaTro.eCOA.Droid
                 timer.Start();
                 SetProgressButtonVisibility(ViewStates.Gone);
                 progressDialog.Show();
-                try
-                {
-                    result = await Task.Run(task, token);
-                }
-                catch
-                {
-                    timer.Stop();
-                    progressDialog.Dismiss();
-                    throw;
-                }
-                timer.Stop();
             }
             else
             {
                 progressDialog = CreateIndeterminateProgressBar(message);
                 progressDialog.Show();
-                try
-                {
-                    result = await Task.Run(task, token);
-                }
-                catch
-                {
-                    progressDialog.Dismiss();
-                    throw;
-                }
             }
-            progressDialog.Dismiss();
+            // The dialog is dismissed and the cancel timer stopped also when the task throws or
+            // is cancelled.
+            try
+            {
+                result = await Task.Run(task, token);
+            }
+            finally
+            {
+                timer.Stop();
+                progressDialog.Dismiss();
+            }
             return result;
         }
 
