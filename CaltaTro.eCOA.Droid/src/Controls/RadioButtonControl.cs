@@ -183,22 +183,18 @@ namespace CaltaTro.eCOA.Droid.Controls
 
         #endregion SelectChoice
 
-        private bool detachedFromWindow;
-
         protected override void OnAttachedToWindow()
         {
             base.OnAttachedToWindow();
 
-            if (detachedFromWindow)
+            foreach (var c in Choices)
             {
-                foreach (var c in Choices)
-                {
-                    c.Value.Click += SelectChoice;
-                }
-
-                SubscribeAutoResizeChoices();
-                detachedFromWindow = false;
+                c.Value.Click -= SelectChoice;
+                c.Value.Click += SelectChoice;
             }
+
+            UnsubscribeAutoResizeChoices();
+            SubscribeAutoResizeChoices();
         }
 
         protected override void OnDetachedFromWindow()
@@ -209,7 +205,6 @@ namespace CaltaTro.eCOA.Droid.Controls
             }
 
             UnsubscribeAutoResizeChoices();
-            detachedFromWindow = true;
 
             base.OnDetachedFromWindow();
         }
