@@ -18,6 +18,7 @@ namespace CaltaTro.Tests.Adaptive
             public int AnswerOrder { get; set; }
             public double EAP { get; set; }
             public string FreeTextAnswer { get; set; }
+            public string QuestionTranslationKey { get; set; }
         }
 
         /// <summary>Registers the handheld, provisions it for S-101-911, and signs the subject in
@@ -68,8 +69,10 @@ namespace CaltaTro.Tests.Adaptive
                     {
                         // The entry is completed, and each answer carries its score.
                         Assert.NotNull(db.ExecuteScalar<string>("select CompletedTime from DiaryEntry where Id = (select DiaryEntryId from Answer where AnswerScoreId is not null)"));
-                        var rows = db.Query<Row>("select a.AnswerOrder, s.EAP from Answer a join AnswerScore s on s.Id = a.AnswerScoreId order by a.AnswerOrder");
+                        var rows = db.Query<Row>("select a.AnswerOrder, s.EAP, q.QuestionTranslationKey from Answer a join AnswerScore s on s.Id = a.AnswerScoreId join Choice c on c.Id = a.ChoiceId join Question q on q.Id = c.QuestionId order by a.AnswerOrder");
                         Assert.Equal(new[] { 1, 2, 3 }, rows.Select(r => r.AnswerOrder));
+                        // Each answer is a choice of the question shown, whatever order the pages came in.
+                        Assert.Equal(new[] { "AtItem2", "AtItem3", "AtItem4" }, rows.Select(r => r.QuestionTranslationKey));
                         return rows.Select(r => r.EAP).ToList();
                     }
                 }

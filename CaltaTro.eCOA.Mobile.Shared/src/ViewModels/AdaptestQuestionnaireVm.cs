@@ -209,14 +209,13 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             // answered.
             _currentChoice = null;
             LoadTranslationsForQuestion();
-            // The page is located by its Number here, but the choices below index DiaryPages by
-            // position. The two agree only when page numbers line up with list positions.
+            // The page is located by its Number, and the choices below come from the same question.
             Question = _questionniare.DiaryPages.Single(dp => dp.Number == CurrentDiaryPageIndex).Questions[CurrentQuestionIndex];
             var translationKey = Question.QuestionTranslationKey;
             QuestionText = _languageService.GetGlobalizationResource(translationKey);
             Choices.Clear();
-            LoadTranslationsForChoices(_questionniare.DiaryPages[CurrentDiaryPageIndex].Questions[CurrentQuestionIndex].Choices);
-            foreach (var option in _questionniare.DiaryPages[CurrentDiaryPageIndex].Questions[CurrentQuestionIndex].Choices.OrderBy(c => c.Sequence))
+            LoadTranslationsForChoices(Question.Choices);
+            foreach (var option in Question.Choices.OrderBy(c => c.Sequence))
             {
                 Choices.Add(option);
             }
