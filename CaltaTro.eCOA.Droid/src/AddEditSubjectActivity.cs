@@ -509,7 +509,7 @@ namespace CaltaTro.eCOA.Droid
 
         private LinearLayout RenderMainEntryLayout()
         {
-            return new LinearLayout(new ContextThemeWrapper(this, AppHelper.SiteBased ? Resource.Style.eCoaContainer_Base : Resource.Style.SiteBased_MainEntry));
+            return new LinearLayout(new ContextThemeWrapper(this, AppHelper.SiteBased ? Resource.Style.SiteBased_MainEntry : Resource.Style.eCoaContainer_Base));
         }
 
         /// <summary>
