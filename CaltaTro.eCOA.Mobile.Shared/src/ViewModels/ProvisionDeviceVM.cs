@@ -170,9 +170,9 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             CurrentDevice = _deviceService.AssociateDeviceToPatient(Session.Device, patient.Id);
             CurrentPatient = _patientService.GetPatient(AppHelper.AssociatedPatientId, AppHelper.SiteBased);
 
-            // Clears scheduled alarms after the full reschedule above, then sets up the global
-            // alarms, so that step runs on an empty schedule.
-            _mobileAlarmService.ClearScheduledAlarms(true);
+            // Clears the global alarms' schedules after the full reschedule above, then sets them up
+            // again, in the language of the patient now associated.
+            _mobileAlarmService.ClearScheduledAlarms(true, false);
             // Setup all of the alarms for a newly provisioned device
             _mobileAlarmService.SetupGlobalAlarms();
 
