@@ -69,10 +69,10 @@ namespace CaltaTro.eCOA.Mobile.Shared.ViewModels
             }
         }
         /// <summary>
-        /// True when there is no score text; the score setter also raises this so bindings refresh
+        /// True when there is score text; the score setter also raises this so bindings refresh
         /// together.
         /// </summary>
-        public bool ShowScore => string.IsNullOrEmpty(QuestionnaireScore);
+        public bool ShowScore => !string.IsNullOrEmpty(QuestionnaireScore);
         public string QuestionnaireScore
         {
             get => questionnaireScore;
