@@ -101,16 +101,16 @@ namespace CaltaTro.eCOA.Droid.Controls
 		}
 
 		/// <summary>
-		/// Attributes are applied after Initialize has already built the view, so values that
-		/// Initialize reads, such as colour, size, icon and text, do not affect the result here.
+		/// Attributes are applied before Initialize builds the view, so the colour, size, icon and
+		/// text that Initialize reads come from them.
 		/// </summary>
 		public BadgeIconButtonControl(Context context, Dictionary<string, string> attributes) : base(context)
 		{
-			Initialize(null);
 			foreach(var attribute in attributes.Keys)
 			{
 				CustomAttributeHelper.SetAttributeValueByName(this, attribute, attributes[attribute]);
 			}
+			Initialize(null);
 		}
 
 		public BadgeIconButtonControl(Context context, IAttributeSet attrs) : base(context, attrs)

@@ -46,17 +46,16 @@ namespace CaltaTro.eCOA.Droid.Controls
         }
 
         /// <summary>
-        /// Children are created before the dictionary values are applied, so layout choices made in
-        /// Initialize (icon side, padding, colours) use defaults; only Repaint reflects later text,
-        /// icon or size values.
+        /// The dictionary values are applied before the children are created, so the layout
+        /// choices made in Initialize (icon side, padding, colours) use them.
         /// </summary>
         public LargeIconButtonControl(Context context, Dictionary<string, string> attributes) : base(context)
         {
-            Initialize(null);
             foreach (string attrName in attributes.Keys)
             {
                 CustomAttributeHelper.SetAttributeValueByName(this, attrName, attributes[attrName]);
             }
+            Initialize(null);
         }
 
         public LargeIconButtonControl(Context context, IAttributeSet attrs) : base(context, attrs)
