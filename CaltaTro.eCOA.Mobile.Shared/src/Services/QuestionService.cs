@@ -280,11 +280,11 @@ namespace CaltaTro.eCOA.Mobile.Shared.Services
         {
             Guid? lastCompletedVisit = null;
 
-            // Only scheduled visits in completed status count. The row with the highest VisitId is
-            // taken as the last one.
+            // Only scheduled visits in completed status count. The row with the highest VisitOrder
+            // is taken as the last one.
             var patientVisits = db.Query<PatientVisit>(string.Concat(
                 "select pv.* from patientvisit pv join Visit v on pv.VisitId = v.id ",
-                " where patientid = ? and PatientVisitStatusTypeId = ? and v.IsScheduled = 1 order by visitid desc"),
+                " where patientid = ? and PatientVisitStatusTypeId = ? and v.IsScheduled = 1 order by v.VisitOrder desc"),
                 currentPatient.Id, CompletedPatientVisitStatusTypeId);
 
             if (patientVisits.Any())
